@@ -7,6 +7,10 @@ public enum ActionMode
   AT_Basic = 0,
   /// <summary>ネットワーク動作</summary>
   AT_Network = 1,
+  /// <summary>読込（基本動作）</summary>
+  READ = 0,
+  /// <summary>アクセス（ネットワーク動作）</summary>
+  AXES = 1,
 }
 
 /// <summary>ファイル種別</summary>
@@ -92,6 +96,7 @@ public enum LogType
   CAUTION = 3,
   DEBUG = 4,
   UNKNOWN = 5,
+  ERROR = 6,
 }
 
 /// <summary>通報モード</summary>

@@ -6,7 +6,6 @@ namespace ARS_900PC
 
     using Common;
     using Common.Base;
-    using Common.Settings;
     using Common.Logic;
     using Common.Controls;
     using AppCommon.Logic;

@@ -7,7 +7,6 @@ namespace ARS_900PC
 
     using Common;
     using Common.Base;
-    using Common.Settings;
     using Common.Logic;
     using Common.Controls;
     using ARS_900PC.Base;

@@ -1,6 +1,6 @@
 using ARS_900PC.Base;
-using ARS_900PC.Common;
-using ARS_900PC.Common.Logic;
+using Common;
+using Common.Logic;
 using ARS_900PC.Properties;
 using System;
 using System.Windows.Forms;

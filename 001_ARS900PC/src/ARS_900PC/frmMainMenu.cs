@@ -3,7 +3,6 @@ using Common.Base;
 using System.Reflection;
 using System.Windows.Forms;
 using ARS_900PC.Base;
-using ARS_900PC.Common;
 using AppCommon.Logic;
 using Common;
 using Common.Tcp;

@@ -139,6 +139,26 @@ namespace Common
             EXTENSION_PB = 3,
         }
 
+        /// <summary>回線種別（LINE_TYPEの表示用）</summary>
+        public enum LINE_KIND{
+            OUTLINE_DP = LINE_TYPE.TRUNK_DP,
+            OUTLINE_PB = LINE_TYPE.TRUNK_PB,
+            INLINE_DP = LINE_TYPE.EXTENSION_DP,
+            INLINE_PB = LINE_TYPE.EXTENSION_PB,
+        }
+
+        /// <summary>発信音確認（CHECK_DIAL_TONEの表示用）</summary>
+        public enum CheckDialTone{
+            None = CHECK_DIAL_TONE.DIAL_TONE,
+            Pause = CHECK_DIAL_TONE.PAUSE_3_5_SECONDS,
+        }
+
+        /// <summary>外線/内線</summary>
+        public enum TelType{
+            OutLine = 0,
+            InLine = 1,
+        }
+
         /// <summary>通知種別</summary>
         public enum NOTICE_KIND{
             /// <summary>ワンタッチ通知</summary>

@@ -11,7 +11,6 @@ using SoundApp.SoundLogic;
 
 using Common;
 using Common.Database;
-using Common.Rady;
 using ARS_900PC.Base;
 
 

@@ -19,7 +19,7 @@ using static Common.LocalData;
 
 namespace ARS_900PC.Base
 {
-    public class ProgramBase
+    public partial class ProgramBase
     {
         #region SendMessage
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
@@ -61,7 +61,7 @@ namespace ARS_900PC.Base
             DialogResult ret = DialogResult.OK;
             // Loops until something clears NextChangeScreen; DisplayScreenChange only returns OK,
             // so the loop relies on DoEvents letting other handlers change that value.
-            while (LocalData.NextChangeScreen != SCREEN_KIND.SCREEN_NON)
+            while (LocalData.NextChangeScreen != ScreenName.None)
             {
                 ret = DisplayScreenChange(WinObj);
                 // Pumps pending window messages so the flag can change between passes.
@@ -77,8 +77,19 @@ namespace ARS_900PC.Base
         /// <returns>結果表示</returns>
         public static DialogResult DisplayScreenChange(IWin32Window WinObj)
         {
-            return DialogResult.OK;
+            // The request is cleared before the screen opens, so a screen that sets the next one
+            // and closes leads DispForm on to it.
+            ScreenName screen = LocalData.NextChangeScreen;
+            LocalData.NextChangeScreen = ScreenName.None;
+            DialogResult ret = DialogResult.OK;
+            ShowScreen(WinObj, screen, ref ret);
+            return ret;
         }
+
+        /// <summary>
+        /// 画面を開く（画面を持つプログラムが実装する）
+        /// </summary>
+        static partial void ShowScreen(IWin32Window WinObj, ScreenName screen, ref DialogResult ret);
         #endregion
 
         #region ExecuteOtherApplication

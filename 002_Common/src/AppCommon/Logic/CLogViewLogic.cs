@@ -7,14 +7,12 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using ARS_900PC;
+using DisplayInterface = ARS_900PC.DisplayInterface;
 using Common.Base;
-using Common.Define;
 using Common.Ftp;
 using Common.Logic;
 using Common.Tcp;
 using Microsoft.VisualBasic.FileIO;
-using static Common.Define.Define_AR_900;
 using Common.Database;
 
 

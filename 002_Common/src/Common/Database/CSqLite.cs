@@ -76,18 +76,14 @@ namespace Common.Database
 		}
 		
 		/// <summary>
-		/// Chooses the temp or the main local database; both use the same password.
+		/// Chooses the temp or the main local database; both use the same password. temp and
+		/// connectTemp are other names for tempConnect; readOnly opens the file read-only; useLinq
+		/// marks a connection handed open to a System.Data.Linq DataContext, which uses it as is.
 		/// </summary>
-		public bool Open(bool tempConnect = false, bool foreingnKey = true)
+		public bool Open(bool tempConnect = false, bool foreingnKey = true, bool useLinq = false, bool temp = false, bool connectTemp = false, bool readOnly = false)
 		{
-			if (tempConnect)
-			{
-				return Open(CSqLite.ConnectionStringTemp, foreingnKey);
-			}
-			else
-			{
-				return Open(CSqLite.ConnectionString, foreingnKey);
-			}
+			string connectionString = (tempConnect || temp || connectTemp) ? CSqLite.ConnectionStringTemp : CSqLite.ConnectionString;
+			return Open(readOnly ? connectionString + ";Read Only=True" : connectionString, foreingnKey);
 		}
 
 		/// <summary>
@@ -163,9 +159,9 @@ namespace Common.Database
 
 		/// <summary>
 		/// Returns true when nothing was open; with withDispose the whole object is disposed and
-		/// cannot be reopened.
+		/// cannot be reopened, unless closeTemp asks only for a temporary close.
 		/// </summary>
-		public bool Close(bool withDispose)
+		public bool Close(bool withDispose = false, bool closeTemp = false)
 		{
 			ErrorMsg = string.Empty;
 
@@ -184,7 +180,7 @@ namespace Common.Database
 
 				this.Conn.Close();
 				// この接続はもういらないので Dispose する
-				if (withDispose)
+				if (withDispose && !closeTemp)
 				{
 					this.Dispose();
 				}

@@ -35,7 +35,6 @@ namespace Common.Logic
             private const int VERSION_OFFSET = 16;
             private const int DATA_OFFSET = 20;
             private const int IDENT_OFFSET = 24;
-            private const int SUM_OFFSET = 26;
 
             /// <summary>
             /// Each chunk has a 4-byte name at 0 followed by a 4-byte size at 4, which together
@@ -69,21 +68,9 @@ namespace Common.Logic
             private const int CHANK_NAME_SIZE = 4;
             private const int FORMATE_SIZE = 4;
 
-            // RIFF情報
-            private const string RIFF_STR = "RIFF";
-            private const string FMT_STR = "fmt ";
-            private const string DATA_STR = "data";
-            private const string TKC_STR = "TKC1";
-
             // 特別サイズ情報
             private const byte HEADER_TYPE_SHARE = 0;
             private const byte HEADER_TYPE_SOUND = 1;
-
-            /// <summary>
-            /// Static and shared by every caller, so it holds the message from the most recent
-            /// failed MakeHeader call and is not cleared on success.
-            /// </summary>
-            public static string ErrorMessage { get; set; }
 
             /// <summary>
             /// ヘッダ生成

@@ -6,7 +6,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using Common.Database;
 using Common.Database.Entities;
-using Common.Models;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
@@ -15,7 +14,7 @@ namespace Common.Logic
   public partial class CFileLogic : IDisposable
   {
     #region Headers
-    public static class HeaderInfo
+    public static partial class HeaderInfo
     {
       #region private
       //Common
@@ -84,7 +83,7 @@ namespace Common.Logic
           // UInt32, so 8. It is not the file length.
           chank.Size = (UInt32)Marshal.SizeOf(chank);
           riff.Format = System.Text.Encoding.GetEncoding("utf-8").GetBytes(TKC_STR);
-          riff.HeaderType = (byte)Enums.HeaderTypeEnum.SoundType;
+          riff.HeaderType = HEADER_TYPE_SOUND;
 
           fmt.Chank = System.Text.Encoding.GetEncoding("utf-8").GetBytes(FMT_STR);
           fmt.Size = (UInt32)soundHeader.Length;
@@ -300,7 +299,7 @@ namespace Common.Logic
           }
           else if (FMT_STR == str)
           {
-            if (headerType == (byte)Enums.HeaderTypeEnum.FmtType)
+            if (headerType == HEADER_TYPE_SHARE)
             {
               if (!ReadShareHeader(fs, out share))
               {
@@ -323,7 +322,7 @@ namespace Common.Logic
                 return false;
               }
             }
-            else if (headerType == (byte)Enums.HeaderTypeEnum.SoundType)
+            else if (headerType == HEADER_TYPE_SOUND)
               return false;
             else
             {
@@ -378,7 +377,7 @@ namespace Common.Logic
 
         // Defaults to sound type, so a file whose fmt chunk comes before any RIFF chunk is still
         // read as a sound header.
-        byte headerType = (byte)Enums.HeaderTypeEnum.SoundType;
+        byte headerType = HEADER_TYPE_SOUND;
 
         Data = string.Empty;
         ByteData = new byte[0];
@@ -410,9 +409,9 @@ namespace Common.Logic
           else if (FMT_STR == str)
           {
             // Files with the shared fmt header are rejected here; CheckHeader handles them.
-            if (headerType == (byte)Enums.HeaderTypeEnum.FmtType)
+            if (headerType == HEADER_TYPE_SHARE)
               return false;
-            else if (headerType == (byte)Enums.HeaderTypeEnum.SoundType)
+            else if (headerType == HEADER_TYPE_SOUND)
             {
               if (!ReadSoundHeader(fs, out stSh))
               {

@@ -44,7 +44,7 @@ namespace Common.Logic
                             // The checksum is taken over the array returned by GetBuffer, which is
                             // the stream's internal buffer and can be larger than ms.Length. Only
                             // the first ms.Length bytes are written to the file.
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             // The header records the body length and checksum, so it can only be
                             // built after the body is complete in memory. This is why the body is
@@ -123,7 +123,7 @@ namespace Common.Logic
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
                             // Same checksum over GetBuffer as for the PC settings file. The
                             // written body is limited to ms.Length bytes.
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             // Notice files use IdentFier.Notice. The reader checks the identifier,
                             // so a file written with the wrong one would be rejected on import.
@@ -191,7 +191,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             // The header length and checksum describe only the body, not the
                             // 64-byte header.
@@ -255,7 +255,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Notice, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -319,7 +319,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Notice, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -381,7 +381,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Notice, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -442,7 +442,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Notice, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -504,7 +504,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Notice, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -565,7 +565,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Notice, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -628,7 +628,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Notice, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -690,7 +690,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Notice, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -751,7 +751,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             // Message files use IdentFier.Message, not Notice.
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Message, (uint)ms.Length, sum);
@@ -827,7 +827,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             byte[] hBuff = HeaderInfo.MakeHeader(DateTime.Now, IdentFier.Mail, (uint)ms.Length, sum);
                             if (hBuff.Length == 0)
@@ -891,7 +891,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             // Unit registration is written under the Setting identifier, like the
                             // PC settings file.
@@ -955,7 +955,7 @@ namespace Common.Logic
                             bw.Flush();
 
                             ms.Seek(0, System.IO.SeekOrigin.Begin);
-                            ushort sum = this.MakeSum(ms.GetBuffer());
+                            ushort sum = MakeSum(ms.GetBuffer());
 
                             // The unit configuration file uses IdentFier.Hide. A reader must
                             // expect this identifier, not Setting.

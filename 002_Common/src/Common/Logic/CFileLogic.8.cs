@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Common.Database;
 using Common.Database.Entities;
-using Common.Logic.Base;
 
 namespace Common.Logic
 {
@@ -12,26 +11,6 @@ namespace Common.Logic
 	/// </summary>
 	public partial class CFileLogic : IDisposable
 	{
-		// ファイル入出力用
-
-		private const int AGG_SET_GROUP_INFO_MAX_COUNT = 300;
-		private const int AGG_SET_PERSON_INFO_MAX_COUNT = 2000;
-		public const int SIZE_PER = 496;
-		public const int SIZE_MSG = 128;
-
-		public const int OFFSET_PER_NOTICE_STOP = 168;
-		public const int OFFSET_PER_TEL1TYPE = 172;
-		public const int OFFSET_PER_TEL2TYPE = 174;
-		public const int OFFSET_PER_TELNUM1 = 176;
-		public const int OFFSET_PER_TELNUM2 = 198;
-		public const int OFFSET_PER_MAIL1 = 220;
-		public const int OFFSET_PER_MAIL2 = 348;
-		public const int OFFSET_PER_WEBPASSWORD = 476;
-
-		public const int OFFSET_AGG_RES_NOTI_ALL_NUM = 20;
-		public const int OFFSET_AGG_RES_NOTI_MAIL_NUM = 52;
-		public const int OFFSET_AGG_RES_NOTI_RES_PERSON = 92;
-
 		/// <summary>
 		/// REMOCON_info.datの読み込み
 		/// </summary>

@@ -1,9 +1,7 @@
 using ARS_900PC.Base;
 using Common.Base;
 using Common.Database.Entities;
-using Common.Form;
 using Common.Logic;
-using Common.Logic.Kyu;
 using System;
 using System.Collections.Generic;
 using System.IO;

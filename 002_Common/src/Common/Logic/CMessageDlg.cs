@@ -1,6 +1,5 @@
 using System.Linq;
 using Common.Base;
-using Common.Data;
 using System.Windows.Forms;
 
 namespace Common.Logic
@@ -47,7 +46,7 @@ namespace Common.Logic
         /// <param name="detailMes">補足事項</param>
         /// <param name="argMes">引数</param>
 		/// <returns>メッセージ表示結果</returns>
-        public static DialogResult ShowMessageDialog(IWin32Window obj, MsgName name, MsgSubCode subCode, string detailMes = "", string argMes = "") => ShowMessageDialog(obj, name, subCode, LocalData.AppTitle, detailMes, argMes);
+        public static DialogResult ShowMessageDialog(IWin32Window obj, MsgName name, MsgSubCode subCode = MsgSubCode.NONE, string detailMes = "", string argMes = "") => ShowMessageDialog(obj, name, subCode, LocalData.AppTitle, detailMes, argMes);
         /// <summary>
         /// メッセージ表示
         /// </summary>
@@ -68,7 +67,7 @@ namespace Common.Logic
         /// <param name="detailMes">補足事項</param>
         /// <param name="argMes">引数</param>
         /// <returns>メッセージ表示結果</returns>
-        public static DialogResult ShowMessageDialog(IWin32Window obj, MsgName name, MsgSubCode subCode, string detailMes, string[] argMes) => ShowMessageDialog(obj, name, subCode, LocalData.AppTitle, detailMes, argMes);
+        public static DialogResult ShowMessageDialog(IWin32Window obj, MsgName name, MsgSubCode subCode, string detailMes, params string[] argMes) => ShowMessageDialog(obj, name, subCode, LocalData.AppTitle, detailMes, argMes);
         // メッセージダイアログ管理情報
         private static MESSAGE_INFO[] _MesInfo = new MESSAGE_INFO[] {
             new MESSAGE_INFO( MsgName.AppStart                              ,"アプリケーション起動"                                                                                                                                                                        ,MessageBoxIcon.None        ,MessageBoxButtons.OK      ,MessageBoxDefaultButton.Button1 ,1   ,"○" ,LogLevel.LEVEL0)
