@@ -239,6 +239,10 @@ public enum ScreenName
   SoundAppContect = 45,
   SoundAppWizardVoiceCreate = 46,
   SoundAppWizardRecord = 47,
+  WizardNoticeVoiceAndMail = 48,
+  OtWizardNoticeVoiceAndMailPonCall = 49,
+  WizardNoticeInfoMail = 50,
+  OtWizardNoticeInfoMailPonCall = 51,
 }
 
 /// <summary>回答結果</summary>

@@ -66,6 +66,9 @@ namespace ARS_900PC
                 //Local Dataのセット
                 LocalData.MailAddrInputLimit = global::ARS_900PC.Properties.Settings.Default.MailAddrInputLimit;
                 LocalData.StandardInputLimit = global::ARS_900PC.Properties.Settings.Default.StandardInputLimit;
+                // データフォルダとログフォルダは保存された選択先、未選択なら初期フォルダ
+                LocalData.DataFolderPath = string.IsNullOrEmpty(global::ARS_900PC.Properties.Settings.Default.DataFolderPathHistory) ? LocalData.InitialDatabaseFolderPath : global::ARS_900PC.Properties.Settings.Default.DataFolderPathHistory;
+                LocalData.PcLogPath = string.IsNullOrEmpty(global::ARS_900PC.Properties.Settings.Default.LogFilePathHistory) ? LocalData.InitialLogFolderPath : global::ARS_900PC.Properties.Settings.Default.LogFilePathHistory;
 
                 // 起動時のLogファイル及びフォルダのReadonlyAttributeを削除
                 try
@@ -114,6 +117,7 @@ namespace ARS_900PC
                 {
                     // アクセス権限がなければログの保存先を使用できなくする。
                     global::ARS_900PC.Properties.Settings.Default.LogFilePathHistory = string.Empty;
+                    LocalData.PcLogPath = LocalData.InitialLogFolderPath;
                 }
                 // When the data folder cannot be used, its saved history is cleared so later code
                 // falls back to the initial database folder shown in the dialog, instead of
@@ -123,6 +127,7 @@ namespace ARS_900PC
                     // アクセス権限がなければ処理を停止させないよう保存先を変更する
                     CMessageDlg.ShowMessageDialog(null, CMessageDlg.MsgName.InitialSaveFolder, CMessageDlg.MsgSubCode.DIR, string.Empty, LocalData.DataFolderPath, LocalData.InitialDatabaseFolderPath);
                     global::ARS_900PC.Properties.Settings.Default.DataFolderPathHistory = string.Empty;
+                    LocalData.DataFolderPath = LocalData.InitialDatabaseFolderPath;
                 }
 
                 // アプリケーション起動の通知

@@ -634,6 +634,22 @@ namespace ARS_900PC
         }
 
         /// <summary>
+        /// 設定値をデータベースから読み直す（他の画面で変更された接続先や権限を反映する）
+        /// </summary>
+        private void Initialize()
+        {
+            using (CFileLogic logic = new CFileLogic())
+            {
+                if (!logic.SetInitialData())
+                {
+                    CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.SetReadErr, CMessageDlg.MsgSubCode.SET_TBL, logic.ErrorMessage);
+                    return;
+                }
+            }
+            LocalData.Sequrity.Init();
+        }
+
+        /// <summary>
         /// Releaseメソッドがコールされる最初のタイミングでの処理が実装されています
         /// </summary>
         /// <param name="disposing">マネージリソースが破棄されるときはtrue、アンマネージリソースだけ破棄されるときはfalse</param>

@@ -994,6 +994,9 @@ namespace Common
         /// <summary>変数：ログインユーザー情報</summary>
         public static stLoginUser LoginUserInfo = new stLoginUser();
 
+        /// <summary>変数：セキュリティ（ログインと権限）</summary>
+        public static CSequrityLogic Sequrity { get; set; } = new CSequrityLogic();
+
         /// <summary>OSプロダクト名</summary>
         public static string GetOsProductName
         {
@@ -1037,8 +1040,8 @@ namespace Common
         /// <remarks>アプリ開始時に設定すること</remarks>
         public static string LoggerName { get; set; } = string.Empty;
 
-        /// <summary>スプラッシュ画面表示時間（ms）</summary>
-        public static int SplashWindowWait { get; set; }
+        /// <summary>スプラッシュ画面表示時間（秒）</summary>
+        public static int SplashWindowWait { get; set; } = 3;
 
         /// <summary>メールアドレスの入力制限</summary>
         public static string MailAddrInputLimit { get; set; }

@@ -59,8 +59,8 @@ namespace ARS_900PC.Base
         public static DialogResult DispForm(IWin32Window WinObj)
         {
             DialogResult ret = DialogResult.OK;
-            // Loops until something clears NextChangeScreen; DisplayScreenChange only returns OK,
-            // so the loop relies on DoEvents letting other handlers change that value.
+            // Loops while the screen just closed asked for a next one: DisplayScreenChange clears
+            // the request, opens the requested screen and returns its result.
             while (LocalData.NextChangeScreen != ScreenName.None)
             {
                 ret = DisplayScreenChange(WinObj);
@@ -900,6 +900,12 @@ namespace ARS_900PC.Base
                 {
                     if (Directory.Exists(fullPath))
                     {
+                        // ACLを扱えない環境（Mono）では、フォルダに書き込めるか（書けなければ例外）で判定する
+                        if (Environment.OSVersion.Platform == PlatformID.Unix)
+                        {
+                            using (File.Create(Path.Combine(fullPath, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose)) { }
+                            break;
+                        }
                         foreach (AuthorizationRule authorizationRule in Directory.GetAccessControl(fullPath).GetAccessRules(true, true, typeof(NTAccount)))
                         {
                             if (windowsPrincipal.IsInRole(authorizationRule.IdentityReference.Value))

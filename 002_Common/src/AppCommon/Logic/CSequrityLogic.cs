@@ -14,9 +14,19 @@ namespace AppCommon.Logic
 
         public List<Common.Database.Entities.TAB_SETTING> User2 { get; set; }
 
-        public bool LoginStatus { get; set; }
+        /// <summary>ログインできたか（LocalData.LoginUserInfo に保持する）</summary>
+        public bool LoginStatus
+        {
+            get { return Common.LocalData.LoginUserInfo.LoginStatus; }
+            set { Common.LocalData.LoginUserInfo.LoginStatus = value; }
+        }
 
-        public LoginUserMode LoginUser { get; set; }
+        /// <summary>ログインしたユーザー（LocalData.LoginUserInfo に保持する）</summary>
+        public LoginUserMode LoginUser
+        {
+            get { return Common.LocalData.LoginUserInfo.LoginUser; }
+            set { Common.LocalData.LoginUserInfo.LoginUser = value; }
+        }
 
         public enum AuthType
         {
@@ -526,6 +536,55 @@ namespace AppCommon.Logic
                 boolReturn = false;
             }
             return boolReturn;
+        }
+
+        /// <summary>
+        /// パスワードでログインする
+        /// </summary>
+        /// <param name="password">入力されたパスワード</param>
+        /// <param name="now">ログインする日時</param>
+        /// <returns>管理者、ユーザー１、ユーザー２の順に、使用中で使用時間内のユーザーのパスワードと一致すればtrue</returns>
+        /// <remarks>空のパスワードは一致としない。一致しなければ未ログインにする</remarks>
+        public bool Login(string password, System.DateTime now)
+        {
+            LoginUser = LoginUserMode.Non;
+            if (IsLoginUser(PassUse, Pass, StartTime, EndTime, password, now))
+            {
+                LoginUser = LoginUserMode.Master;
+            }
+            else if (IsLoginUser(User1Use, User1Pass, User1StartTime, User1EndTime, password, now))
+            {
+                LoginUser = LoginUserMode.User1;
+            }
+            else if (IsLoginUser(User2Use, User2Pass, User2StartTime, User2EndTime, password, now))
+            {
+                LoginUser = LoginUserMode.User2;
+            }
+            LoginStatus = LoginUser != LoginUserMode.Non;
+            return LoginStatus;
+        }
+
+        /// <summary>
+        /// ユーザーがログインできるか
+        /// </summary>
+        /// <remarks>使用時間（HH:mm）は開始・終了とも空なら制限なし。開始が終了より後なら日をまたぐ</remarks>
+        private static bool IsLoginUser(string use, string pass, string startTime, string endTime, string password, System.DateTime now)
+        {
+            if (use != "1" || string.IsNullOrEmpty(pass) || pass != password)
+            {
+                return false;
+            }
+            if (string.IsNullOrEmpty(startTime) && string.IsNullOrEmpty(endTime))
+            {
+                return true;
+            }
+            System.TimeSpan start, end;
+            if (!System.TimeSpan.TryParse(startTime, out start) || !System.TimeSpan.TryParse(endTime, out end))
+            {
+                return false;
+            }
+            System.TimeSpan time = now.TimeOfDay;
+            return start <= end ? (start <= time && time < end) : (start <= time || time < end);
         }
 
         public void SetProperty(List<Common.Database.Entities.TAB_SETTING> tabSet)
