@@ -1595,9 +1595,9 @@ namespace Common.Ftp
                     {
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
-                            // Splits on Environment.NewLine, which is "\r\n" on Windows, to match
-                            // the CRLF-separated listing the server returns.
-                            dirList = reader.ReadToEnd().Split(new string[] { Environment.NewLine }, StringSplitOptions.None).ToList();
+                            // Splits on "\r\n", the line end of the FTP listing, as the download
+                            // code does.
+                            dirList = reader.ReadToEnd().Split(new string[] { "\r\n" }, StringSplitOptions.None).ToList();
                         }
                     }
                     if (!(i < aDirTree.Length))
@@ -1661,7 +1661,7 @@ namespace Common.Ftp
                     {
                         using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                         {
-                            dirList = reader.ReadToEnd().Split(new string[] { Environment.NewLine }, StringSplitOptions.None).ToList();
+                            dirList = reader.ReadToEnd().Split(new string[] { "\r\n" }, StringSplitOptions.None).ToList();
                         }
                     }
                     curDirUri = new Uri(String.Format(WORK_URL, curDirUri.OriginalString, aDirTree[i]));

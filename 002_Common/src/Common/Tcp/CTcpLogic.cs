@@ -21,7 +21,7 @@ namespace Common.Tcp
     /// 装置側はビッグエンディアンで送受信するため、
     /// Ｃ＃側で数値をバイナリに変換するときはバイト順を反転させている。
     /// </note>
-    public class CTcpLogic: IDisposable
+    public partial class CTcpLogic: IDisposable
     {
         #region // ＴＣＰ制御コマンド一覧
 
@@ -2871,6 +2871,22 @@ namespace Common.Tcp
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// 送受信の占有開始（１接続を同時に１つの呼び出し元だけが使う）
+        /// </summary>
+        public void WaitTcpSend()
+        {
+            Smh.Wait();
+        }
+
+        /// <summary>
+        /// 送受信の占有終了
+        /// </summary>
+        public void WaitTcpRelease()
+        {
+            Smh.Release();
         }
 
         /// <summary>
