@@ -129,8 +129,8 @@ def seed(root, now):
 
 # ---------------------------------------------------------------- the device
 class Notice:
-    def __init__(self, kind, limit, voice, mail, targets, custom):
-        self.kind, self.limit, self.voice, self.mail, self.custom = kind, limit, voice, mail, custom
+    def __init__(self, kind, limit, voice, mail, targets):
+        self.kind, self.limit, self.voice, self.mail = kind, limit, voice, mail
         self.status, self.start, self.end, self.stopping = 0, None, None, False
         # person: [id, group, tel, mail, answer, calls, tel time, mail time, answer time, number, address]
         self.people = [[i, g, 1 if voice and t else 0, 1 if mail and m else 0, 0, 0, 0, 0, 0, t, m]
@@ -208,10 +208,10 @@ class Device:
     # -- targets from the uploaded settings
     def persons(self):
         out = {}
-        for idx, r in enumerate(records(self.path('set/NOTICE/ars900per.bin'), 496)):
+        for r in records(self.path('set/NOTICE/ars900per.bin'), 496):
             pid = struct.unpack_from('<i', r)[0]
             if pid != -1 and r[168] == 0:
-                out[pid] = (idx, untext(r[176:196]) or untext(r[198:218]), untext(r[220:348]) or untext(r[348:476]))
+                out[pid] = (untext(r[176:196]) or untext(r[198:218]), untext(r[220:348]) or untext(r[348:476]))
         return out
 
     def members(self, path, size, keys):
@@ -226,7 +226,7 @@ class Device:
             for pid in ids:
                 if pid in per and pid not in seen:
                     seen.add(pid)
-                    out.append((pid, key, per[pid][1], per[pid][2]))
+                    out.append((pid, key) + per[pid])
         return out
 
     def aggset(self):
@@ -250,7 +250,7 @@ class Device:
 
     def start(self, session, kind, limit, voice, mail, pairs, custom):
         """Begins a notice; caller holds the lock."""
-        n = Notice(kind, limit, voice, mail, self.targets(pairs), custom)
+        n = Notice(kind, limit, voice, mail, self.targets(pairs))
         if len(n.people) > PERSON_MAX:
             return 1019
         n.start = self.clock()
@@ -267,7 +267,7 @@ class Device:
     def add(self, pairs):
         n = self.notice
         known = {x[0] for x in n.people}
-        extra = Notice(n.kind, 0, n.voice, n.mail, [t for t in self.targets(pairs) if t[0] not in known], b'')
+        extra = Notice(n.kind, 0, n.voice, n.mail, [t for t in self.targets(pairs) if t[0] not in known])
         n.people += extra.people
         self.report()
 
