@@ -13,7 +13,7 @@ namespace Common
     /// and file names, UI strings and process-wide state. Everything here is static, so a value set
     /// in one form is seen by every other form.
     /// </summary>
-    public class LocalData
+    public partial class LocalData
     {
         #region enum
 

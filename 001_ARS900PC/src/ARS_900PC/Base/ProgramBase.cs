@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace ARS_900PC.Base
@@ -23,11 +27,86 @@ namespace ARS_900PC.Base
                 case ScreenName.AggResult: frm = new frmAggResult(); break;
                 case ScreenName.LogViewer: frm = new frmLogViewer(); break;
                 case ScreenName.SystemInfo: frm = new frmSystemInfo(false); break;
+                case ScreenName.NoticeOsb: frm = new frmNoticeOsb(); break;
+                case ScreenName.NoticeDashboard: frm = new frmNoticeDashboard(); break;
+                case ScreenName.WizardNoticeVoiceAndMail: frm = new frmWizardNoticeVoiceAndMail(); break;
+                case ScreenName.OtWizardNoticeVoiceAndMailPonCall: frm = new frmOtWizardNoticeVoiceAndMailPonCall(); break;
+                case ScreenName.WizardNoticeInfoMail: frm = new frmWizardNoticeInfoMail(); break;
+                case ScreenName.OtWizardNoticeInfoMailPonCall: frm = new frmWizardNoticeInfoMail(); break;
                 default: return;
             }
             using (frm)
             {
                 ret = frm.ShowDialog(WinObj);
+            }
+        }
+
+        /// <summary>
+        /// 処理中メッセージを表示して、処理を別スレッドで実行する（終わるまで画面の更新は続ける）
+        /// </summary>
+        /// <param name="action">処理（画面の操作はInvokeで行う）</param>
+        /// <param name="message">表示するメッセージ（nullは既定のメッセージ）</param>
+        public static void ShowProcessingMessage(Action action, string message = null)
+        {
+            Form owner = Form.ActiveForm;
+            using (Form frm = new Form())
+            {
+                frm.FormBorderStyle = FormBorderStyle.FixedSingle;
+                frm.ControlBox = false;
+                frm.ShowInTaskbar = false;
+                frm.StartPosition = FormStartPosition.CenterScreen;
+                frm.ClientSize = new Size(300, 60);
+                frm.Text = Common.LocalData.AppTitle;
+                frm.Controls.Add(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Text = message ?? "処理中です。しばらくお待ちください。" });
+                frm.Show();
+                frm.Refresh();
+                if (owner != null)
+                {
+                    owner.Enabled = false;
+                }
+                try
+                {
+                    Task task = Task.Run(action);
+                    while (!task.Wait(10))
+                    {
+                        Application.DoEvents();
+                    }
+                    // 処理の例外は呼び出し元へ
+                    task.GetAwaiter().GetResult();
+                }
+                finally
+                {
+                    if (owner != null)
+                    {
+                        owner.Enabled = true;
+                    }
+                    frm.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// フォルダ選択ダイアログを表示する
+        /// </summary>
+        /// <param name="folder">初期フォルダ。OKの場合は選択したフォルダ</param>
+        /// <param name="showNewFolderButton">新しいフォルダの作成を許可する</param>
+        public static DialogResult SetFolderSelect(ref string folder, bool showNewFolderButton)
+        {
+            using (var dialog = new FolderBrowserDialog())
+            {
+                dialog.Description = "保存するフォルダを指定してください。";
+                dialog.ShowNewFolderButton = showNewFolderButton;
+                if (!string.IsNullOrEmpty(folder) && Directory.Exists(folder))
+                {
+                    dialog.SelectedPath = folder;
+                }
+
+                DialogResult ret = dialog.ShowDialog();
+                if (ret == DialogResult.OK)
+                {
+                    folder = dialog.SelectedPath;
+                }
+                return ret;
             }
         }
     }

@@ -11,7 +11,7 @@ namespace ARS_900PC.Base
     /// <summary>
     /// WndProc基底クラス
     /// </summary>
-    public class frmWinProcBase:Form
+    public partial class frmWinProcBase:Form
     {
         /// <summary>コンテナ</summary>
         private System.ComponentModel.IContainer components;

@@ -254,6 +254,7 @@ namespace Common.Logic
             ,new MESSAGE_INFO( MsgName.DbInitErrReboot                       ,"データを更新します。アプリケーションを再起動しますか？"                                                                                                                              ,MessageBoxIcon.Warning     ,MessageBoxButtons.YesNo   ,MessageBoxDefaultButton.Button1 ,182 ,"○" ,LogLevel.LEVEL0)
             ,new MESSAGE_INFO( MsgName.LessThanDigits                        ,"電話番号に{0}桁未満の値が入力されています。"                                                                                                                                        ,MessageBoxIcon.Warning     ,MessageBoxButtons.OK      ,MessageBoxDefaultButton.Button1 ,183 ,"○" ,LogLevel.LEVEL0)
             ,new MESSAGE_INFO( MsgName.InputLenError                         ,"{0}の入力桁数は、{1}桁以下で入力してください。"                                                                                                                                     ,MessageBoxIcon.Warning     ,MessageBoxButtons.OK      ,MessageBoxDefaultButton.Button1 ,184 ,"○" ,LogLevel.LEVEL0)
+            ,new MESSAGE_INFO( MsgName.ManualNotiInfoError                   ,"通知情報が本体装置に登録されていません。\r\n通知情報を登録し直してください。"                                                                                                                       ,MessageBoxIcon.Error       ,MessageBoxButtons.OK      ,MessageBoxDefaultButton.Button1 ,185 ,"○" ,LogLevel.LEVEL0)
         };
         #endregion "メッセージダイアログ管理情報"
         #region "メッセージコンボボックスID"
@@ -449,6 +450,7 @@ namespace Common.Logic
             DbInitErrReboot,
             LessThanDigits,
             InputLenError,
+            ManualNotiInfoError,
         }
 
         /// <summary>メッセージの枝番</summary>

@@ -1,0 +1,135 @@
+using System;
+using System.Windows.Forms;
+using ARS_900PC.Base;
+using Common;
+using Common.Logic;
+
+namespace ARS_900PC
+{
+    /// <summary>
+    /// 通知情報作成ウィザード（ワンタッチ通知の音声情報）
+    /// 通知に使う情報メッセージをメッセージ編集（音声合成または音声録音のウィザード）で作成し、
+    /// 音声＋メールの場合はメールを選ぶ。
+    /// </summary>
+    public partial class frmOtWizardNoticeVoiceAndMailPonCall : frmWinProcBase
+    {
+        /// <summary>メッセージ編集のウィザードが作成する情報メッセージの番号</summary>
+        private const int ONETOUCH_REC_MESSAGE_NUM = 79;
+
+        /// <summary>破棄済みフラグ</summary>
+        private bool IsDisposedValue { get; set; }
+
+        /// <summary>情報メッセージを作成した</summary>
+        private bool VoiceCreated;
+
+        public frmOtWizardNoticeVoiceAndMailPonCall()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmOtWizardNoticeVoiceAndMailPonCall_Load(object sender, EventArgs e)
+        {
+            var noti = LocalData.NoticeLogic;
+            SetMailList(this.cbxMail, noti.ManualMail);
+
+            // 音声のみの場合はメールを選ばない
+            this.lblMail.Visible = noti.WizardTargetMail;
+            this.cbxMail.Visible = noti.WizardTargetMail;
+        }
+
+        /// <summary>
+        /// 「音声合成で作成」ボタン
+        /// </summary>
+        private void BtnVoiceCreate_Click(object sender, EventArgs e)
+        {
+            CreateVoice(ScreenName.SoundAppWizardVoiceCreate);
+        }
+
+        /// <summary>
+        /// 「音声録音で作成」ボタン
+        /// </summary>
+        private void BtnRecord_Click(object sender, EventArgs e)
+        {
+            CreateVoice(ScreenName.SoundAppWizardRecord);
+        }
+
+        /// <summary>
+        /// メッセージ編集のウィザードを開き、「次へ」で終わった場合は作成済みとする
+        /// </summary>
+        private void CreateVoice(ScreenName wizard)
+        {
+            LocalData.NextChangeScreen = wizard;
+            if (ProgramBase.DisplayScreenChange(this) == DialogResult.OK)
+            {
+                this.VoiceCreated = true;
+                this.lblVoice.Text = "情報メッセージ：作成済み";
+            }
+        }
+
+        /// <summary>
+        /// 「完了」ボタン：作成したメッセージと選んだメールを通知情報に登録する
+        /// </summary>
+        private void BtnEnd_Click(object sender, EventArgs e)
+        {
+            var noti = LocalData.NoticeLogic;
+            int mail = noti.WizardTargetMail ? (int)this.cbxMail.SelectedValue : 0;
+
+            if (!this.VoiceCreated)
+            {
+                CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.NoInfoMessage);
+                return;
+            }
+            if (noti.WizardTargetMail && mail == 0)
+            {
+                CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.ErrorPleaseEnter, CMessageDlg.MsgSubCode.NONE, string.Empty, "メール");
+                return;
+            }
+
+            noti.ManualPerMsg = 0;
+            noti.ManualInfoMsg = ONETOUCH_REC_MESSAGE_NUM;
+            noti.ManualMail = mail;
+            noti.UpdManualInfo = true;
+            this.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// 「戻る」ボタン：通知情報の選択へ戻る
+        /// </summary>
+        private void BtnBack_Click(object sender, EventArgs e)
+        {
+            LocalData.NextChangeScreen = ScreenName.NoticeWizard;
+            Close();
+        }
+
+        /// <summary>
+        /// 「キャンセル」ボタン
+        /// </summary>
+        private void BtnCancel_Click(object sender, EventArgs e)
+        {
+            if (CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.NotiInfoEditCancel) == DialogResult.Yes)
+            {
+                LocalData.NextChangeScreen = ScreenName.None;
+                Close();
+            }
+        }
+
+        private void CbxMail_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            CbxMailData_DrawItem_Bace(sender, e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (IsDisposedValue)
+            {
+                return;
+            }
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+            IsDisposedValue = true;
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ARS_900PC.Base;
+using Common;
+using Common.Database.Entities;
+using Common.Logic;
+
+namespace ARS_900PC
+{
+    /// <summary>
+    /// 通知情報登録ウィザード（音声情報）
+    /// 本人確認メッセージと情報メッセージ、音声＋メールの場合はメールを選ぶ。
+    /// </summary>
+    public partial class frmWizardNoticeVoiceAndMail : frmWinProcBase
+    {
+        /// <summary>破棄済みフラグ</summary>
+        private bool IsDisposedValue { get; set; }
+
+        public frmWizardNoticeVoiceAndMail()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// メッセージとメールの一覧を表示し、登録済みの内容を選択する
+        /// </summary>
+        private void FrmWizardNoticeVoiceAndMail_Load(object sender, EventArgs e)
+        {
+            var noti = LocalData.NoticeLogic;
+
+            SetMessageList(this.cbxPerMsg, noti.ManualPerMsg);
+            SetMessageList(this.cbxInfoMsg, noti.ManualInfoMsg);
+
+            SetMailList(this.cbxMail, noti.ManualMail);
+
+            // 音声のみの場合はメールを選ばない
+            this.lblMail.Visible = noti.WizardTargetMail;
+            this.cbxMail.Visible = noti.WizardTargetMail;
+        }
+
+        /// <summary>
+        /// メッセージ一覧（先頭は「なし」）を設定する
+        /// </summary>
+        private void SetMessageList(ComboBox cbx, int? selected)
+        {
+            var msgs = new List<TAB_MESSAGE> { new TAB_MESSAGE { MessageNum = 0, ChannelName = "なし" } };
+            msgs.AddRange(LocalData.NoticeLogic.TableMessage);
+            cbx.DisplayMember = nameof(TAB_MESSAGE.ChannelName);
+            cbx.ValueMember = nameof(TAB_MESSAGE.MessageNum);
+            cbx.DataSource = msgs;
+            cbx.SelectedValue = selected ?? 0;
+        }
+
+        /// <summary>
+        /// 「完了」ボタン：選んだ内容をマニュアル通知情報に登録する
+        /// </summary>
+        private void BtnEnd_Click(object sender, EventArgs e)
+        {
+            var noti = LocalData.NoticeLogic;
+            int infoMsg = (int)this.cbxInfoMsg.SelectedValue;
+            int mail = noti.WizardTargetMail ? (int)this.cbxMail.SelectedValue : 0;
+
+            if (infoMsg == 0)
+            {
+                CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.NoInfoMessage);
+                return;
+            }
+            if (noti.WizardTargetMail && mail == 0)
+            {
+                CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.ErrorPleaseEnter, CMessageDlg.MsgSubCode.NONE, string.Empty, "メール");
+                return;
+            }
+
+            noti.ManualPerMsg = (int)this.cbxPerMsg.SelectedValue;
+            noti.ManualInfoMsg = infoMsg;
+            noti.ManualMail = mail;
+            noti.UpdManualInfo = true;
+            this.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// 「戻る」ボタン：通知情報の選択へ戻る
+        /// </summary>
+        private void BtnBack_Click(object sender, EventArgs e)
+        {
+            LocalData.NextChangeScreen = ScreenName.NoticeWizard;
+            Close();
+        }
+
+        /// <summary>
+        /// 「キャンセル」ボタン
+        /// </summary>
+        private void BtnCancel_Click(object sender, EventArgs e)
+        {
+            if (CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.NotiInfoEditCancel) == DialogResult.Yes)
+            {
+                LocalData.NextChangeScreen = ScreenName.None;
+                Close();
+            }
+        }
+
+        private void CbxMessage_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            CbxTabMessage_DrawItem_Bace(sender, e);
+        }
+
+        private void CbxMail_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            CbxMailData_DrawItem_Bace(sender, e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (IsDisposedValue)
+            {
+                return;
+            }
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+            IsDisposedValue = true;
+        }
+    }
+}
