@@ -50,27 +50,21 @@ namespace AppCommon.Logic
         }
 
         /// <summary>
-        /// 集計結果詳細報告（通知中集計結果詳細 40500 の応答）
-        /// 応答本体：処理結果(4) ＋ 集計(92：CFileLogic.OFFSET_AGG_RES_* の並び) ＋ 通知先(36)×最大100件。
-        /// 数値はすべてビッグエンディアンの4バイト、日時は1970/1/1からの秒数。
+        /// 集計結果詳細報告（通知中集計結果詳細 40500 の応答。CTcpLogic.AggResDetailRepが格納する）
+        /// 応答本体：処理結果(4) ＋ 集計(92：CFileLogic.OFFSET_AGG_RES_* の並び) ＋ 個別結果(36)×最大100人。
         /// </summary>
         public class AggDetailRcvRepInfo
         {
-            /// <summary>集計部のサイズ</summary>
-            public const int SIZE_SUMMARY = CFileLogic.OFFSET_AGG_RES_NOTI_RES_PERSON;
-            /// <summary>通知先1件のサイズ</summary>
-            public const int SIZE_PERSON = 36;
-
             public AggRcvRepInfoData AggRcvRepInfo { get; set; } = new AggRcvRepInfoData();
 
-            public List<AggRcvRepPersonData> PersonList { get; set; } = new List<AggRcvRepPersonData>();
+            public List<PerRcvRepInfoData> PerRcvRepInfo { get; set; } = new List<PerRcvRepInfoData>();
 
             /// <summary>集計</summary>
             public class AggRcvRepInfoData
             {
-                public int NotiStatus { get; set; }
-                public DateTime StartTime { get; set; }
-                public DateTime FinTime { get; set; }
+                public int NoticeStatus { get; set; }
+                public DateTime NoticeStartTime { get; set; }
+                public DateTime NoticeFinTime { get; set; }
                 public int NoticeKind { get; set; }
                 public int NoticeFormat { get; set; }
                 public int AllNum { get; set; }
@@ -93,103 +87,50 @@ namespace AppCommon.Logic
                 public int ResUnknownNum { get; set; }
             }
 
-            /// <summary>通知先1件の結果（結果はLocalData.NOTICE_RESULT_SUMMARY、種別はLocalData.NOTICE_TYPE）</summary>
-            public class AggRcvRepPersonData
+            /// <summary>個別結果（状態はLocalData.NOTICE_RESULT_SUMMARY、回答は1～4）</summary>
+            public class PerRcvRepInfoData
             {
-                public int PersonNo { get; set; }
-                public int GroupNo { get; set; }
-                public int TelResult { get; set; }
-                public int TelType { get; set; }
-                public int TelCount { get; set; }
+                public int IdNum { get; set; }
+                public int GroupNum { get; set; }
+                public int TelStatus { get; set; }
+                public int MailStatus { get; set; }
+                public int Answer { get; set; }
+                public int CallCount { get; set; }
                 public DateTime TelTime { get; set; }
-                public int MailResult { get; set; }
-                public int MailType { get; set; }
                 public DateTime MailTime { get; set; }
-            }
-
-            /// <summary>
-            /// 40500の応答本体（処理結果を含む）を1ブロック分読み込む
-            /// </summary>
-            /// <returns>続きのブロックがある場合true</returns>
-            public bool Read(byte[] body)
-            {
-                ReadSummary(body, 4, CFileLogic.OFFSET_AGG_RES_NOTI_STATUS);
-
-                int count = 0;
-                for (int pos = 4 + SIZE_SUMMARY; pos + SIZE_PERSON <= body.Length; pos += SIZE_PERSON)
-                {
-                    int personNo = ToInt(body, pos);
-                    // 番号0は空き
-                    if (personNo == 0)
-                    {
-                        break;
-                    }
-                    PersonList.Add(new AggRcvRepPersonData
-                    {
-                        PersonNo = personNo,
-                        GroupNo = ToInt(body, pos + 4),
-                        TelResult = ToInt(body, pos + 8),
-                        TelType = ToInt(body, pos + 12),
-                        TelCount = ToInt(body, pos + 16),
-                        TelTime = ToTime(body, pos + 20),
-                        MailResult = ToInt(body, pos + 24),
-                        MailType = ToInt(body, pos + 28),
-                        MailTime = ToTime(body, pos + 32),
-                    });
-                    count++;
-                }
-                return count == CTcpLogic.CMD_PER_RCV_REP_ELEMENTS_CNT && PersonList.Count < AggRcvRepInfo.AllNum;
+                public DateTime AnswerTime { get; set; }
             }
 
             /// <summary>
             /// 集計通知Ｌ状態報告書（40202）の本体を読み込む
-            /// 本体：状態(4) ＋ 集計のうち通知種別以降(80)
+            /// 本体：通知状況(4) ＋ 集計のうち通知種別以降(80：OFFSET_AGG_RES_NOTI_TYPE～)
             /// </summary>
             public void ReadReport(byte[] body)
             {
-                AggRcvRepInfo.NotiStatus = ToInt(body, 0);
-                ReadSummary(body, 4 - CFileLogic.OFFSET_AGG_RES_NOTI_TYPE, CFileLogic.OFFSET_AGG_RES_NOTI_TYPE);
-            }
-
-            /// <summary>集計部を読み込む（baseOffset＋OFFSET_AGG_RES_*の位置、fromOffset以降の項目）</summary>
-            private void ReadSummary(byte[] b, int baseOffset, int fromOffset)
-            {
+                int Get(int offset) => (body[offset] << 24) | (body[offset + 1] << 16) | (body[offset + 2] << 8) | body[offset + 3];
+                int top = 4 - CFileLogic.OFFSET_AGG_RES_NOTI_TYPE;
                 var s = AggRcvRepInfo;
-                int Get(int offset) => ToInt(b, baseOffset + offset);
-                if (fromOffset == CFileLogic.OFFSET_AGG_RES_NOTI_STATUS)
-                {
-                    s.NotiStatus = Get(CFileLogic.OFFSET_AGG_RES_NOTI_STATUS);
-                    s.StartTime = ToTime(b, baseOffset + CFileLogic.OFFSET_AGG_RES_NOTI_START_TIME);
-                    s.FinTime = ToTime(b, baseOffset + CFileLogic.OFFSET_AGG_RES_NOTI_FIN_TIME);
-                }
-                s.NoticeKind = Get(CFileLogic.OFFSET_AGG_RES_NOTI_TYPE);
-                s.NoticeFormat = Get(CFileLogic.OFFSET_AGG_RES_NOTI_FORMAT);
-                s.AllNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_ALL_NUM);
-                s.AllFinNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_ALLFIN_NUM);
-                s.AllResNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_ALLRES_NUM);
-                s.NonResNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_NONRES_NUM);
-                s.TelNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_TELL_NUM);
-                s.TelFinNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_TELFIN_NUM);
-                s.TelResNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_TELRES_NUM);
-                s.TelNonResNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_TELNONRES_NUM);
-                s.MailNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_MAIL_NUM);
-                s.MailSendNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_MAILSEND_NUM);
-                s.MailResvNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_MAILRESV_NUM);
-                s.LimitNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_LIMIT_NUM);
-                s.ResAllNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_RESALL_NUM);
-                s.Res1Num = Get(CFileLogic.OFFSET_AGG_RES_NOTI_RES1_NUM);
-                s.Res2Num = Get(CFileLogic.OFFSET_AGG_RES_NOTI_RES2_NUM);
-                s.Res3Num = Get(CFileLogic.OFFSET_AGG_RES_NOTI_RES3_NUM);
-                s.Res4Num = Get(CFileLogic.OFFSET_AGG_RES_NOTI_RES4_NUM);
-                s.ResUnknownNum = Get(CFileLogic.OFFSET_AGG_RES_NOTI_RESUNKNOWN_NUM);
-            }
-
-            private static int ToInt(byte[] b, int pos) => (b[pos] << 24) | (b[pos + 1] << 16) | (b[pos + 2] << 8) | b[pos + 3];
-
-            private static DateTime ToTime(byte[] b, int pos)
-            {
-                uint sec = (uint)ToInt(b, pos);
-                return sec == 0 ? DateTime.MinValue : new DateTime(1970, 1, 1).AddSeconds(sec);
+                s.NoticeStatus = Get(0);
+                s.NoticeKind = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_TYPE);
+                s.NoticeFormat = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_FORMAT);
+                s.AllNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_ALL_NUM);
+                s.AllFinNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_ALLFIN_NUM);
+                s.AllResNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_ALLRES_NUM);
+                s.NonResNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_NONRES_NUM);
+                s.TelNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_TELL_NUM);
+                s.TelFinNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_TELFIN_NUM);
+                s.TelResNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_TELRES_NUM);
+                s.TelNonResNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_TELNONRES_NUM);
+                s.MailNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_MAIL_NUM);
+                s.MailSendNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_MAILSEND_NUM);
+                s.MailResvNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_MAILRESV_NUM);
+                s.LimitNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_LIMIT_NUM);
+                s.ResAllNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_RESALL_NUM);
+                s.Res1Num = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_RES1_NUM);
+                s.Res2Num = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_RES2_NUM);
+                s.Res3Num = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_RES3_NUM);
+                s.Res4Num = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_RES4_NUM);
+                s.ResUnknownNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_RESUNKNOWN_NUM);
             }
         }
 

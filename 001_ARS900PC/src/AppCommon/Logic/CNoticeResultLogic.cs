@@ -51,9 +51,9 @@ namespace AppCommon.Logic
                 sb.AppendLine($"集計日時　　：{Time(DateTime.Now)}");
             }
             sb.AppendLine($"通知種別　　：{ProgramBase.GetNoticeKindName((LocalData.NOTICE_KIND)NoticeKind)}");
-            sb.AppendLine($"通知状態　　：{ProgramBase.GetNoticeStatus((LocalData.NOTICE_STATUS)s.NotiStatus)}");
-            sb.AppendLine($"開始日時　　：{Time(s.StartTime)}");
-            sb.AppendLine($"終了日時　　：{Time(s.FinTime)}");
+            sb.AppendLine($"通知状態　　：{ProgramBase.GetNoticeStatus((LocalData.NOTICE_STATUS)s.NoticeStatus)}");
+            sb.AppendLine($"開始日時　　：{Time(s.NoticeStartTime)}");
+            sb.AppendLine($"終了日時　　：{Time(s.NoticeFinTime)}");
             if (AggCustom != null)
             {
                 sb.AppendLine($"本人確認　　：{Channel(AggCustom.ManualChkMsg)}");
@@ -75,10 +75,10 @@ namespace AppCommon.Logic
             }
             sb.AppendLine(new string('─', 40));
             sb.AppendLine("【通知先別結果】");
-            foreach (var p in AggDetailRcvRep.PersonList)
+            foreach (var p in AggDetailRcvRep.PerRcvRepInfo)
             {
-                var person = AggSetting.PersonList?.FirstOrDefault(x => x.PersonNo == p.PersonNo);
-                sb.AppendLine($"{person?.IdNo ?? p.PersonNo.ToString(),-10} {person?.Name,-20} 電話：{ResultName(p.TelResult)}　メール：{ResultName(p.MailResult)}");
+                var person = AggSetting.PersonList?.FirstOrDefault(x => x.PersonNo == p.IdNum);
+                sb.AppendLine($"{person?.IdNo ?? p.IdNum.ToString(),-10} {person?.Name,-20} 電話：{ResultName(p.TelStatus)}　メール：{ResultName(p.MailStatus)}　回答：{AnswerName(p.Answer)}");
             }
             return sb.ToString();
         }
@@ -96,10 +96,25 @@ namespace AppCommon.Logic
                 case LocalData.NOTICE_RESULT_SUMMARY.SEND_SUCCESS: return "発信成功";
                 case LocalData.NOTICE_RESULT_SUMMARY.SEND_FAIL: return "発信失敗";
                 case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_UNKNOWN: return "回答不明";
-                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT1: return AggSetting.Ans1AnsName;
-                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT2: return AggSetting.Ans2AnsName;
-                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT3: return AggSetting.Ans3AnsName;
-                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT4: return AggSetting.Ans4AnsName;
+                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT1: return AnswerName(1);
+                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT2: return AnswerName(2);
+                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT3: return AnswerName(3);
+                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT4: return AnswerName(4);
+                default: return "－";
+            }
+        }
+
+        /// <summary>
+        /// 回答（1～4）の表示名
+        /// </summary>
+        private string AnswerName(int answer)
+        {
+            switch (answer)
+            {
+                case 1: return AggSetting.Ans1AnsName;
+                case 2: return AggSetting.Ans2AnsName;
+                case 3: return AggSetting.Ans3AnsName;
+                case 4: return AggSetting.Ans4AnsName;
                 default: return "－";
             }
         }
