@@ -1,0 +1,166 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using AppCommon.Logic;
+using ARS_900PC;
+using Common;
+using Common.Base;
+using Common.Logic;
+using Common.Tcp;
+using Xunit;
+
+/// <summary>
+/// Notice jobs (issue 5) through CNoticeLogic against the device stand-in of stubs/.
+/// The shared helper DeviceStandIn.Start() starts the stand-in on 127.0.0.1 and returns an
+/// IDisposable whose Port is its TCP port; Dispose stops it. The stand-in starts in standby.
+/// </summary>
+public class NoticeTests
+{
+    private static CNoticeLogic Connect(int port, bool oneTouch)
+    {
+        LocalData.NoticeLogic = new CNoticeLogic(new CTcpLogic("127.0.0.1", port, 3000, 0, true), oneTouch);
+        byte state = 0, type = 0;
+        var cr = new CResult();
+        Assert.True(LocalData.NoticeLogic.InitTcp(0, ref state, ref type, ref cr), cr.DetailMsg);
+        Assert.Equal((byte)CNoticePattern.NoticePattern.NORMAL, state);
+        return LocalData.NoticeLogic;
+    }
+
+    private static object CallPrivate(object target, string method, params object[] args)
+    {
+        return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+    }
+
+    [Fact]
+    public void OneTouchNoticeStartsOnStandbyAndAddsWhileRunning()
+    {
+        using (var device = DeviceStandIn.Start())
+        using (var noti = Connect(device.Port, true))
+        {
+            var cr = new CResult();
+            Assert.True(noti.StartOneTouchNotice(1, false, cr), cr.DetailMsg);
+            Assert.Equal(NotificationStatus.Notice, noti.StateChange);
+
+            // The main menu now sees a one-touch notice: one-touch may add, manual is refused.
+            Assert.Equal((byte)CNoticePattern.NoticePattern.NOTICE, noti.MainUnitStateInfo.operatingState);
+            Assert.Equal((byte)CNoticePattern.NoticeType.NOTICE_TYPE_SELECT, noti.MainUnitStateInfo.notiType);
+
+            Assert.True(noti.StartOneTouchNotice(2, false, cr), cr.DetailMsg);
+            Assert.Equal(NotificationStatus.Notice, noti.StateChange);
+        }
+    }
+
+    [Fact]
+    public void ManualNoticeStartsWithGroupsAndStops()
+    {
+        using (var device = DeviceStandIn.Start())
+        using (var noti = Connect(device.Port, false))
+        {
+            noti.ManualPerMsg = 0;
+            noti.ManualInfoMsg = 1;
+            noti.ManualMail = 0;
+            noti.ManualNoticeGroupList.Add(new CNoticeLogic.ManualNoticeGroup { GrpNum = 1 });
+            noti.ManualNoticeGroupList.Add(new CNoticeLogic.ManualNoticeGroup { GrpNum = 2 });
+
+            using (var frm = new frmManualSelect())
+            {
+                Assert.True((bool)CallPrivate(frm, "StartManualTouchPrc"));
+            }
+            Assert.Equal(NotificationStatus.Notice, noti.StateChange);
+            Assert.Equal((byte)CTcpLogic.NOTI_TYPE.Manual, noti.MainUnitStateInfo.notiType);
+
+            using (var frm = new frmNoticeStop())
+            {
+                CallPrivate(frm, "BtnStop_Click", frm, EventArgs.Empty);
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
+            }
+            Assert.NotEqual(NotificationStatus.Notice, noti.StateChange);
+        }
+    }
+
+    [Fact]
+    public void TallyReadsTheDetailReportAndWritesTheResultFile()
+    {
+        using (var device = DeviceStandIn.Start())
+        using (var noti = Connect(device.Port, true))
+        {
+            var cr = new CResult();
+            Assert.True(noti.StartOneTouchNotice(1, false, cr), cr.DetailMsg);
+
+            // As frmNoticeLineMonitor's 更新 does: blocks until the device says the last one came.
+            var tcp = noti.TcpClient;
+            bool keep = true;
+            int cnt = 0;
+            while (keep && cnt < 20)
+            {
+                tcp.WaitTcpSend();
+                bool ok = tcp.AggResDetailRep(ref keep, ref cnt);
+                tcp.WaitTcpRelease();
+                Assert.True(ok, tcp.ErrorMessage);
+                cnt++;
+            }
+            var rep = noti.AggDetailRcvRep;
+            Assert.NotNull(rep);
+
+            string folder = Path.Combine(Path.GetTempPath(), "notice-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                using (var result = new CNoticeResultLogic { Mode = 0, AggSetting = noti.AggSetting, AggCustom = noti.AggCustom, AggDetailRcvRep = rep, NoticeKind = rep.AggRcvRepInfo.NoticeKind })
+                {
+                    string text = result.CreateCalcResult();
+                    Assert.Contains($"通知先　{rep.AggRcvRepInfo.AllNum,5}人", text);
+                    Assert.Equal(rep.PerRcvRepInfo.Count, text.Split('\n').Count(x => x.Contains("電話：")));
+
+                    Assert.True(result.CreateFile(folder, "通知集計結果_{0}.txt", text, out string path), result.DetailMes);
+                    Assert.StartsWith("通知集計結果_", Path.GetFileName(path));
+                    Assert.Equal(text, File.ReadAllText(path, Encoding.GetEncoding("Shift_JIS")));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+
+    [Fact]
+    public void InitTcpWithoutDeviceReportsTheConnectionError()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+
+        using (var noti = new CNoticeLogic(new CTcpLogic("127.0.0.1", port, 3000, 0, true), false))
+        {
+            byte state = 0, type = 0;
+            var cr = new CResult();
+            Assert.False(noti.InitTcp(0, ref state, ref type, ref cr));
+            Assert.Equal(CMessageDlg.MsgName.TcpTestErr, cr.Name);
+            Assert.Equal(NotificationStatus.Disconn, noti.StateChange);
+        }
+    }
+
+    [Fact]
+    public void AggregateStateReportUpdatesTheNoticeCounts()
+    {
+        // 40202 body: notice state word, then the tally words from OFFSET_AGG_RES_NOTI_TYPE on.
+        var body = new byte[CTcpLogic.RES_SIZE_AGG_RES_REPO];
+        void Put(int pos, int value) => BitConverter.GetBytes(value).Reverse().ToArray().CopyTo(body, pos);
+        Put(0, (int)LocalData.NOTICE_STATUS.NOTICE);
+        Put(4 + CFileLogic.OFFSET_AGG_RES_NOTI_ALL_NUM - CFileLogic.OFFSET_AGG_RES_NOTI_TYPE, 12);
+        Put(4 + CFileLogic.OFFSET_AGG_RES_NOTI_RESUNKNOWN_NUM - CFileLogic.OFFSET_AGG_RES_NOTI_TYPE, 3);
+
+        var rep = new CNoticeLogic.AggDetailRcvRepInfo();
+        rep.ReadReport(body);
+
+        Assert.Equal((int)LocalData.NOTICE_STATUS.NOTICE, rep.AggRcvRepInfo.NoticeStatus);
+        Assert.Equal(12, rep.AggRcvRepInfo.AllNum);
+        Assert.Equal(3, rep.AggRcvRepInfo.ResUnknownNum);
+    }
+}
