@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using ARS_900PC.Base;
 using Common;
-using Common.Base;
 using Common.Logic;
 
 namespace AppCommon.Logic
@@ -166,7 +165,6 @@ namespace AppCommon.Logic
             MsgSubCode = msgSubCode;
             DetailMes = detailMes;
             ArgMes = new string[0];
-            CLogFile.Error($"{GetType().Namespace}->{GetType().Name}->{detailMes}");
         }
 
         public void Dispose()
