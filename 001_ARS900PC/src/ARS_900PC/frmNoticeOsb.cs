@@ -17,12 +17,6 @@ namespace ARS_900PC
         /// <summary>破棄済みフラグ</summary>
         private bool IsDisposedValue { get; set; }
 
-        /// <summary>点滅カウンター</summary>
-        private int FlashCounter;
-
-        /// <summary>監視タスク確認カウンター</summary>
-        private int KeepCounter;
-
         /// <summary>ウィザードで作成した通知情報を使う</summary>
         private bool UseWizardInfo;
 
@@ -59,14 +53,7 @@ namespace ARS_900PC
         /// </summary>
         private void TmrState_Tick(object sender, EventArgs e)
         {
-            var noti = LocalData.NoticeLogic;
-            this.FlashCounter = (this.FlashCounter + 1) % 20;
-            SetOperatingStateImage(this.pctMainUnitStatus, this.FlashCounter >= 10);
-
-            noti.ResetKeepPrc(ref this.KeepCounter);
-            bool isError = false;
-            noti.MainUnitStatePrc(ref isError);
-            if (isError)
+            if (!NoticeStateTick(this.pctMainUnitStatus))
             {
                 Close();
                 return;

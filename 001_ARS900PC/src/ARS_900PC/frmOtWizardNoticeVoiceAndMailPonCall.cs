@@ -92,32 +92,6 @@ namespace ARS_900PC
             this.DialogResult = DialogResult.OK;
         }
 
-        /// <summary>
-        /// 「戻る」ボタン：通知情報の選択へ戻る
-        /// </summary>
-        private void BtnBack_Click(object sender, EventArgs e)
-        {
-            LocalData.NextChangeScreen = ScreenName.NoticeWizard;
-            Close();
-        }
-
-        /// <summary>
-        /// 「キャンセル」ボタン
-        /// </summary>
-        private void BtnCancel_Click(object sender, EventArgs e)
-        {
-            if (CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.NotiInfoEditCancel) == DialogResult.Yes)
-            {
-                LocalData.NextChangeScreen = ScreenName.None;
-                Close();
-            }
-        }
-
-        private void CbxMail_DrawItem(object sender, DrawItemEventArgs e)
-        {
-            CbxMailData_DrawItem_Bace(sender, e);
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (IsDisposedValue)

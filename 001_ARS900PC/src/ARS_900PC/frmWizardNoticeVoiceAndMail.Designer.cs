@@ -109,7 +109,7 @@ namespace ARS_900PC
             this.btnCancel.TabIndex = 7;
             this.btnCancel.Text = "キャンセル";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.BtnWizardCancel_Click);
             // 
             // btnBack
             // 
@@ -121,7 +121,7 @@ namespace ARS_900PC
             this.btnBack.TabIndex = 8;
             this.btnBack.Text = "戻\u3000る";
             this.btnBack.UseVisualStyleBackColor = true;
-            this.btnBack.Click += new System.EventHandler(this.BtnBack_Click);
+            this.btnBack.Click += new System.EventHandler(this.BtnWizardBack_Click);
             // 
             // btnEnd
             // 

@@ -7,6 +7,7 @@ namespace ARS_900PC.Base
     using ARS_900PC.Properties;
     using Common;
     using Common.Database.Entities;
+    using Common.Logic;
     using Common.Tcp;
 
     /// <summary>
@@ -19,6 +20,12 @@ namespace ARS_900PC.Base
 
         /// <summary>タブを読み込み中の外観にしている</summary>
         private bool TabDownloadLook;
+
+        /// <summary>状態アイコンの点滅カウンター</summary>
+        private int FlashCounter;
+
+        /// <summary>監視タスク確認カウンター</summary>
+        private int KeepCounter;
 
         /// <summary>
         /// 通知状態に応じて状態アイコンを表示する（通知中・停止中は点滅）
@@ -67,6 +74,22 @@ namespace ARS_900PC.Base
             Image old = pct.Image;
             pct.Image = img;
             old?.Dispose();
+        }
+
+        /// <summary>
+        /// 通知画面の100ms周期の処理：状態アイコンを点滅させ、本体状態の監視を続ける
+        /// </summary>
+        /// <returns>本体との接続が切れたため画面を閉じる場合false</returns>
+        protected bool NoticeStateTick(PictureBox pct)
+        {
+            var noti = LocalData.NoticeLogic;
+            this.FlashCounter = (this.FlashCounter + 1) % 20;
+            this.SetOperatingStateImage(pct, this.FlashCounter >= 10);
+
+            noti.ResetKeepPrc(ref this.KeepCounter);
+            bool isError = false;
+            noti.MainUnitStatePrc(ref isError);
+            return !isError;
         }
 
         /// <summary>
@@ -124,6 +147,35 @@ namespace ARS_900PC.Base
             cbx.ValueMember = nameof(TAB_MAIL.MailNum);
             cbx.DataSource = mails;
             cbx.SelectedValue = selected ?? 0;
+        }
+
+        /// <summary>
+        /// 通知ウィザードの「戻る」ボタン：通知情報の選択へ戻る
+        /// </summary>
+        protected void BtnWizardBack_Click(object sender, EventArgs e)
+        {
+            LocalData.NextChangeScreen = ScreenName.NoticeWizard;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 通知ウィザードの「キャンセル」ボタン
+        /// </summary>
+        protected void BtnWizardCancel_Click(object sender, EventArgs e)
+        {
+            if (CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.NotiInfoEditCancel) == DialogResult.Yes)
+            {
+                LocalData.NextChangeScreen = ScreenName.None;
+                this.Close();
+            }
+        }
+
+        /// <summary>
+        /// 通知ウィザードのメール一覧の描画
+        /// </summary>
+        protected void CbxMail_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            this.CbxMailData_DrawItem_Bace(sender, e);
         }
 
         /// <summary>
