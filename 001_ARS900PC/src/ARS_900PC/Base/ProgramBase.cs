@@ -13,6 +13,11 @@ namespace ARS_900PC.Base
             switch (screen)
             {
                 case ScreenName.EditMenu: frm = new frmEditMenu(); break;
+                case ScreenName.SetLine: frm = new frmSetLine(); break;
+                case ScreenName.SetNotice: frm = new frmSetNotice(); break;
+                case ScreenName.SetCommon: frm = new frmSetCommon(); break;
+                case ScreenName.SetMail: frm = new frmSetMail(); break;
+                case ScreenName.SetWeb: frm = new frmSetWeb(); break;
                 case ScreenName.SetOther: frm = new frmSetOther(); break;
                 case ScreenName.SetRemote: frm = new frmSetRemote(); break;
                 case ScreenName.SetMailContent: frm = new frmSetMailContent(); break;
