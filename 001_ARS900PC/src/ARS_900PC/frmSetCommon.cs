@@ -1,7 +1,6 @@
 namespace ARS_900PC
 {
     using ARS_900PC.Base;
-    using ARS_900PC.Logic;
     using Common.Database;
     using Common.Logic;
     using System;
@@ -98,8 +97,8 @@ namespace ARS_900PC
             for (int i = 0; i < 4; i++)
             {
                 string mes = string.Empty;
-                if (!CInputCheckLogic.LengthCheck(string.Format("{0}{1}の{2}", this.gbAnswer.Text, i + 1, this.lblAnsNameHead.Text), this.AnsName[i].Text, MAX_ANS_TEXT, ref mes)
-                    || !CInputCheckLogic.LengthCheck(string.Format("{0}{1}の{2}", this.gbAnswer.Text, i + 1, this.lblMailAnsHead.Text), this.MailAns[i].Text, MAX_ANS_TEXT, ref mes))
+                if (!Function.LengthCheck(string.Format("{0}{1}の{2}", this.gbAnswer.Text, i + 1, this.lblAnsNameHead.Text), this.AnsName[i].Text, MAX_ANS_TEXT, ref mes)
+                    || !Function.LengthCheck(string.Format("{0}{1}の{2}", this.gbAnswer.Text, i + 1, this.lblMailAnsHead.Text), this.MailAns[i].Text, MAX_ANS_TEXT, ref mes))
                 {
                     CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.CommonInputCheck, CMessageDlg.MsgSubCode.CHECK_DATA, "", mes);
                     return false;
