@@ -13,6 +13,8 @@ namespace Common.Controls
 
         public UCIPTextBox()
         {
+            // 4つの入力欄がそろうまで配置しない（OnLayout が未作成の欄を参照しないように）
+            this.SuspendLayout();
             for (int i = 0; i < Octets.Length; i++)
             {
                 Octets[i] = new CDigitTextBox { BorderStyle = BorderStyle.None, MaxLength = 3, TextAlign = HorizontalAlignment.Center };
@@ -23,6 +25,7 @@ namespace Common.Controls
                 }
             }
             this.BackColor = SystemColors.Window;
+            this.ResumeLayout(false);
         }
 
         /// <summary>第1～第4オクテット</summary>
