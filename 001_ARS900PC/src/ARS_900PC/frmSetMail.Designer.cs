@@ -257,13 +257,13 @@ namespace ARS_900PC
             // 
             // rcbSndServerAPSame
             // 
-            this.rcbSndServerAPSame.CheckedText = "次のアカウントを使用する";
+            this.rcbSndServerAPSame.CheckedText = "個別に指定";
             this.rcbSndServerAPSame.CheckedValue = 1;
             this.rcbSndServerAPSame.Location = new System.Drawing.Point(130, 117);
-            this.rcbSndServerAPSame.MaximumSize = new System.Drawing.Size(300, 16);
-            this.rcbSndServerAPSame.MinimumSize = new System.Drawing.Size(300, 16);
+            this.rcbSndServerAPSame.MaximumSize = new System.Drawing.Size(280, 16);
+            this.rcbSndServerAPSame.MinimumSize = new System.Drawing.Size(280, 16);
             this.rcbSndServerAPSame.Name = "rcbSndServerAPSame";
-            this.rcbSndServerAPSame.Size = new System.Drawing.Size(300, 16);
+            this.rcbSndServerAPSame.Size = new System.Drawing.Size(280, 16);
             this.rcbSndServerAPSame.TabIndex = 7;
             this.rcbSndServerAPSame.UncheckedText = "メールアカウントと同じ";
             this.rcbSndServerAPSame.UncheckedValue = 0;
@@ -461,7 +461,7 @@ namespace ARS_900PC
             // nudMailSplitInterval
             // 
             this.nudMailSplitInterval.ValueWrap = false;
-            this.nudMailSplitInterval.Location = new System.Drawing.Point(340, 79);
+            this.nudMailSplitInterval.Location = new System.Drawing.Point(350, 79);
             this.nudMailSplitInterval.Maximum = new decimal(new int[] { 60, 0, 0, 0 });
             this.nudMailSplitInterval.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudMailSplitInterval.Name = "nudMailSplitInterval";
@@ -472,7 +472,7 @@ namespace ARS_900PC
             // lblMailSplitIntervalUnit
             // 
             this.lblMailSplitIntervalUnit.AutoSize = true;
-            this.lblMailSplitIntervalUnit.Location = new System.Drawing.Point(406, 82);
+            this.lblMailSplitIntervalUnit.Location = new System.Drawing.Point(414, 82);
             this.lblMailSplitIntervalUnit.Name = "lblMailSplitIntervalUnit";
             this.lblMailSplitIntervalUnit.TabIndex = 7;
             this.lblMailSplitIntervalUnit.Text = "分";
@@ -515,7 +515,7 @@ namespace ARS_900PC
             // nudSndInterval
             // 
             this.nudSndInterval.ValueWrap = false;
-            this.nudSndInterval.Location = new System.Drawing.Point(340, 109);
+            this.nudSndInterval.Location = new System.Drawing.Point(350, 109);
             this.nudSndInterval.Maximum = new decimal(new int[] { 999, 0, 0, 0 });
             this.nudSndInterval.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.nudSndInterval.Name = "nudSndInterval";
@@ -526,7 +526,7 @@ namespace ARS_900PC
             // lblSndIntervalUnit
             // 
             this.lblSndIntervalUnit.AutoSize = true;
-            this.lblSndIntervalUnit.Location = new System.Drawing.Point(406, 112);
+            this.lblSndIntervalUnit.Location = new System.Drawing.Point(414, 112);
             this.lblSndIntervalUnit.Name = "lblSndIntervalUnit";
             this.lblSndIntervalUnit.TabIndex = 13;
             this.lblSndIntervalUnit.Text = "秒";
@@ -631,16 +631,16 @@ namespace ARS_900PC
             // 
             // rcbMailAnsType
             // 
-            this.rcbMailAnsType.CheckedText = "回答別アドレス";
-            this.rcbMailAnsType.CheckedValue = 1;
+            this.rcbMailAnsType.CheckedText = "本文入力";
+            this.rcbMailAnsType.CheckedValue = 0;
             this.rcbMailAnsType.Location = new System.Drawing.Point(150, 81);
             this.rcbMailAnsType.MaximumSize = new System.Drawing.Size(260, 16);
             this.rcbMailAnsType.MinimumSize = new System.Drawing.Size(260, 16);
             this.rcbMailAnsType.Name = "rcbMailAnsType";
             this.rcbMailAnsType.Size = new System.Drawing.Size(260, 16);
             this.rcbMailAnsType.TabIndex = 7;
-            this.rcbMailAnsType.UncheckedText = "返信本文入力";
-            this.rcbMailAnsType.UncheckedValue = 0;
+            this.rcbMailAnsType.UncheckedText = "回答別アドレス";
+            this.rcbMailAnsType.UncheckedValue = 1;
             this.rcbMailAnsType.ValueChanged += new System.EventHandler(this.CtrlEnabledChanged);
             // 
             // lblMailAnsAdrHead

@@ -35,11 +35,11 @@ namespace Common.Controls
         public string IP4 { get => Octets[3].Text; set => Octets[3].Text = value; }
 
         /// <summary>
-        /// ドット区切りのIPアドレス（設定時、4つに分けられない値は空欄にする）
+        /// ドット区切りのIPアドレス（4つとも空欄なら空文字。設定時、4つに分けられない値は空欄にする）
         /// </summary>
         public string IPString
         {
-            get { return string.Join(".", Octets.Select(x => x.Text)); }
+            get { return Octets.All(x => x.Text.Length == 0) ? string.Empty : string.Join(".", Octets.Select(x => x.Text)); }
             set
             {
                 string[] items = (value ?? string.Empty).Split('.');
