@@ -219,6 +219,7 @@ namespace ARS_900PC
             this.nudIdRetryCount.Name = "nudIdRetryCount";
             this.nudIdRetryCount.Size = new System.Drawing.Size(60, 19);
             this.nudIdRetryCount.TabIndex = 1;
+            this.nudIdRetryCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudIdRetryCount.Value = new decimal(new int[] { 3, 0, 0, 0 });
             // 
             // lblIdRetryCountUnit

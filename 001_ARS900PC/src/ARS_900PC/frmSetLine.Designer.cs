@@ -163,6 +163,7 @@ namespace ARS_900PC
             this.nudCallTime.Name = "nudCallTime";
             this.nudCallTime.Size = new System.Drawing.Size(60, 19);
             this.nudCallTime.TabIndex = 6;
+            this.nudCallTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudCallTime.Value = new decimal(new int[] { 60, 0, 0, 0 });
             // 
             // lblCallTimeUnit
@@ -190,6 +191,7 @@ namespace ARS_900PC
             this.nudBellCount.Name = "nudBellCount";
             this.nudBellCount.Size = new System.Drawing.Size(60, 19);
             this.nudBellCount.TabIndex = 9;
+            this.nudBellCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudBellCount.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // lblBellCountUnit
@@ -217,6 +219,7 @@ namespace ARS_900PC
             this.nudLineHoldTime.Name = "nudLineHoldTime";
             this.nudLineHoldTime.Size = new System.Drawing.Size(60, 19);
             this.nudLineHoldTime.TabIndex = 12;
+            this.nudLineHoldTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudLineHoldTime.Value = new decimal(new int[] { 0, 0, 0, 0 });
             // 
             // lblLineHoldTimeUnit
@@ -312,6 +315,7 @@ namespace ARS_900PC
             this.nudTrunkResponseTime.Name = "nudTrunkResponseTime";
             this.nudTrunkResponseTime.Size = new System.Drawing.Size(60, 19);
             this.nudTrunkResponseTime.TabIndex = 5;
+            this.nudTrunkResponseTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudTrunkResponseTime.Value = new decimal(new int[] { 5, 0, 0, 0 });
             // 
             // lblTrunkResponseTimeUnit
@@ -392,6 +396,7 @@ namespace ARS_900PC
             this.nudExtResponseTime.Name = "nudExtResponseTime";
             this.nudExtResponseTime.Size = new System.Drawing.Size(60, 19);
             this.nudExtResponseTime.TabIndex = 5;
+            this.nudExtResponseTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudExtResponseTime.Value = new decimal(new int[] { 5, 0, 0, 0 });
             // 
             // lblExtResponseTimeUnit

@@ -440,6 +440,7 @@ namespace ARS_900PC
             this.nudMailSplitMaxCount.Name = "nudMailSplitMaxCount";
             this.nudMailSplitMaxCount.Size = new System.Drawing.Size(60, 19);
             this.nudMailSplitMaxCount.TabIndex = 3;
+            this.nudMailSplitMaxCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudMailSplitMaxCount.Value = new decimal(new int[] { 100, 0, 0, 0 });
             // 
             // lblMailSplitMaxCountUnit
@@ -467,6 +468,7 @@ namespace ARS_900PC
             this.nudMailSplitInterval.Name = "nudMailSplitInterval";
             this.nudMailSplitInterval.Size = new System.Drawing.Size(60, 19);
             this.nudMailSplitInterval.TabIndex = 6;
+            this.nudMailSplitInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudMailSplitInterval.Value = new decimal(new int[] { 5, 0, 0, 0 });
             // 
             // lblMailSplitIntervalUnit
@@ -494,6 +496,7 @@ namespace ARS_900PC
             this.nudSndRetryCount.Name = "nudSndRetryCount";
             this.nudSndRetryCount.Size = new System.Drawing.Size(60, 19);
             this.nudSndRetryCount.TabIndex = 9;
+            this.nudSndRetryCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudSndRetryCount.Value = new decimal(new int[] { 3, 0, 0, 0 });
             // 
             // lblSndRetryCountUnit
@@ -521,6 +524,7 @@ namespace ARS_900PC
             this.nudSndInterval.Name = "nudSndInterval";
             this.nudSndInterval.Size = new System.Drawing.Size(60, 19);
             this.nudSndInterval.TabIndex = 12;
+            this.nudSndInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudSndInterval.Value = new decimal(new int[] { 30, 0, 0, 0 });
             // 
             // lblSndIntervalUnit
@@ -594,6 +598,7 @@ namespace ARS_900PC
             this.nudRcvInterval.Name = "nudRcvInterval";
             this.nudRcvInterval.Size = new System.Drawing.Size(60, 19);
             this.nudRcvInterval.TabIndex = 2;
+            this.nudRcvInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudRcvInterval.Value = new decimal(new int[] { 60, 0, 0, 0 });
             // 
             // lblRcvIntervalUnit

@@ -109,6 +109,7 @@ namespace ARS_900PC
             this.nudIdCheckMsgCount.Name = "nudIdCheckMsgCount";
             this.nudIdCheckMsgCount.Size = new System.Drawing.Size(60, 19);
             this.nudIdCheckMsgCount.TabIndex = 2;
+            this.nudIdCheckMsgCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudIdCheckMsgCount.Value = new decimal(new int[] { 2, 0, 0, 0 });
             // 
             // lblIdCheckMsgCountUnit
@@ -136,6 +137,7 @@ namespace ARS_900PC
             this.nudIdCheckMsgPauseTime.Name = "nudIdCheckMsgPauseTime";
             this.nudIdCheckMsgPauseTime.Size = new System.Drawing.Size(60, 19);
             this.nudIdCheckMsgPauseTime.TabIndex = 5;
+            this.nudIdCheckMsgPauseTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudIdCheckMsgPauseTime.Value = new decimal(new int[] { 2, 0, 0, 0 });
             // 
             // lblIdCheckMsgPauseTimeUnit
@@ -216,6 +218,7 @@ namespace ARS_900PC
             this.nudInfoMsgCount.Name = "nudInfoMsgCount";
             this.nudInfoMsgCount.Size = new System.Drawing.Size(60, 19);
             this.nudInfoMsgCount.TabIndex = 1;
+            this.nudInfoMsgCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudInfoMsgCount.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // lblInfoMsgCountUnit
@@ -243,6 +246,7 @@ namespace ARS_900PC
             this.nudInfoMsgPauseTime.Name = "nudInfoMsgPauseTime";
             this.nudInfoMsgPauseTime.Size = new System.Drawing.Size(60, 19);
             this.nudInfoMsgPauseTime.TabIndex = 4;
+            this.nudInfoMsgPauseTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudInfoMsgPauseTime.Value = new decimal(new int[] { 2, 0, 0, 0 });
             // 
             // lblInfoMsgPauseTimeUnit
@@ -329,6 +333,7 @@ namespace ARS_900PC
             this.nudRetryCount.Name = "nudRetryCount";
             this.nudRetryCount.Size = new System.Drawing.Size(60, 19);
             this.nudRetryCount.TabIndex = 5;
+            this.nudRetryCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudRetryCount.Value = new decimal(new int[] { 3, 0, 0, 0 });
             // 
             // lblRetryCountUnit
@@ -356,6 +361,7 @@ namespace ARS_900PC
             this.nudRetryInterval.Name = "nudRetryInterval";
             this.nudRetryInterval.Size = new System.Drawing.Size(60, 19);
             this.nudRetryInterval.TabIndex = 8;
+            this.nudRetryInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudRetryInterval.Value = new decimal(new int[] { 5, 0, 0, 0 });
             // 
             // lblRetryIntervalUnit

@@ -79,6 +79,7 @@ namespace ARS_900PC
             this.nudWebTimeOut.Name = "nudWebTimeOut";
             this.nudWebTimeOut.Size = new System.Drawing.Size(60, 19);
             this.nudWebTimeOut.TabIndex = 4;
+            this.nudWebTimeOut.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.nudWebTimeOut.Value = new decimal(new int[] { 10, 0, 0, 0 });
             // 
             // lblWebTimeOutUnit
