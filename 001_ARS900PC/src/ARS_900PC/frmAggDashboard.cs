@@ -2,7 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Common;
+using Common.Base;
+using Common.Logic;
 
 namespace ARS_900PC
 {
@@ -53,6 +58,15 @@ namespace ARS_900PC
 
         #endregion
 
+        #region Property
+
+        /// <summary>
+        /// グラフを描画できるか（グラフ部品の初期化に成功したか）
+        /// </summary>
+        private bool IsChartEnabled { get; set; }
+
+        #endregion
+
         #region << 初期処理 >>
 
         /// <summary>
@@ -65,11 +79,111 @@ namespace ARS_900PC
             InitializeComponent();
             // --- Add Last  2019/10/01 V1.00.00 ---
             //▲--------------------<< V1.00.00 >>--------------------▲
+
+            // グラフ部品が使えない環境では、グラフを空のままにして他の表示を行う
+            try
+            {
+                InitializeChart();
+                IsChartEnabled = true;
+            }
+            catch (Exception ex)
+            {
+                CLogFile.Warning(GetType().Namespace + "->" + GetType().Name + "->" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():グラフを表示できません。" + ex.Message);
+            }
         }
 
         #endregion
 
         #region << Event >>
+
+        /// <summary>
+        /// Load処理：選択した通知の集計結果を表示する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FrmAggDashboard_Load(object sender, EventArgs e)
+        {
+            var aggSet = LocalData.NoticeLogic.AggSetting;
+            var aggCus = LocalData.NoticeLogic.AggCustom;
+            var aggRes = LocalData.NoticeLogic.AggDetailRcvRep;
+            if (aggSet == null || aggCus == null || aggRes == null)
+            {
+                return;
+            }
+            var sum = aggRes.AggRcvRepInfo;
+
+            label30.Text = frmAggSelect.TimeText(sum.NoticeStartTime);
+            label33.Text = frmAggSelect.TimeText(sum.NoticeFinTime);
+            label35.Text = string.Format("{0}件", sum.AllFinNum);
+            label28.Text = string.Format("{0}件", sum.AllNum);
+            rtxNoticeInfo.Text = CreateNoticeInfo(aggSet, aggCus, sum);
+
+            // 回答結果のグループ（全体と、結果のある人のグループ）
+            cbxGroup.Items.Clear();
+            cbxGroup.Items.Add("全体");
+            cbxGroup.Items.AddRange(aggSet.GroupList.Where(g => aggRes.PerRcvRepInfo.Any(p => p.GroupNum == g.GroupNo)).Select(g => (object)g.GroupName).ToArray());
+
+            if (IsChartEnabled)
+            {
+                // 系列1:応答あり（メールは受信） 系列2:応答なし（メールは送信のみ） 系列3:未完了（メールは未送信）
+                SetPie(chaTelResult, new[] { "応答あり", "応答なし", "未完了" }, sum.TelResNum, sum.TelNonResNum, sum.TelNum - sum.TelFinNum);
+                SetPie(chaMailResult, new[] { "受信", "送信", "未送信" }, sum.MailResvNum, sum.MailSendNum - sum.MailResvNum, sum.MailNum - sum.MailSendNum);
+                int[][] values =
+                {
+                    new[] { sum.AllResNum, sum.NonResNum, sum.AllNum - sum.AllFinNum },
+                    new[] { sum.TelResNum, sum.TelNonResNum, sum.TelNum - sum.TelFinNum },
+                    new[] { sum.MailResvNum, sum.MailSendNum - sum.MailResvNum, sum.MailNum - sum.MailSendNum },
+                };
+                string[] legends = { "応答あり・受信", "応答なし・送信", "未完了・未送信" };
+                for (int i = 0; i < 3; i++)
+                {
+                    var series = chaAggResult.Series[i];
+                    series.LegendText = legends[i];
+                    series.Points.Clear();
+                    series.Points.AddXY("全体", values[0][i]);
+                    series.Points.AddXY("電話", values[1][i]);
+                    series.Points.AddXY("メール", values[2][i]);
+                }
+                chaAnswerResult.Series[1].Enabled = false;
+                chaAnswerResult.Series[2].Enabled = false;
+            }
+            cbxGroup.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// 回答結果のグループ選択：選択したグループの回答数を表示する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void CbxGroup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            var aggSet = LocalData.NoticeLogic.AggSetting;
+            var aggRes = LocalData.NoticeLogic.AggDetailRcvRep;
+            if (!IsChartEnabled || aggSet == null || aggRes == null || cbxGroup.SelectedIndex < 0)
+            {
+                return;
+            }
+            var sum = aggRes.AggRcvRepInfo;
+            string[] names = { aggSet.Ans1AnsName, aggSet.Ans2AnsName, aggSet.Ans3AnsName, aggSet.Ans4AnsName, "不明" };
+            int[] counts;
+            if (cbxGroup.SelectedIndex == 0)
+            {
+                counts = new[] { sum.Res1Num, sum.Res2Num, sum.Res3Num, sum.Res4Num, sum.ResUnknownNum };
+            }
+            else
+            {
+                // 個別結果の回答（1～4:選択肢 5:不明）をグループごとに数える
+                var groupNo = aggSet.GroupList.First(g => g.GroupName == (string)cbxGroup.SelectedItem).GroupNo;
+                counts = Enumerable.Range(1, 5).Select(ans => aggRes.PerRcvRepInfo.Count(p => p.GroupNum == groupNo && p.Answer == ans)).ToArray();
+            }
+            var series = chaAnswerResult.Series[0];
+            series.LegendText = "回答数";
+            series.Points.Clear();
+            for (int i = 0; i < names.Length; i++)
+            {
+                series.Points.AddXY(names[i], counts[i]);
+            }
+        }
 
         /// <summary>
         /// 集計結果
@@ -250,6 +364,46 @@ namespace ARS_900PC
 
         #endregion
 
+        #region << Private >>
+
+        /// <summary>
+        /// 円グラフに項目ごとの件数を設定する
+        /// </summary>
+        private static void SetPie(Chart chart, string[] names, params int[] counts)
+        {
+            var series = chart.Series[0];
+            series.Points.Clear();
+            for (int i = 0; i < names.Length; i++)
+            {
+                series.Points.AddXY(names[i], counts[i]);
+            }
+        }
+
+        /// <summary>
+        /// 通知情報（通知種別・日時・通知先・メッセージ・メール）の表示文字列を作成する
+        /// </summary>
+        private static string CreateNoticeInfo(CFileLogic.AggSetInfo aggSet, CFileLogic.AggCusInfo aggCus, AppCommon.Logic.CNoticeLogic.AggDetailRcvRepInfo.AggRcvRepInfoData sum)
+        {
+            var groups = aggCus.GroupList.Select(c => aggSet.GroupList.FirstOrDefault(g => g.GroupNo == c.ManualGroupNo)?.GroupName).Where(x => x != null);
+            var lines = new List<string>
+            {
+                "通知種別：" + Base.ProgramBase.GetNoticeKindName((LocalData.NOTICE_KIND)sum.NoticeKind),
+                "通知開始：" + frmAggSelect.TimeText(sum.NoticeStartTime),
+                "通知終了：" + frmAggSelect.TimeText(sum.NoticeFinTime),
+                "通知先：" + string.Join("、", groups),
+                "本人確認メッセージ：" + aggSet.ChannelList.FirstOrDefault(x => x.ChannelNo == aggCus.ManualChkMsg)?.ChannelName,
+                "情報メッセージ：" + aggSet.ChannelList.FirstOrDefault(x => x.ChannelNo == aggCus.ManualInfoMsg)?.ChannelName,
+                "メール：" + aggSet.MailList.FirstOrDefault(x => x.MailNo == aggCus.ManualMailNo)?.MailName,
+            };
+            if (sum.LimitNum > 0)
+            {
+                lines.Add(string.Format("人数制限：{0}人", sum.LimitNum));
+            }
+            return string.Join("\n", lines);
+        }
+
+        #endregion
+
         #region InitializeComponent
 
         /// <summary>
@@ -263,22 +417,6 @@ namespace ARS_900PC
             //▼--------------------<< V1.00.00 >>--------------------▼
             // --- Edit Strart 2019/10/01 V1.00.00 ---
 
-            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
-            System.Windows.Forms.DataVisualization.Charting.Legend legend1 = new System.Windows.Forms.DataVisualization.Charting.Legend();
-            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.Series series2 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.Series series3 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea2 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
-            System.Windows.Forms.DataVisualization.Charting.Legend legend2 = new System.Windows.Forms.DataVisualization.Charting.Legend();
-            System.Windows.Forms.DataVisualization.Charting.Series series4 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea3 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
-            System.Windows.Forms.DataVisualization.Charting.Legend legend3 = new System.Windows.Forms.DataVisualization.Charting.Legend();
-            System.Windows.Forms.DataVisualization.Charting.Series series5 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea4 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
-            System.Windows.Forms.DataVisualization.Charting.Legend legend4 = new System.Windows.Forms.DataVisualization.Charting.Legend();
-            System.Windows.Forms.DataVisualization.Charting.Series series6 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.Series series7 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.Series series8 = new System.Windows.Forms.DataVisualization.Charting.Series();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAggDashboard));
             this.btnAllNoticeResult = new System.Windows.Forms.Button();
             this.btnMailNoticeResult = new System.Windows.Forms.Button();
@@ -305,12 +443,8 @@ namespace ARS_900PC
             this.gbxNoticeInfo = new System.Windows.Forms.GroupBox();
             this.rtxNoticeInfo = new System.Windows.Forms.RichTextBox();
             this.gbxAggResult.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.chaAggResult)).BeginInit();
             this.gbxPersonResult.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.chaMailResult)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chaTelResult)).BeginInit();
             this.groupBox1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.chaAnswerResult)).BeginInit();
             this.gbxNoticeInfo.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -359,29 +493,8 @@ namespace ARS_900PC
             // 
             // chaAggResult
             // 
-            chartArea1.Area3DStyle.IsRightAngleAxes = false;
-            chartArea1.Name = "ChartArea1";
-            this.chaAggResult.ChartAreas.Add(chartArea1);
-            legend1.Name = "Legend1";
-            this.chaAggResult.Legends.Add(legend1);
             this.chaAggResult.Location = new System.Drawing.Point(12, 20);
             this.chaAggResult.Name = "chaAggResult";
-            series1.ChartArea = "ChartArea1";
-            series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedBar100;
-            series1.EmptyPointStyle.ToolTip = "#\\n";
-            series1.Legend = "Legend1";
-            series1.Name = "Series1";
-            series2.ChartArea = "ChartArea1";
-            series2.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedBar100;
-            series2.Legend = "Legend1";
-            series2.Name = "Series2";
-            series3.ChartArea = "ChartArea1";
-            series3.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedBar100;
-            series3.Legend = "Legend1";
-            series3.Name = "Series3";
-            this.chaAggResult.Series.Add(series1);
-            this.chaAggResult.Series.Add(series2);
-            this.chaAggResult.Series.Add(series3);
             this.chaAggResult.Size = new System.Drawing.Size(614, 133);
             this.chaAggResult.TabIndex = 61;
             this.chaAggResult.Text = "通知結果";
@@ -400,19 +513,8 @@ namespace ARS_900PC
             // 
             // chaMailResult
             // 
-            chartArea2.Area3DStyle.Enable3D = true;
-            chartArea2.Area3DStyle.IsRightAngleAxes = false;
-            chartArea2.Name = "ChartArea1";
-            this.chaMailResult.ChartAreas.Add(chartArea2);
-            legend2.Name = "Legend1";
-            this.chaMailResult.Legends.Add(legend2);
             this.chaMailResult.Location = new System.Drawing.Point(326, 20);
             this.chaMailResult.Name = "chaMailResult";
-            series4.ChartArea = "ChartArea1";
-            series4.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie;
-            series4.Legend = "Legend1";
-            series4.Name = "Series1";
-            this.chaMailResult.Series.Add(series4);
             this.chaMailResult.Size = new System.Drawing.Size(300, 300);
             this.chaMailResult.TabIndex = 52;
             this.chaMailResult.Text = "通知結果";
@@ -420,19 +522,8 @@ namespace ARS_900PC
             // 
             // chaTelResult
             // 
-            chartArea3.Area3DStyle.Enable3D = true;
-            chartArea3.Area3DStyle.IsRightAngleAxes = false;
-            chartArea3.Name = "ChartArea1";
-            this.chaTelResult.ChartAreas.Add(chartArea3);
-            legend3.Name = "Legend1";
-            this.chaTelResult.Legends.Add(legend3);
             this.chaTelResult.Location = new System.Drawing.Point(12, 20);
             this.chaTelResult.Name = "chaTelResult";
-            series5.ChartArea = "ChartArea1";
-            series5.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie;
-            series5.Legend = "Legend1";
-            series5.Name = "Series1";
-            this.chaTelResult.Series.Add(series5);
             this.chaTelResult.Size = new System.Drawing.Size(300, 300);
             this.chaTelResult.TabIndex = 51;
             this.chaTelResult.Text = "通知結果";
@@ -579,35 +670,13 @@ namespace ARS_900PC
             this.cbxGroup.Name = "cbxGroup";
             this.cbxGroup.Size = new System.Drawing.Size(271, 20);
             this.cbxGroup.TabIndex = 69;
+            this.cbxGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxGroup.SelectedIndexChanged += new System.EventHandler(this.CbxGroup_SelectedIndexChanged);
             // 
             // chaAnswerResult
             // 
-            chartArea4.Area3DStyle.Enable3D = true;
-            chartArea4.Area3DStyle.Inclination = 20;
-            chartArea4.Area3DStyle.PointDepth = 50;
-            chartArea4.Area3DStyle.PointGapDepth = 50;
-            chartArea4.Area3DStyle.Rotation = 20;
-            chartArea4.Name = "ChartArea1";
-            this.chaAnswerResult.ChartAreas.Add(chartArea4);
-            legend4.Name = "Legend1";
-            this.chaAnswerResult.Legends.Add(legend4);
             this.chaAnswerResult.Location = new System.Drawing.Point(18, 44);
             this.chaAnswerResult.Name = "chaAnswerResult";
-            series6.ChartArea = "ChartArea1";
-            series6.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
-            series6.Legend = "Legend1";
-            series6.Name = "Series1";
-            series7.ChartArea = "ChartArea1";
-            series7.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
-            series7.Legend = "Legend1";
-            series7.Name = "Series2";
-            series8.ChartArea = "ChartArea1";
-            series8.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
-            series8.Legend = "Legend1";
-            series8.Name = "Series3";
-            this.chaAnswerResult.Series.Add(series6);
-            this.chaAnswerResult.Series.Add(series7);
-            this.chaAnswerResult.Series.Add(series8);
             this.chaAnswerResult.Size = new System.Drawing.Size(271, 274);
             this.chaAnswerResult.TabIndex = 68;
             this.chaAnswerResult.Text = "通知結果";
@@ -663,19 +732,127 @@ namespace ARS_900PC
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "集計・結果";
+            this.Load += new System.EventHandler(this.FrmAggDashboard_Load);
             this.gbxAggResult.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.chaAggResult)).EndInit();
             this.gbxPersonResult.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.chaMailResult)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.chaTelResult)).EndInit();
             this.groupBox1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.chaAnswerResult)).EndInit();
             this.gbxNoticeInfo.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
             // --- Edit Last  2019/10/01 V1.00.00 ---
             //▲--------------------<< V1.00.00 >>--------------------▲
+        }
+
+        /// <summary>
+        /// グラフのエリア・凡例・系列の設定（InitializeComponentから分けたもの）。
+        /// グラフ部品が未実装の環境（Mono）では例外になるため、コンストラクタで失敗を受け止める。
+        /// </summary>
+        private void InitializeChart()
+        {
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Legend legend1 = new System.Windows.Forms.DataVisualization.Charting.Legend();
+            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.Series series2 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.Series series3 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea2 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Legend legend2 = new System.Windows.Forms.DataVisualization.Charting.Legend();
+            System.Windows.Forms.DataVisualization.Charting.Series series4 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea3 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Legend legend3 = new System.Windows.Forms.DataVisualization.Charting.Legend();
+            System.Windows.Forms.DataVisualization.Charting.Series series5 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea4 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Legend legend4 = new System.Windows.Forms.DataVisualization.Charting.Legend();
+            System.Windows.Forms.DataVisualization.Charting.Series series6 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.Series series7 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.Series series8 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            ((System.ComponentModel.ISupportInitialize)(this.chaAggResult)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chaMailResult)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chaTelResult)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chaAnswerResult)).BeginInit();
+            // 
+            // chaAggResult
+            // 
+            chartArea1.Area3DStyle.IsRightAngleAxes = false;
+            chartArea1.Name = "ChartArea1";
+            this.chaAggResult.ChartAreas.Add(chartArea1);
+            legend1.Name = "Legend1";
+            this.chaAggResult.Legends.Add(legend1);
+            series1.ChartArea = "ChartArea1";
+            series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedBar100;
+            series1.EmptyPointStyle.ToolTip = "#\\n";
+            series1.Legend = "Legend1";
+            series1.Name = "Series1";
+            series2.ChartArea = "ChartArea1";
+            series2.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedBar100;
+            series2.Legend = "Legend1";
+            series2.Name = "Series2";
+            series3.ChartArea = "ChartArea1";
+            series3.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedBar100;
+            series3.Legend = "Legend1";
+            series3.Name = "Series3";
+            this.chaAggResult.Series.Add(series1);
+            this.chaAggResult.Series.Add(series2);
+            this.chaAggResult.Series.Add(series3);
+            // 
+            // chaMailResult
+            // 
+            chartArea2.Area3DStyle.Enable3D = true;
+            chartArea2.Area3DStyle.IsRightAngleAxes = false;
+            chartArea2.Name = "ChartArea1";
+            this.chaMailResult.ChartAreas.Add(chartArea2);
+            legend2.Name = "Legend1";
+            this.chaMailResult.Legends.Add(legend2);
+            series4.ChartArea = "ChartArea1";
+            series4.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie;
+            series4.Legend = "Legend1";
+            series4.Name = "Series1";
+            this.chaMailResult.Series.Add(series4);
+            // 
+            // chaTelResult
+            // 
+            chartArea3.Area3DStyle.Enable3D = true;
+            chartArea3.Area3DStyle.IsRightAngleAxes = false;
+            chartArea3.Name = "ChartArea1";
+            this.chaTelResult.ChartAreas.Add(chartArea3);
+            legend3.Name = "Legend1";
+            this.chaTelResult.Legends.Add(legend3);
+            series5.ChartArea = "ChartArea1";
+            series5.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Pie;
+            series5.Legend = "Legend1";
+            series5.Name = "Series1";
+            this.chaTelResult.Series.Add(series5);
+            // 
+            // chaAnswerResult
+            // 
+            chartArea4.Area3DStyle.Enable3D = true;
+            chartArea4.Area3DStyle.Inclination = 20;
+            chartArea4.Area3DStyle.PointDepth = 50;
+            chartArea4.Area3DStyle.PointGapDepth = 50;
+            chartArea4.Area3DStyle.Rotation = 20;
+            chartArea4.Name = "ChartArea1";
+            this.chaAnswerResult.ChartAreas.Add(chartArea4);
+            legend4.Name = "Legend1";
+            this.chaAnswerResult.Legends.Add(legend4);
+            series6.ChartArea = "ChartArea1";
+            series6.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series6.Legend = "Legend1";
+            series6.Name = "Series1";
+            series7.ChartArea = "ChartArea1";
+            series7.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series7.Legend = "Legend1";
+            series7.Name = "Series2";
+            series8.ChartArea = "ChartArea1";
+            series8.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series8.Legend = "Legend1";
+            series8.Name = "Series3";
+            this.chaAnswerResult.Series.Add(series6);
+            this.chaAnswerResult.Series.Add(series7);
+            this.chaAnswerResult.Series.Add(series8);
+            ((System.ComponentModel.ISupportInitialize)(this.chaAggResult)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chaMailResult)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chaTelResult)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chaAnswerResult)).EndInit();
         }
 
         #endregion

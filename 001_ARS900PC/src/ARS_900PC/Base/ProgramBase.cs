@@ -20,7 +20,13 @@ namespace ARS_900PC.Base
                 case ScreenName.NoticeLineMonitor: frm = new frmNoticeLineMonitor(); break;
                 case ScreenName.NoticeWizard: frm = new frmNoticeWizard(); break;
                 case ScreenName.AggDashboard: frm = new frmAggDashboard(); break;
-                case ScreenName.AggResult: frm = new frmAggResult(); break;
+                case ScreenName.AggSelect: frm = new frmAggSelect(); break;
+                case ScreenName.AggResult:
+                    // 結果集計で選択した通知の集計結果
+                    var notice = frmAggSelect.SelectedNotice;
+                    frm = new frmAggResult(notice.NoticeNo, notice.StartTime, notice.EndTime, notice.NoticeType, notice.NoticeCount,
+                        new Common.Logic.CFileLogic.NoticeHistoryInfo { AggSet = Common.LocalData.NoticeLogic.AggSetting, AggCus = Common.LocalData.NoticeLogic.AggCustom, AggRes = Common.LocalData.NoticeLogic.AggDetailRcvRep });
+                    break;
                 case ScreenName.LogViewer: frm = new frmLogViewer(); break;
                 case ScreenName.SystemInfo: frm = new frmSystemInfo(false); break;
                 default: return;

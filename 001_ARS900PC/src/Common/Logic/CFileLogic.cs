@@ -10,7 +10,9 @@ using Common.Database.Entities;
 using Common.Logic;
 using AppCommon.Logic;
 using SoundApp.SoundLogic;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using Common.Base;
 
 namespace Common.Logic
 {
@@ -202,5 +204,250 @@ namespace Common.Logic
 			/// </summary>
 			public CNoticeLogic.AggDetailRcvRepInfo AggRes;
 		}
+
+		#region 通知履歴ファイル読込
+
+		/// <summary>集計設定 グループ情報1件のサイズ（番号2 + 人数2 + グループ名88）</summary>
+		private const int SIZE_AGG_SET_GROUP = 92;
+		/// <summary>集計設定 ワンタッチ情報1件のサイズ（番号・メッセージ①②・メール各2 + 名称90 + 予備2）</summary>
+		private const int SIZE_AGG_SET_ONETOUCH = 100;
+		/// <summary>集計設定 チャンネル情報1件のサイズ（番号2 + チャンネル名58）</summary>
+		private const int SIZE_AGG_SET_CHANNEL = 60;
+		/// <summary>集計設定 ユーザ情報1件のサイズ（個人情報ファイルの先頭からID区分まで）</summary>
+		private const int SIZE_AGG_SET_PERSON = OFFSET_PER_NOTICE_STOP;
+		/// <summary>集計結果 個別結果1件のサイズ（ID4 + グループ2 + 電話・メール・回答・発信回数各1 + 予備2 + 電話・メール・回答日時各4 + 予備12）</summary>
+		private const int SIZE_AGG_RES_PERSON = 36;
+
+		/// <summary>
+		/// 通知履歴1件（集計設定・地区集約・集計結果の各ファイル）を読み込む。
+		/// どれか1つでも読めなければfalseを返し、理由をErrorMessageに残す。
+		/// </summary>
+		/// <param name="setPath">集計設定ファイル(ars900aggset.bin)</param>
+		/// <param name="cusPath">地区集約ファイル(ars900aggcustom.bin)</param>
+		/// <param name="resPath">集計結果ファイル(ars900aggrslt.bin / ars900syu.bin)</param>
+		/// <param name="history">読み込んだ通知履歴</param>
+		public bool ReadNoticeHistory(string setPath, string cusPath, string resPath, out NoticeHistoryInfo history)
+		{
+			history = null;
+			try
+			{
+				byte[] set, cus, res;
+				if (!ReadAggFile(setPath, out set) || !ReadAggFile(cusPath, out cus) || !ReadAggFile(resPath, out res))
+				{
+					return false;
+				}
+				history = new NoticeHistoryInfo { AggSet = ReadAggSet(set), AggCus = ReadAggCus(cus), AggRes = ReadAggRes(res) };
+			}
+			catch (Exception ex)
+			{
+				ErrorMessage = "通知履歴読み込み中にエラーが発生しました。" + ex.Message;
+				CLogFile.Error(GetType().Namespace + "->" + GetType().Name + "->" + MethodBase.GetCurrentMethod().Name + "():" + ex.Message);
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// 集計ファイルを共通ヘッダを確認して読み込み、データ部を返す
+		/// </summary>
+		private bool ReadAggFile(string fileName, out byte[] data)
+		{
+			data = null;
+			if (!File.Exists(fileName))
+			{
+				ErrorMessage = "ファイルがありません。" + fileName;
+				return false;
+			}
+			using (var stream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+			using (var reader = new BinaryReader(stream, Encoding.UTF8))
+			{
+				if (!HeaderInfo.CheckHeader(stream, reader, IdentFier.Aggregate, true))
+				{
+					ErrorMessage = HeaderInfo.ErrorMessage;
+					return false;
+				}
+				data = HeaderInfo.ByteData;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// 文字列項目（UTF-8、0xFF埋め）を読み込む
+		/// </summary>
+		private string ReadAggString(byte[] data, int index, int size)
+		{
+			return Encoding.UTF8.GetString(ReplaceBinaly(data, index, size, 0xFF));
+		}
+
+		/// <summary>
+		/// 集計設定（回答選択肢・グループ・ワンタッチ・チャンネル・メール・ユーザ）を読み込む。
+		/// 未使用の枠（番号が-1、名称が空）は読み飛ばす。
+		/// </summary>
+		private AggSetInfo ReadAggSet(byte[] data)
+		{
+			var info = new AggSetInfo
+			{
+				AnsCheckUse = data[OFFSET_AGG_SET_ANS_CHECKUSE],
+				Ans1AnsName = ReadAggString(data, OFFSET_AGG_SET_ANS1_ANSNAME, OFFSET_AGG_SET_RESERVE2 - OFFSET_AGG_SET_ANS1_ANSNAME),
+				Ans2AnsName = ReadAggString(data, OFFSET_AGG_SET_ANS2_ANSNAME, OFFSET_AGG_SET_RESERVE3 - OFFSET_AGG_SET_ANS2_ANSNAME),
+				Ans3AnsName = ReadAggString(data, OFFSET_AGG_SET_ANS3_ANSNAME, OFFSET_AGG_SET_RESERVE4 - OFFSET_AGG_SET_ANS3_ANSNAME),
+				Ans4AnsName = ReadAggString(data, OFFSET_AGG_SET_ANS4_ANSNAME, OFFSET_AGG_SET_RESERVE5 - OFFSET_AGG_SET_ANS4_ANSNAME),
+				GroupList = new List<AggSetGroupInfo>(),
+				OneTouchList = new List<AggSetOneTouchInfo>(),
+				ChannelList = new List<AggSetChannelInfo>(),
+				MailList = new List<AggSetMailInfo>(),
+				PersonList = new List<AggSetPersonInfo>(),
+			};
+			for (int i = 0; i < AGG_SET_GROUP_INFO_MAX_COUNT; i++)
+			{
+				int idx = OFFSET_AGG_SET_GROUP_INFO + i * SIZE_AGG_SET_GROUP;
+				if (BitConverter.ToInt16(data, idx) != -1)
+				{
+					info.GroupList.Add(new AggSetGroupInfo { GroupNo = BitConverter.ToInt16(data, idx), GroupNum = BitConverter.ToInt16(data, idx + 2), GroupName = ReadAggString(data, idx + 4, SIZE_AGG_SET_GROUP - 4) });
+				}
+			}
+			for (int i = 0; i < AGG_SET_ONETOUCH_INFO_MAX_COUNT; i++)
+			{
+				int idx = OFFSET_AGG_SET_ONETOUCH_INFO + i * SIZE_AGG_SET_ONETOUCH;
+				if (BitConverter.ToInt16(data, idx) != -1)
+				{
+					info.OneTouchList.Add(new AggSetOneTouchInfo
+					{
+						OneTouchNo = BitConverter.ToInt16(data, idx),
+						OneTouchChkMsg = BitConverter.ToInt16(data, idx + 2),
+						OneTouchInfoMsg = BitConverter.ToInt16(data, idx + 4),
+						OneTouchMailNo = BitConverter.ToInt16(data, idx + 6),
+						OneTouchName = ReadAggString(data, idx + 8, 90),
+					});
+				}
+			}
+			for (int i = 0; i < AGG_SET_CHANNEL_INFO_MAX_COUNT; i++)
+			{
+				int idx = OFFSET_AGG_SET_CHANNEL_INFO + i * SIZE_AGG_SET_CHANNEL;
+				if (BitConverter.ToInt16(data, idx) != -1)
+				{
+					info.ChannelList.Add(new AggSetChannelInfo { ChannelNo = BitConverter.ToInt16(data, idx), ChannelName = ReadAggString(data, idx + 2, SIZE_AGG_SET_CHANNEL - 2) });
+				}
+			}
+			for (int i = 0; i < AGG_SET_MAIL_INFO_MAX_COUNT; i++)
+			{
+				int idx = OFFSET_AGG_SET_MAIL_INFO + i * SIZE_MAL;
+				if (BitConverter.ToInt16(data, idx) != -1)
+				{
+					info.MailList.Add(new AggSetMailInfo
+					{
+						MailNo = BitConverter.ToInt16(data, idx + OFFSET_MAL_MAIL_NUM),
+						MailNoticeTime = BitConverter.ToInt16(data, idx + OFFSET_MAL_NOTICE_TIME),
+						MailName = ReadAggString(data, idx + OFFSET_MAL_MAIL_NAME, OFFSET_MAL_SUBJECT - OFFSET_MAL_MAIL_NAME),
+						MailSubject = ReadAggString(data, idx + OFFSET_MAL_SUBJECT, 90),
+						MailContentSize = BitConverter.ToInt16(data, idx + OFFSET_MAL_MAIL_CONTENT - 2),
+						MailContent = ReadAggString(data, idx + OFFSET_MAL_MAIL_CONTENT, SIZE_MAL - OFFSET_MAL_MAIL_CONTENT),
+					});
+				}
+			}
+			// ユーザ情報は実際の件数分だけ格納されている場合もあるため、データ長まで読む
+			for (int idx = OFFSET_AGG_SET_PERSON_INFO; idx + SIZE_AGG_SET_PERSON <= data.Length; idx += SIZE_AGG_SET_PERSON)
+			{
+				if (BitConverter.ToInt32(data, idx) != -1)
+				{
+					info.PersonList.Add(new AggSetPersonInfo
+					{
+						PersonNo = BitConverter.ToInt32(data, idx + OFFSET_PER_ID_NUM),
+						IdNo = ReadAggString(data, idx + OFFSET_PER_ID_NUM_DISP, 9),
+						Name = ReadAggString(data, idx + OFFSET_PER_NAME, 90),
+						Ident = ReadAggString(data, idx + OFFSET_PER_IDENT, 60),
+					});
+				}
+			}
+			return info;
+		}
+
+		/// <summary>
+		/// 地区集約（ワンタッチ録音電話機・メニュー登録・通知グループ）を読み込む
+		/// </summary>
+		private AggCusInfo ReadAggCus(byte[] data)
+		{
+			var info = new AggCusInfo
+			{
+				OneTouchRecDevice = BitConverter.ToInt32(data, OFFSET_AGG_CUS_ONETOUCH_REC_DEVICE),
+				OneTouchRecSimpleChkMsg = BitConverter.ToInt16(data, OFFSET_AGG_CUS_ONETOUCH_REC_SIMCHKMSG),
+				OneTouchRecSimpleMailNo = BitConverter.ToInt16(data, OFFSET_AGG_CUS_ONETOUCH_REC_SIMMAILNO),
+				OneTouchRecMsgUse = data[OFFSET_AGG_CUS_ONETOUCH_REC_MSGUSE],
+				OneTouchRecMailUse = data[OFFSET_AGG_CUS_ONETOUCH_REC_MAILUSER],
+				OneTouchRecNoticeTime = BitConverter.ToInt16(data, OFFSET_AGG_CUS_ONETOUCH_NOTICE_TIME),
+				OneTouchRecSubject = ReadAggString(data, OFFSET_AGG_CUS_ONETOUCH_REC_SUBJECT, OFFSET_AGG_CUS_ONETOUCH_REC_MAIL_CONTENT_SIZE - OFFSET_AGG_CUS_ONETOUCH_REC_SUBJECT),
+				OneTouchRecMailContentSize = BitConverter.ToInt16(data, OFFSET_AGG_CUS_ONETOUCH_REC_MAIL_CONTENT_SIZE),
+				OneTouchRecMailContent = ReadAggString(data, OFFSET_AGG_CUS_ONETOUCH_REC_MAIL_CONTENT, OFFSET_AGG_CUS_MANUAL_CHKMSG - OFFSET_AGG_CUS_ONETOUCH_REC_MAIL_CONTENT),
+				ManualChkMsg = BitConverter.ToInt16(data, OFFSET_AGG_CUS_MANUAL_CHKMSG),
+				ManualInfoMsg = BitConverter.ToInt16(data, OFFSET_AGG_CUS_MANUAL_INFOMSG),
+				ManualMailNo = BitConverter.ToInt16(data, OFFSET_AGG_CUS_MANUAL_MAILNO),
+				GroupList = new List<AggCusGroupInfo>(),
+			};
+			for (int idx = OFFSET_AGG_CUS_GROUP_INFO; idx + 2 <= data.Length; idx += 2)
+			{
+				if (BitConverter.ToInt16(data, idx) != -1)
+				{
+					info.GroupList.Add(new AggCusGroupInfo { ManualGroupNo = BitConverter.ToInt16(data, idx) });
+				}
+			}
+			return info;
+		}
+
+		/// <summary>
+		/// 集計結果を読み込む。集計結果詳細報告（40500）の応答から処理結果を除いたものと同じ並びで、
+		/// 数値はビッグエンディアン、日時は1970/01/01からの秒数（0は未設定）、IDが-1の個別結果は空き。
+		/// </summary>
+		private CNoticeLogic.AggDetailRcvRepInfo ReadAggRes(byte[] data)
+		{
+			int Get(int pos, int size) => size == 2 ? (short)((data[pos] << 8) | data[pos + 1]) : (data[pos] << 24) | (data[pos + 1] << 16) | (data[pos + 2] << 8) | data[pos + 3];
+			DateTime Time(int pos) => Get(pos, 4) == 0 ? DateTime.MinValue : new DateTime(1970, 1, 1).AddSeconds((uint)Get(pos, 4));
+
+			var res = new CNoticeLogic.AggDetailRcvRepInfo();
+			var sum = res.AggRcvRepInfo;
+			sum.NoticeStatus = Get(OFFSET_AGG_RES_NOTI_STATUS, 4);
+			sum.NoticeStartTime = Time(OFFSET_AGG_RES_NOTI_START_TIME);
+			sum.NoticeFinTime = Time(OFFSET_AGG_RES_NOTI_FIN_TIME);
+			sum.NoticeKind = Get(OFFSET_AGG_RES_NOTI_TYPE, 4);
+			sum.NoticeFormat = Get(OFFSET_AGG_RES_NOTI_FORMAT, 4);
+			sum.AllNum = Get(OFFSET_AGG_RES_NOTI_ALL_NUM, 4);
+			sum.AllFinNum = Get(OFFSET_AGG_RES_NOTI_ALLFIN_NUM, 4);
+			sum.AllResNum = Get(OFFSET_AGG_RES_NOTI_ALLRES_NUM, 4);
+			sum.NonResNum = Get(OFFSET_AGG_RES_NOTI_NONRES_NUM, 4);
+			sum.TelNum = Get(OFFSET_AGG_RES_NOTI_TELL_NUM, 4);
+			sum.TelFinNum = Get(OFFSET_AGG_RES_NOTI_TELFIN_NUM, 4);
+			sum.TelResNum = Get(OFFSET_AGG_RES_NOTI_TELRES_NUM, 4);
+			sum.TelNonResNum = Get(OFFSET_AGG_RES_NOTI_TELNONRES_NUM, 4);
+			sum.MailNum = Get(OFFSET_AGG_RES_NOTI_MAIL_NUM, 4);
+			sum.MailSendNum = Get(OFFSET_AGG_RES_NOTI_MAILSEND_NUM, 4);
+			sum.MailResvNum = Get(OFFSET_AGG_RES_NOTI_MAILRESV_NUM, 4);
+			sum.LimitNum = Get(OFFSET_AGG_RES_NOTI_LIMIT_NUM, 4);
+			sum.ResAllNum = Get(OFFSET_AGG_RES_NOTI_RESALL_NUM, 4);
+			sum.Res1Num = Get(OFFSET_AGG_RES_NOTI_RES1_NUM, 4);
+			sum.Res2Num = Get(OFFSET_AGG_RES_NOTI_RES2_NUM, 4);
+			sum.Res3Num = Get(OFFSET_AGG_RES_NOTI_RES3_NUM, 4);
+			sum.Res4Num = Get(OFFSET_AGG_RES_NOTI_RES4_NUM, 4);
+			sum.ResUnknownNum = Get(OFFSET_AGG_RES_NOTI_RESUNKNOWN_NUM, 4);
+			for (int idx = OFFSET_AGG_RES_NOTI_RES_PERSON; idx + SIZE_AGG_RES_PERSON <= data.Length; idx += SIZE_AGG_RES_PERSON)
+			{
+				if (Get(idx, 4) != -1)
+				{
+					res.PerRcvRepInfo.Add(new CNoticeLogic.AggDetailRcvRepInfo.PerRcvRepInfoData
+					{
+						IdNum = Get(idx, 4),
+						GroupNum = Get(idx + 4, 2),
+						TelStatus = data[idx + 6],
+						MailStatus = data[idx + 7],
+						Answer = data[idx + 8],
+						CallCount = data[idx + 9],
+						TelTime = Time(idx + 12),
+						MailTime = Time(idx + 16),
+						AnswerTime = Time(idx + 20),
+					});
+				}
+			}
+			return res;
+		}
+
+		#endregion
 	}
 }
