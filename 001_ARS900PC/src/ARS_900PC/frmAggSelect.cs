@@ -202,9 +202,11 @@ namespace ARS_900PC
 
                 // 現在の通知（履歴に同じ開始日時のものがあれば加えない）
                 var syuPath = folderPath + "\\" + LocalData.DIR_NAME_SYUKEI + "\\" + CFileLogic.DEFAULT_FILE_NAME_DOWNLOAD;
-                if (File.Exists(syuPath))
+                var setPath = folderPath + "\\" + CFileLogic.DEFAULT_FILE_NAME_AGG_SET;
+                var cusPath = folderPath + "\\" + CFileLogic.DEFAULT_FILE_NAME_AGG_CUS;
+                if (File.Exists(syuPath) && File.Exists(setPath) && File.Exists(cusPath))
                 {
-                    if (!fileLogic.ReadNoticeHistory(folderPath + "\\" + CFileLogic.DEFAULT_FILE_NAME_AGG_SET, folderPath + "\\" + CFileLogic.DEFAULT_FILE_NAME_AGG_CUS, syuPath, out history))
+                    if (!fileLogic.ReadNoticeHistory(setPath, cusPath, syuPath, out history))
                     {
                         CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.NotiHistoryReadErr, CMessageDlg.MsgSubCode.AGG_FILE, fileLogic.ErrorMessage);
                         return false;
