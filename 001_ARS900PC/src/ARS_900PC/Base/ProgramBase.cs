@@ -23,6 +23,7 @@ namespace ARS_900PC.Base
                 case ScreenName.AggResult: frm = new frmAggResult(); break;
                 case ScreenName.LogViewer: frm = new frmLogViewer(); break;
                 case ScreenName.SystemInfo: frm = new frmSystemInfo(false); break;
+                case ScreenName.Mainte: frm = new frmMainte(); break;
                 default: return;
             }
             using (frm)
