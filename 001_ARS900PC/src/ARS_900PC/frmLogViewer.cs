@@ -408,7 +408,7 @@ namespace ARS_900PC
             }
             // Only one page of at most 1,000 rows is bound to the grid. Page 1 holds the newest
             // entries because the list was reversed when it was loaded.
-            var bSource = new BindingSource(LogViewList.Skip(1000 * (setIndex - 1)).Take(1000), string.Empty);
+            var bSource = new BindingSource(LogViewList.Skip(1000 * (setIndex - 1)).Take(1000).ToList(), string.Empty);
             this.dgvLogList.DataSource = bSource;
             this.SetPagerButton(setIndex, maxPageIndex);
         }
