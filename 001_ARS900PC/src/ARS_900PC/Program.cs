@@ -61,6 +61,8 @@ namespace ARS_900PC
                 LocalData.LogName = "ARS900PC";
 
                 LocalData.DebugLevel = LocalData.GlobalData.DebugLevel;
+                // 装置からのダウンロード先は起動時に空にするFTP一時フォルダ
+                LocalData.FileDownloadPathHistory = LocalData.FtpWorkPath;
 
 
                 //Local Dataのセット
