@@ -44,6 +44,7 @@ namespace ARS_900PC.Base
                 case ScreenName.OtWizardNoticeVoiceAndMailPonCall: frm = new frmOtWizardNoticeVoiceAndMailPonCall(); break;
                 case ScreenName.WizardNoticeInfoMail: frm = new frmWizardNoticeInfoMail(); break;
                 case ScreenName.OtWizardNoticeInfoMailPonCall: frm = new frmWizardNoticeInfoMail(); break;
+                case ScreenName.Mainte: frm = new frmMainte(); break;
                 default: return;
             }
             using (frm)
