@@ -59,11 +59,6 @@ namespace Common.Controls
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            // 入力欄がすべてできるまでは並べない
-            if (Octets[Octets.Length - 1] == null)
-            {
-                return;
-            }
             // 入力欄と区切りのドットを横に並べる
             int dot = 6;
             int width = (this.ClientSize.Width - dot * 3) / 4;
