@@ -471,6 +471,62 @@ namespace Common.Logic
 		}
 
 		/// <summary>
+		/// Setting.datの読み込み
+		/// </summary>
+		private void ReadSetting(
+			ref List<TAB_SETTING> tab, string num, string val)
+		{
+			// 番号はWriteSettingの書き込み順：READ_LIST_SETTINGの並びで、LanLoginPaawordだけが
+			// 最後の113番に書かれる
+			List<TAB_SETTING> order = READ_LIST_SETTING.Where(x => x.KeyName != "LanLoginPaaword")
+				.Concat(READ_LIST_SETTING.Where(x => x.KeyName == "LanLoginPaaword")).ToList();
+			TAB_SETTING item = order[int.Parse(num) - 1];
+
+			tab.Add(new TAB_SETTING()
+			{
+				Section = item.Section,
+				KeyName = item.KeyName,
+				KeyValue = val
+			});
+		}
+
+		/// <summary>
+		/// Line.datの読み込み
+		/// </summary>
+		private void ReadLine(
+			ref List<TAB_LINE> tab, string num, string val)
+		{
+			// 番号は回線番号2桁と項目番号2桁（WriteLineの書き込み順、01は回線番号そのもの）
+			int lineNum = int.Parse(num.Substring(0, 2));
+			TAB_LINE record = tab.FirstOrDefault(x => x.LineNum == lineNum);
+			if (record == null)
+			{
+				record = new TAB_LINE() { LineNum = lineNum };
+				tab.Add(record);
+			}
+
+			switch (num.Substring(2, 2))
+			{
+				case "02": record.UseFlag = int.Parse(val); break;
+				case "03": record.LineType = int.Parse(val); break;
+				case "04": record.DtCheck = int.Parse(val); break;
+				case "05": record.CallTime = int.Parse(val); break;
+				case "06": record.BellCount = int.Parse(val); break;
+				case "07": record.LineHoldTime = int.Parse(val); break;
+				case "08": record.TkCheck = int.Parse(val); break;
+				case "09": record.DisconnectCheck = int.Parse(val); break;
+				case "10": record.PbxUse = int.Parse(val); break;
+				case "11": record.TrunkCallNum = val; break;
+				case "12": record.TrunkResponse = int.Parse(val); break;
+				case "13": record.TrunkMfResponse = val; break;
+				case "14": record.TrunkResponseTime = int.Parse(val); break;
+				case "15": record.ExtResponse = int.Parse(val); break;
+				case "16": record.ExtMfResponse = val; break;
+				case "17": record.ExtResponseTime = int.Parse(val); break;
+			}
+		}
+
+		/// <summary>
 		/// Mu_reg.confの読み込み
 		/// </summary>
 		private void ReadMainUnitReg(
