@@ -265,7 +265,7 @@ namespace Common.Database
             if (ConnectMode)
             {
                 Db = new CSqLite();
-                if (!Db.Open(connectTemp: false, readOnly: true))
+                if (!Db.Open(connectTemp: false, readOnly: false))
                 {
                     ErrorMessage = Db.ErrorMessage;
                     return false;
@@ -406,7 +406,7 @@ namespace Common.Database
                 if (ConnectMode)
                 {
                     Db = new CSqLite();
-                    ret = Db.Open(connectTemp: tempConnect, readOnly: true);
+                    ret = Db.Open(connectTemp: tempConnect, readOnly: false);
                 }
 
                 // ret is false only when an owned connection failed to open. The finally block
@@ -517,7 +517,7 @@ namespace Common.Database
             if (ConnectMode)
             {
                 Db = new CSqLite();
-                if (!Db.Open(connectTemp: false, readOnly: true))
+                if (!Db.Open(connectTemp: false, readOnly: false))
                 {
                     ErrorMessage = Db.ErrorMessage;
                     return false;
