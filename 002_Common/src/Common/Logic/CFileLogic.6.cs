@@ -219,7 +219,7 @@ namespace Common.Logic
                     count2++;
                 }
             }
-            for (; count2 < 60; count2++)
+            for (; count < 60; count2++)
             {
                 bw.Write(Enumerable.Repeat((byte)0xff, 2 * 4).ToArray());
                 count++;
