@@ -16,6 +16,11 @@ namespace ARS_900PC.Base
                 case ScreenName.SetOther: frm = new frmSetOther(); break;
                 case ScreenName.SetRemote: frm = new frmSetRemote(); break;
                 case ScreenName.SetMailContent: frm = new frmSetMailContent(); break;
+                case ScreenName.SetPerson: frm = new frmSetPerson(); break;
+                case ScreenName.SetGroup: frm = new frmSetGroup(); break;
+                case ScreenName.SetOneTouch: frm = new frmSetOneTouch(); break;
+                case ScreenName.NoticeContentSelect: frm = new frmNoticeContentSelect(); break;
+                case ScreenName.FileWriteSelect: frm = new frmFileWriteSelect(); break;
                 case ScreenName.ManualSelect: frm = new frmManualSelect(); break;
                 case ScreenName.NoticeLineMonitor: frm = new frmNoticeLineMonitor(); break;
                 case ScreenName.NoticeWizard: frm = new frmNoticeWizard(); break;
