@@ -340,8 +340,12 @@ namespace ARS_900PC
                 // at 1 without gaps. UpdateListSelectItem relies on that layout.
                 foreach (var t in mailTbl.OrderBy(x => x.MailNum))
                 {
-                    // Rows.Add appends and never clears existing rows.
-                    this.dgvMailContent.Rows.Add(t.MailNum, t.MailName, t.Subject, t.MailContent, ProgramBase.ConvertOnOffStr(t.NoticeTime));
+                    // Rows.Add appends and never clears existing rows. The cells are filled before the
+                    // row is added, because adding the first row selects it and the selection
+                    // handler reads its cells.
+                    DataGridViewRow row = new DataGridViewRow();
+                    row.CreateCells(this.dgvMailContent, t.MailNum, t.MailName, t.Subject, t.MailContent, ProgramBase.ConvertOnOffStr(t.NoticeTime));
+                    this.dgvMailContent.Rows.Add(row);
                 }
             }
             catch (Exception ex)
