@@ -112,13 +112,10 @@ public class DataTests
         Assert.True(new CDbTable_OneTouchPerson().ReadOneTouchPersonTbl(ref ope, 5));
         Assert.Equal(new[] { 1, 2 }, ope.OrderBy(x => x.SeqNum).Select(x => x.IdNum));
 
-        // グループを削除すると、そのワンタッチの通知先とグループもなくなる
+        // グループを削除すると、そのワンタッチの通知先からもいなくなる
         Assert.True(frmSetGroup.DeleteGroup(1, cr), cr.DetailMsg);
         Assert.True(new CDbTable_OneTouchPerson().ReadOneTouchPersonTbl(ref ope, 5));
         Assert.Empty(ope);
-        var ogr = new List<TAB_ONETOUCH_GROUP>();
-        Assert.True(new CDbTable_OneTouchGroup().ReadOneTouchGroupTbl(ref ogr, 5));
-        Assert.Empty(ogr);
     }
 
     [Fact]

@@ -341,14 +341,9 @@ namespace ARS_900PC
         {
             using (CFileLogic fileLogic = new CFileLogic())
             {
-                if (!SetTarget(fileLogic, initSet, noticeSet, messageSet, mailSet, res))
-                {
-                    return false;
-                }
                 // 前回の作業ファイルを残さない
-                if (!fileLogic.DeleteSetPath($@"{workPath}\{DIR_NAME_SET}"))
+                if (!SetTarget(fileLogic, initSet, noticeSet, messageSet, mailSet, res, $@"{workPath}\{DIR_NAME_SET}"))
                 {
-                    res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.SET_FILE, 0, string.Empty);
                     return false;
                 }
                 if (!fileLogic.Export($@"{workPath}\{DIR_NAME_SET}", LocalData._stInitSelect.DataName))
@@ -394,14 +389,9 @@ namespace ARS_900PC
         {
             using (CFileLogic fileLogic = new CFileLogic())
             {
-                if (!SetTarget(fileLogic, initSet, noticeSet, messageSet, mailSet, res))
-                {
-                    return false;
-                }
                 // 前回の作業ファイルを読み込まない
-                if (!fileLogic.DeleteSetPath($@"{workPath}\{DIR_NAME_SET}"))
+                if (!SetTarget(fileLogic, initSet, noticeSet, messageSet, mailSet, res, $@"{workPath}\{DIR_NAME_SET}"))
                 {
-                    res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.SET_FILE, 0, string.Empty);
                     return false;
                 }
 
@@ -513,8 +503,15 @@ namespace ARS_900PC
         /// <summary>
         /// 書込み・読込みの対象を設定する（メッセージは全チャンネルを対象にする）
         /// </summary>
-        private static bool SetTarget(CFileLogic fileLogic, bool initSet, bool noticeSet, bool messageSet, bool mailSet, CResult res)
+        /// <param name="workPath">空にしておく装置用の作業フォルダ（null:なし）</param>
+        private static bool SetTarget(CFileLogic fileLogic, bool initSet, bool noticeSet, bool messageSet, bool mailSet, CResult res, string workPath = null)
         {
+            if (workPath != null && !fileLogic.DeleteSetPath(workPath))
+            {
+                res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.SET_FILE, 0, string.Empty);
+                return false;
+            }
+
             fileLogic.FlagClear();
             fileLogic.Set = fileLogic.PcSet = fileLogic.Line = fileLogic.Remocon = fileLogic.MuCnf = initSet;
             fileLogic.Per = fileLogic.PcPer = fileLogic.Grp = fileLogic.PcGrp = fileLogic.Gpe = noticeSet;
