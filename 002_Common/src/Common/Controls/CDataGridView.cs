@@ -114,8 +114,9 @@ namespace Common.Controls
         /// <param name="e"></param>
         private void vsBar_VisibleChanged(object sender, EventArgs e)
         {
-            // 常時表示する
-            if (this.AlwaysShowVerticalScrollbar)
+            // 常時表示する（Mono の DataGridView はレイアウトのたびにバーを隠し直し、表示と非表示を
+            // 繰り返して止まらなくなるので、Mono ではグリッドの配置のままにする）
+            if (this.AlwaysShowVerticalScrollbar && Type.GetType("Mono.Runtime") == null)
             {
                 // スクロールバー表示設定
                 if (this.ScrollBars == ScrollBars.Vertical ||
