@@ -802,7 +802,7 @@ namespace SoundApp
 
                     //  指定バイト単位でmu-lawをPCMに変換して書き込む
                     WriteSize = (uint)((nOriginPos + WriteSize < this.OriginFormat.SoundDataLength)
-                                       ? output_data.Length / 2 : this.OriginFormat.SoundDataLength - nOriginPos);
+                                       ? (uint)output_data.Length / 2 : this.OriginFormat.SoundDataLength - nOriginPos);
                     for (uint j = 0; j < WriteSize; j++)
                     {
                         // Takes the low byte and then the high byte of the little-endian 16-bit
