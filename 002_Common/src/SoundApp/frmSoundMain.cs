@@ -487,10 +487,18 @@ namespace SoundApp {
                 if (dgv.Rows.Count == 0) {
                     return;
                 }
-                // When nothing is selected, the last saved row is selected again, so that
-                // SelectedRows[0] below exists.
+                // When nothing is selected, the last saved row is selected again, which raises
+                // this event with SelectedRows[0] set. It is done after the current event: a
+                // click may first clear the selection and then select the clicked row, and
+                // selecting the saved row in between would leave both selected.
                 if (dgv.SelectedRows.Count == 0) {
-                    dgv.Rows[SaveSelectedRowIndex].Selected = true;
+                    if (!IsHandleCreated) return;
+                    BeginInvoke((Action)(() => {
+                        if (dgv.SelectedRows.Count == 0 && SaveSelectedRowIndex < dgv.Rows.Count) {
+                            dgv.Rows[SaveSelectedRowIndex].Selected = true;
+                        }
+                    }));
+                    return;
                 }
                 // The previous number and label are kept so a cancelled change can restore them.
                 var saveSelNum = SelectedMessageNum;
@@ -548,9 +556,7 @@ namespace SoundApp {
                 if (ColorDialog.ShowDialog() == DialogResult.OK) {
                     int messageNum = (int)dgvChannel.Rows[e.RowIndex].Cells[colMessageNum.Index].Value;
                     ChLogic.UpdateChannelList(messageNum, CCommonLogic.ColorToInt(ColorDialog.SelectedColor));
-                    // This writes SelectedMessageNum, which can differ from the row that was
-                    // double-clicked. The color is stored for messageNum in the list above.
-                    ChLogic.WriteChannel(SelectedMessageNum);
+                    ChLogic.WriteChannel(messageNum);
                     dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = ColorDialog.SelectedColor;
                 }
             }
@@ -563,12 +569,14 @@ namespace SoundApp {
         /// <param name="e"></param>
         private void dgvChannel_CellValueChanged ( object sender, DataGridViewCellEventArgs e ) {
             try {
+                // Rows added by ShowMessageList can raise this event too; they are not edits.
+                if (LoadingFlag) return;
                 var dgv = (DataGridView)sender;
                 if (e.ColumnIndex == colChannelName.Index && e.RowIndex >= 0) {
-                    // The name is stored for SelectedMessageNum, on the basis that editing a name
-                    // first selects its row.
-                    ChLogic.UpdateChannelList(SelectedMessageNum, dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
-                    ChLogic.WriteChannel(SelectedMessageNum);
+                    // The name is stored for the message of the edited row.
+                    int messageNum = (int)dgv.Rows[e.RowIndex].Cells[colMessageNum.Index].Value;
+                    ChLogic.UpdateChannelList(messageNum, dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+                    ChLogic.WriteChannel(messageNum);
                     // The channel list file is rebuilt after each rename so it keeps the current
                     // names.
                     ChLogic.CreateChannelListFile();
@@ -614,9 +622,9 @@ namespace SoundApp {
         private void dgvChannel_CellValidating ( object sender, DataGridViewCellValidatingEventArgs e ) {
             try {
                 DataGridView dgv = (DataGridView)sender;
-                // Only real edits are checked. New rows and cells that are not dirty pass without
-                // a length check.
-                if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellDirty) {
+                // Only real edits are checked. New rows and cells that are neither dirty nor being
+                // edited pass without a length check (Mono does not mark an edited text cell dirty).
+                if (e.RowIndex == dgv.NewRowIndex || !(dgv.IsCurrentCellDirty || dgv.IsCurrentCellInEditMode)) {
                     return;
                 }                
                 string strErrorMessage = string.Empty;
