@@ -30,9 +30,6 @@ namespace Common.Controls
         /// <summary>Form内のVスクロールバー</summary>
         private VScrollBar vsBar;
 
-        /// <summary>描画の入れ子の深さ（Monoの DataGridView は描画のたびにスクロールバーの表示を決め直す）</summary>
-        private int PaintNest;
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -117,8 +114,8 @@ namespace Common.Controls
         /// <param name="e"></param>
         private void vsBar_VisibleChanged(object sender, EventArgs e)
         {
-            // 常時表示する（描画中に隠された時に表示し直すと描画が繰り返されるため、描画中は表示し直さない）
-            if (this.AlwaysShowVerticalScrollbar && this.PaintNest == 0)
+            // 常時表示する
+            if (this.AlwaysShowVerticalScrollbar)
             {
                 // スクロールバー表示設定
                 if (this.ScrollBars == ScrollBars.Vertical ||
@@ -144,22 +141,6 @@ namespace Common.Controls
                         this.vsBar.Show();
                     }
                 }
-            }
-        }
-
-        /// <summary>
-        /// 描画中かを数える
-        /// </summary>
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            this.PaintNest++;
-            try
-            {
-                base.OnPaint(e);
-            }
-            finally
-            {
-                this.PaintNest--;
             }
         }
 #endregion
