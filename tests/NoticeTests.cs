@@ -15,14 +15,14 @@ using Xunit;
 
 /// <summary>
 /// Notice jobs (issue 5) through CNoticeLogic against the device stand-in of stubs/.
-/// The shared helper DeviceStandIn.Start() starts the stand-in on 127.0.0.1 and returns an
-/// IDisposable whose Port is its TCP port; Dispose stops it. The stand-in starts in standby.
+/// The shared helper DeviceStandIn.Start() starts the stand-in (in standby) on a loopback address of
+/// its own; Dispose stops it.
 /// </summary>
 public class NoticeTests
 {
-    private static CNoticeLogic Connect(int port, bool oneTouch)
+    private static CNoticeLogic Connect(DeviceStandIn device, bool oneTouch)
     {
-        LocalData.NoticeLogic = new CNoticeLogic(new CTcpLogic("127.0.0.1", port, 3000, 0, true), oneTouch);
+        LocalData.NoticeLogic = new CNoticeLogic(new CTcpLogic(device.Address, DeviceStandIn.TcpPort, 3000, 0, true), oneTouch);
         byte state = 0, type = 0;
         var cr = new CResult();
         Assert.True(LocalData.NoticeLogic.InitTcp(0, ref state, ref type, ref cr), cr.DetailMsg);
@@ -39,7 +39,7 @@ public class NoticeTests
     public void OneTouchNoticeStartsOnStandbyAndAddsWhileRunning()
     {
         using (var device = DeviceStandIn.Start())
-        using (var noti = Connect(device.Port, true))
+        using (var noti = Connect(device, true))
         {
             var cr = new CResult();
             Assert.True(noti.StartOneTouchNotice(1, false, cr), cr.DetailMsg);
@@ -58,7 +58,7 @@ public class NoticeTests
     public void ManualNoticeStartsWithGroupsAndStops()
     {
         using (var device = DeviceStandIn.Start())
-        using (var noti = Connect(device.Port, false))
+        using (var noti = Connect(device, false))
         {
             noti.ManualPerMsg = 0;
             noti.ManualInfoMsg = 1;
@@ -78,6 +78,12 @@ public class NoticeTests
                 CallPrivate(frm, "BtnStop_Click", frm, EventArgs.Empty);
                 Assert.Equal(System.Windows.Forms.DialogResult.OK, frm.DialogResult);
             }
+            // 電話終了後停止は、発信中の電話が終わってから止まる
+            for (int i = 0; i < 50 && noti.StateChange == NotificationStatus.Notice; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                noti.StateCheck();
+            }
             Assert.NotEqual(NotificationStatus.Notice, noti.StateChange);
         }
     }
@@ -86,7 +92,7 @@ public class NoticeTests
     public void TallyReadsTheDetailReportAndWritesTheResultFile()
     {
         using (var device = DeviceStandIn.Start())
-        using (var noti = Connect(device.Port, true))
+        using (var noti = Connect(device, true))
         {
             var cr = new CResult();
             Assert.True(noti.StartOneTouchNotice(1, false, cr), cr.DetailMsg);

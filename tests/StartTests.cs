@@ -19,17 +19,7 @@ public class StartTests
     /// </summary>
     private static void Start()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "ars900-start-" + Guid.NewGuid().ToString("N"));
-        LocalData.AppName = "ARS-900PC";
-        LocalData.DatabaseName = "ars-900.db";
-        LocalData.LogName = "ARS900PC";
-        LocalData.DataFolderPath = folder;
-        LocalData.PcLogPath = Path.Combine(folder, "Log");
-        Assert.True(ProgramBase.CheckInitDb());
-        using (CFileLogic logic = new CFileLogic())
-        {
-            Assert.True(logic.SetInitialData(), logic.ErrorMessage);
-        }
+        TestDatabase.UseCopy();
         Assert.True(LocalData.Sequrity.Init());
     }
 
