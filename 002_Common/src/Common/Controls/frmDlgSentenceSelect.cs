@@ -94,7 +94,7 @@ namespace Common.Controls
                     {
                         if (!dbMail.ReadMailTbl(ref mails))
                         {
-                            CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.ReadErr, CMessageDlg.MsgSubCode.NONE, dbMail.ErrorMessage, "");
+                            CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.ReadErr, CMessageDlg.MsgSubCode.MAIL_TBL, dbMail.ErrorMessage, "");
                         }
                     }
                     Sentences = mails.Where(x => !string.IsNullOrEmpty(x.MailContent)).OrderBy(x => x.MailNum)
