@@ -52,7 +52,6 @@ namespace SoundApp
             nud.Maximum = max;
             nud.Increment = increment;
             nud.TabIndex = row;
-            nud.TextAlign = HorizontalAlignment.Right;
             this.Controls.Add(label);
             this.Controls.Add(nud);
         }
