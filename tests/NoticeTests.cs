@@ -57,7 +57,8 @@ public class NoticeTests
     [Fact]
     public void ManualNoticeStartsWithGroupsAndStops()
     {
-        using (var device = DeviceStandIn.Start())
+        // 停止するまで通知が続くように、電話1件に2秒かける
+        using (var device = DeviceStandIn.Start(2))
         using (var noti = Connect(device, false))
         {
             noti.ManualPerMsg = 0;
