@@ -50,12 +50,36 @@ namespace ARS_900PC.Base
                 case ScreenName.WizardNoticeInfoMail: frm = new frmWizardNoticeInfoMail(); break;
                 case ScreenName.OtWizardNoticeInfoMailPonCall: frm = new frmWizardNoticeInfoMail(); break;
                 case ScreenName.Mainte: frm = new frmMainte(); break;
+                case ScreenName.SoundApp:
+                case ScreenName.SoundAppContect:
+                case ScreenName.SoundAppWizardVoiceCreate:
+                case ScreenName.SoundAppWizardRecord:
+                    ret = StartSoundApp(WinObj, screen, MakeFullPath(Common.LocalData.APP_MESSAGE_EDIT));
+                    return;
                 default: return;
             }
             using (frm)
             {
                 ret = frm.ShowDialog(WinObj);
             }
+        }
+
+        /// <summary>
+        /// メッセージ編集（SoundApp）を同じデータフォルダで起動する。ウィザードは終了を待ち、「次へ」で終わった場合にOKを返す
+        /// </summary>
+        /// <param name="WinObj">呼び出し元</param>
+        /// <param name="screen">起動メソッド（SoundApp～SoundAppWizardRecord）</param>
+        /// <param name="appPath">SoundApp.exeのパス</param>
+        public static DialogResult StartSoundApp(IWin32Window WinObj, ScreenName screen, string appPath)
+        {
+            bool wizard = screen == ScreenName.SoundAppWizardVoiceCreate || screen == ScreenName.SoundAppWizardRecord;
+            // 0:新規データ 1:スケジュール予約 2,3:未使用 4:デバッグレベル 5:ログフォルダ 6:データフォルダ 7:前部無鳴動時間 8:起動メソッド 9:次にメールを作成するか
+            string arguments = string.Format("1 1 - - {0} \"{1}\" \"{2}\" {3} {4} {5}",
+                Common.LocalData.DebugLevel, Common.LocalData.PcLogPath, Common.LocalData.DataFolderPath,
+                Common.LocalData.PreviousSilenceMilliseconds, (int)screen, Common.LocalData.NoticeLogic?.WizardTargetMail == true);
+            int exitCode = 0;
+            bool started = ExecuteOtherApplication(WinObj, ref exitCode, wizard, Common.LocalData.APP_MESSAGE_EDIT_NAME, appPath, arguments);
+            return started && (!wizard || exitCode == Common.LocalData.APP_EXIT_CODE_NEXT) ? DialogResult.OK : DialogResult.Cancel;
         }
 
         /// <summary>
