@@ -91,7 +91,7 @@ INSERT INTO t_Setting VALUES ('Share', 'Ans4AnsName', '回答4', '回答4');
 INSERT INTO t_Setting VALUES ('Share', 'Ans4Message', '78', '78');
 INSERT INTO t_Setting VALUES ('Share', 'Ans4TimeAnsUse', '0', '0');
 INSERT INTO t_Setting VALUES ('Share', 'Ans4MailAns', '', '');
-INSERT INTO t_Setting VALUES ('Share', 'LanLoginPaaword', '', '');
+INSERT INTO t_Setting VALUES ('Share', 'LanLoginPaaword', 'ARS-900PC', 'ARS-900PC');
 INSERT INTO t_Setting VALUES ('Mail', 'SenderName', '', '');
 INSERT INTO t_Setting VALUES ('Mail', 'MailAdr', '', '');
 INSERT INTO t_Setting VALUES ('Mail', 'RcvServerKind', '0', '0');
@@ -142,7 +142,7 @@ INSERT INTO t_Setting VALUES ('Remocon', 'RemoconId9', '', '');
 INSERT INTO t_Setting VALUES ('Remocon', 'RemoconId10', '', '');
 INSERT INTO t_Setting VALUES ('Ntp', 'Ntpuse', '0', '0');
 INSERT INTO t_Setting VALUES ('Ntp', 'Ntpipadr', '', '');
-INSERT INTO t_Setting VALUES ('Ntp', 'Ntptime', '00:00', '00:00');
+INSERT INTO t_Setting VALUES ('Ntp', 'Ntptime', '00:30', '00:30');
 INSERT INTO t_Setting VALUES ('Security', 'PasswordUse', '0', '0');
 INSERT INTO t_Setting VALUES ('Security', 'Password', '', '');
 INSERT INTO t_Setting VALUES ('Security', 'PasswordCheck', '', '');
@@ -232,14 +232,20 @@ INSERT INTO t_Setting VALUES ('Obnovik', 'PouseShort', '200', '200');
 WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 24)
 INSERT INTO t_Line SELECT i, 1, 1, 0, 60, 10, 0, 0, 0, 0, '', 0, '', 0, 0, '', 0 FROM n;
 
--- メッセージチャネル（0:なし、1～3:本人確認、4～63:情報、64～73:ガイダンス、74:共通、75～78:回答、79:テスト、80:ワンタッチ録音、81:テレガイド）
+-- メッセージチャネル（0:なし、1～3:本人確認、4～63:情報、64～73:ガイダンス、74:共通、75～78:回答、79:ワンタッチ録音（テスト送出と同一）、81:テレガイド）
+-- チャネル番号は種別ごとに1から（SoundLogic.CDefines の開始番号）
 INSERT INTO t_Message VALUES (0, 0, 0, 'なし', 'なし', '', 0, 16777215, 0, 0, 0, 0, '');
 WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 81),
-t(i, type, name) AS (SELECT i,
-  CASE WHEN i <= 3 THEN 1 WHEN i <= 63 THEN 2 WHEN i <= 73 THEN 3 WHEN i = 74 THEN 4 WHEN i <= 78 THEN 5 ELSE i - 73 END,
+t(i, type, start, name) AS (SELECT i,
+  CASE WHEN i <= 3 THEN 1 WHEN i <= 63 THEN 2 WHEN i <= 73 THEN 3 WHEN i = 74 THEN 4 WHEN i <= 78 THEN 5 WHEN i = 79 THEN 7 ELSE 8 END,
+  CASE WHEN i <= 3 THEN 1 WHEN i <= 63 THEN 4 WHEN i <= 73 THEN 64 WHEN i = 74 THEN 74 WHEN i <= 78 THEN 75 ELSE i END,
   CASE WHEN i <= 3 THEN '本人確認' || i WHEN i <= 63 THEN '情報' || (i - 3) WHEN i <= 73 THEN 'ガイダンス' || (i - 63) WHEN i = 74 THEN '共通'
-       WHEN i <= 78 THEN '回答' || (i - 74) WHEN i = 79 THEN 'テスト' WHEN i = 80 THEN 'ワンタッチ録音' ELSE 'テレガイド' END FROM n)
-INSERT INTO t_Message SELECT i, i, type, name, name, printf('%03d.DAT', i), 0, 16777215, 0, 0, 0, 0, '' FROM t;
+       WHEN i <= 78 THEN '回答' || (i - 74) WHEN i = 79 THEN 'ワンタッチ録音' ELSE 'テレガイド' END FROM n WHERE i <> 80)
+INSERT INTO t_Message SELECT i, i - start + 1, type, name, name, printf('%03d.DAT', i), 0, 16777215, 0, 0, 0, 0, '' FROM t;
+
+-- メール（1～50：LocalData.MAX_MAIL_DATA_COUNT、空のメール）
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 50)
+INSERT INTO t_Mail SELECT i, '', '', '', 0 FROM n;
 
 -- リモコン設定（1行）
 INSERT INTO t_Remocon VALUES (1, 0, 0, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', 0, '', '', '', '', '', '', '', '', '', '', 0, 0, 0, 1, 0, 0, 0, 1, 1, 100, 700, 3000, 0, 1000, 0, 4, 30000, 5000, 3, 0, 400, 4, 1, 2, 600, 60, 60, 1, 0, 1000, 4000, 4000, 1);
