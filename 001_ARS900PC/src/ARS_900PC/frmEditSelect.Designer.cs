@@ -40,8 +40,6 @@ namespace ARS_900PC
             this.btnNew.TabIndex = 0;
             this.btnNew.UseVisualStyleBackColor = true;
             this.btnNew.Click += new System.EventHandler(this.BtnNew_Click);
-            this.btnNew.MouseEnter += new System.EventHandler(this.btnNew_MouseEnter);
-            this.btnNew.MouseLeave += new System.EventHandler(this.btnNew_MouseLeave);
             // 
             // frmEditSelect
             // 

@@ -16,6 +16,7 @@ namespace ARS_900PC
         public frmEditSelect()
         {
             this.InitializeComponent();
+            SetHoverImage(this.btnNew, Resources.ARS900新規アイコン_新規作成02);
         }
 
         private void BtnNew_Click(object sender, EventArgs e)
@@ -32,19 +33,5 @@ namespace ARS_900PC
         }
 
         #endregion フォームイベント
-
-        #region ボタン背景変更
-
-        private void btnNew_MouseLeave(object sender, EventArgs e)
-        {
-            this.btnNew.BackgroundImage = Resources.ARS900新規アイコン_新規作成01;
-        }
-
-        private void btnNew_MouseEnter(object sender, EventArgs e)
-        {
-            this.btnNew.BackgroundImage = Resources.ARS900新規アイコン_新規作成02;
-        }
-
-        #endregion ボタン背景変更
     }
 }

@@ -2,11 +2,6 @@ namespace ARS_900PC
 {
     partial class frmFileWriteSelect
     {
-        /// <summary>
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows フォーム デザイナーで生成されたコード
 
         /// <summary>
@@ -49,8 +44,6 @@ namespace ARS_900PC
             this.btnFileWrite.TabIndex = 1;
             this.btnFileWrite.UseVisualStyleBackColor = true;
             this.btnFileWrite.Click += new System.EventHandler(this.btnFileWrite_Click);
-            this.btnFileWrite.MouseEnter += new System.EventHandler(this.btnFileWrite_MouseEnter);
-            this.btnFileWrite.MouseLeave += new System.EventHandler(this.btnFileWrite_MouseLeave);
             // 
             // btnUsbWrite
             // 
@@ -68,8 +61,6 @@ namespace ARS_900PC
             this.btnUsbWrite.TabIndex = 2;
             this.btnUsbWrite.UseVisualStyleBackColor = true;
             this.btnUsbWrite.Click += new System.EventHandler(this.btnUsbWrite_Click);
-            this.btnUsbWrite.MouseEnter += new System.EventHandler(this.btnUsbWrite_MouseEnter);
-            this.btnUsbWrite.MouseLeave += new System.EventHandler(this.btnUsbWrite_MouseLeave);
             // 
             // btnMachineWrite
             // 
@@ -87,8 +78,6 @@ namespace ARS_900PC
             this.btnMachineWrite.TabIndex = 3;
             this.btnMachineWrite.UseVisualStyleBackColor = true;
             this.btnMachineWrite.Click += new System.EventHandler(this.btnMachineWrite_Click);
-            this.btnMachineWrite.MouseEnter += new System.EventHandler(this.btnMachineWrite_MouseEnter);
-            this.btnMachineWrite.MouseLeave += new System.EventHandler(this.btnMachineWrite_MouseLeave);
             // 
             // btnReport
             // 
@@ -106,8 +95,6 @@ namespace ARS_900PC
             this.btnReport.TabIndex = 4;
             this.btnReport.UseVisualStyleBackColor = true;
             this.btnReport.Click += new System.EventHandler(this.btnReport_Click);
-            this.btnReport.MouseEnter += new System.EventHandler(this.btnReport_MouseEnter);
-            this.btnReport.MouseLeave += new System.EventHandler(this.btnReport_MouseLeave);
             // 
             // btnFileRead
             // 
@@ -125,8 +112,6 @@ namespace ARS_900PC
             this.btnFileRead.TabIndex = 5;
             this.btnFileRead.UseVisualStyleBackColor = true;
             this.btnFileRead.Click += new System.EventHandler(this.btnFileRead_Click);
-            this.btnFileRead.MouseEnter += new System.EventHandler(this.btnFileRead_MouseEnter);
-            this.btnFileRead.MouseLeave += new System.EventHandler(this.btnFileRead_MouseLeave);
             // 
             // btnUsbRead
             // 
@@ -144,8 +129,6 @@ namespace ARS_900PC
             this.btnUsbRead.TabIndex = 6;
             this.btnUsbRead.UseVisualStyleBackColor = true;
             this.btnUsbRead.Click += new System.EventHandler(this.btnUsbRead_Click);
-            this.btnUsbRead.MouseEnter += new System.EventHandler(this.btnUsbRead_MouseEnter);
-            this.btnUsbRead.MouseLeave += new System.EventHandler(this.btnUsbRead_MouseLeave);
             // 
             // btnMachineRead
             // 
@@ -163,8 +146,6 @@ namespace ARS_900PC
             this.btnMachineRead.TabIndex = 7;
             this.btnMachineRead.UseVisualStyleBackColor = true;
             this.btnMachineRead.Click += new System.EventHandler(this.btnMachineRead_Click);
-            this.btnMachineRead.MouseEnter += new System.EventHandler(this.btnMachineRead_MouseEnter);
-            this.btnMachineRead.MouseLeave += new System.EventHandler(this.btnMachineRead_MouseLeave);
             // 
             // lblWrite
             // 

@@ -30,11 +30,6 @@ namespace ARS_900PC
         /// <summary>装置とやり取りする設定ファイルの作業フォルダ名</summary>
         private const string DIR_NAME_SET = "set";
 
-        /// <summary>
-        /// dispose実行フラグ
-        /// </summary>
-        private bool IsDisposedValue { get; set; }
-
         #endregion ▲▲▲ プロパティ ▲▲▲
 
         #region ▼▼▼ 標準イベント関係 ▼▼▼
@@ -45,25 +40,13 @@ namespace ARS_900PC
         public frmFileWriteSelect()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// オブジェクスの破棄
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (this.IsDisposedValue)
-            {
-                return;
-            }
-
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-            this.IsDisposedValue = true;
+            SetHoverImage(btnFileWrite, Resources.ARS900データ書込みアイコン_ファイル02);
+            SetHoverImage(btnUsbWrite, Resources.ARS900データ書込みアイコン_USB02);
+            SetHoverImage(btnMachineWrite, Resources.ARS900データ書込みアイコン_装置02);
+            SetHoverImage(btnFileRead, Resources.ARS900新規アイコン_ファイル02);
+            SetHoverImage(btnUsbRead, Resources.ARS900新規アイコン_USBから02);
+            SetHoverImage(btnMachineRead, Resources.ARS900新規アイコン_装置から02);
+            SetHoverImage(btnReport, Resources.ARS900_ボタン_登録値出力02);
         }
 
         #endregion ▲▲▲ 標準イベント関係 ▲▲▲
@@ -235,38 +218,6 @@ namespace ARS_900PC
             }
             return true;
         }
-
-        #region ボタン背景変更
-
-        private void btnFileWrite_MouseEnter(object sender, EventArgs e) { this.btnFileWrite.BackgroundImage = Resources.ARS900データ書込みアイコン_ファイル02; }
-
-        private void btnFileWrite_MouseLeave(object sender, EventArgs e) { this.btnFileWrite.BackgroundImage = Resources.ARS900データ書込みアイコン_ファイル01; }
-
-        private void btnUsbWrite_MouseEnter(object sender, EventArgs e) { this.btnUsbWrite.BackgroundImage = Resources.ARS900データ書込みアイコン_USB02; }
-
-        private void btnUsbWrite_MouseLeave(object sender, EventArgs e) { this.btnUsbWrite.BackgroundImage = Resources.ARS900データ書込みアイコン_USB01; }
-
-        private void btnMachineWrite_MouseEnter(object sender, EventArgs e) { this.btnMachineWrite.BackgroundImage = Resources.ARS900データ書込みアイコン_装置02; }
-
-        private void btnMachineWrite_MouseLeave(object sender, EventArgs e) { this.btnMachineWrite.BackgroundImage = Resources.ARS900データ書込みアイコン_装置01; }
-
-        private void btnFileRead_MouseEnter(object sender, EventArgs e) { this.btnFileRead.BackgroundImage = Resources.ARS900新規アイコン_ファイル02; }
-
-        private void btnFileRead_MouseLeave(object sender, EventArgs e) { this.btnFileRead.BackgroundImage = Resources.ARS900新規アイコン_ファイル01; }
-
-        private void btnUsbRead_MouseEnter(object sender, EventArgs e) { this.btnUsbRead.BackgroundImage = Resources.ARS900新規アイコン_USBから02; }
-
-        private void btnUsbRead_MouseLeave(object sender, EventArgs e) { this.btnUsbRead.BackgroundImage = Resources.ARS900新規アイコン_USBから01; }
-
-        private void btnMachineRead_MouseEnter(object sender, EventArgs e) { this.btnMachineRead.BackgroundImage = Resources.ARS900新規アイコン_装置から02; }
-
-        private void btnMachineRead_MouseLeave(object sender, EventArgs e) { this.btnMachineRead.BackgroundImage = Resources.ARS900新規アイコン_装置から01; }
-
-        private void btnReport_MouseEnter(object sender, EventArgs e) { this.btnReport.BackgroundImage = Resources.ARS900_ボタン_登録値出力02; }
-
-        private void btnReport_MouseLeave(object sender, EventArgs e) { this.btnReport.BackgroundImage = Resources.ARS900_ボタン_登録値出力01; }
-
-        #endregion ボタン背景変更
 
         #endregion ▲▲▲ 画面操作 ▲▲▲
 

@@ -2,11 +2,6 @@ namespace ARS_900PC
 {
     partial class frmNoticeContentSelect
     {
-        /// <summary>
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows フォーム デザイナーで生成されたコード
 
         /// <summary>
@@ -36,8 +31,6 @@ namespace ARS_900PC
             this.btnMessage.TabIndex = 1;
             this.btnMessage.UseVisualStyleBackColor = true;
             this.btnMessage.Click += new System.EventHandler(this.btnMessage_Click);
-            this.btnMessage.MouseEnter += new System.EventHandler(this.btnMessage_MouseEnter);
-            this.btnMessage.MouseLeave += new System.EventHandler(this.btnMessage_MouseLeave);
             // 
             // btnMail
             // 
@@ -55,8 +48,6 @@ namespace ARS_900PC
             this.btnMail.TabIndex = 2;
             this.btnMail.UseVisualStyleBackColor = true;
             this.btnMail.Click += new System.EventHandler(this.btnMail_Click);
-            this.btnMail.MouseEnter += new System.EventHandler(this.btnMail_MouseEnter);
-            this.btnMail.MouseLeave += new System.EventHandler(this.btnMail_MouseLeave);
             // 
             // btnClose
             // 

@@ -13,16 +13,13 @@ namespace ARS_900PC
     public partial class frmNoticeContentSelect : frmWinProcBase
     {
         /// <summary>
-        /// dispose実行フラグ
-        /// </summary>
-        private bool IsDisposedValue { get; set; }
-
-        /// <summary>
         /// 通知内容設定の選択画面を構築する
         /// </summary>
         public frmNoticeContentSelect()
         {
             InitializeComponent();
+            SetHoverImage(btnMessage, Resources.ARS900_ボタン_メッセージ作成02);
+            SetHoverImage(btnMail, Resources.ARS900_ボタン_メール作成02);
         }
 
         /// <summary>
@@ -49,49 +46,6 @@ namespace ARS_900PC
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        #region ボタン背景変更
-
-        private void btnMessage_MouseEnter(object sender, EventArgs e)
-        {
-            this.btnMessage.BackgroundImage = Resources.ARS900_ボタン_メッセージ作成02;
-        }
-
-        private void btnMessage_MouseLeave(object sender, EventArgs e)
-        {
-            this.btnMessage.BackgroundImage = Resources.ARS900_ボタン_メッセージ作成01;
-        }
-
-        private void btnMail_MouseEnter(object sender, EventArgs e)
-        {
-            this.btnMail.BackgroundImage = Resources.ARS900_ボタン_メール作成02;
-        }
-
-        private void btnMail_MouseLeave(object sender, EventArgs e)
-        {
-            this.btnMail.BackgroundImage = Resources.ARS900_ボタン_メール作成01;
-        }
-
-        #endregion ボタン背景変更
-
-        /// <summary>
-        /// オブジェクスの破棄
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (this.IsDisposedValue)
-            {
-                return;
-            }
-
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-            this.IsDisposedValue = true;
         }
     }
 }

@@ -2,11 +2,6 @@ namespace ARS_900PC
 {
     partial class frmSetGroup
     {
-        /// <summary>
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows フォーム デザイナーで生成されたコード
 
         /// <summary>
@@ -58,8 +53,6 @@ namespace ARS_900PC
             this.btnPersonTab.TabIndex = 20;
             this.btnPersonTab.UseVisualStyleBackColor = true;
             this.btnPersonTab.Click += new System.EventHandler(this.btnPersonTab_Click);
-            this.btnPersonTab.MouseEnter += new System.EventHandler(this.btnPersonTab_MouseEnter);
-            this.btnPersonTab.MouseLeave += new System.EventHandler(this.btnPersonTab_MouseLeave);
             // 
             // btnGroupTab
             // 

@@ -42,9 +42,6 @@ namespace ARS_900PC
         /// <summary>メンバー外の個人（個人一覧の行と同じ並び）</summary>
         private List<TAB_PERSON> NonMembers = new List<TAB_PERSON>();
 
-        /// <summary>dispose実行フラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         #endregion ▲▲▲ プロパティ ▲▲▲
 
         #region ▼▼▼ 標準イベント関係 ▼▼▼
@@ -55,6 +52,7 @@ namespace ARS_900PC
         public frmSetGroup()
         {
             InitializeComponent();
+            SetHoverImage(btnPersonTab, Resources.ARS900_タブ_個人情報設定02);
         }
 
         /// <summary>
@@ -63,25 +61,6 @@ namespace ARS_900PC
         private void frmSetGroup_Load(object sender, EventArgs e)
         {
             DispList(0);
-        }
-
-        /// <summary>
-        /// オブジェクスの破棄
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (this.IsDisposedValue)
-            {
-                return;
-            }
-
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-            this.IsDisposedValue = true;
         }
 
         #endregion ▲▲▲ 標準イベント関係 ▲▲▲
@@ -212,16 +191,6 @@ namespace ARS_900PC
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        private void btnPersonTab_MouseEnter(object sender, EventArgs e)
-        {
-            this.btnPersonTab.BackgroundImage = Resources.ARS900_タブ_個人情報設定02;
-        }
-
-        private void btnPersonTab_MouseLeave(object sender, EventArgs e)
-        {
-            this.btnPersonTab.BackgroundImage = Resources.ARS900_タブ_個人情報設定03;
         }
 
         /// <summary>

@@ -46,9 +46,6 @@ namespace ARS_900PC
         /// <summary>編集中のワンタッチに選んだグループ（通知する順）</summary>
         private List<TAB_GROUP> SelGroups = new List<TAB_GROUP>();
 
-        /// <summary>dispose実行フラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         #endregion ▲▲▲ プロパティ ▲▲▲
 
         #region ▼▼▼ 標準イベント関係 ▼▼▼
@@ -88,25 +85,6 @@ namespace ARS_900PC
             cbxMail.DataSource = new[] { new TAB_MAIL() { MailNum = 0, MailName = "なし" } }.Concat(Mails.OrderBy(x => x.MailNum)).ToList();
 
             DispList(1);
-        }
-
-        /// <summary>
-        /// オブジェクスの破棄
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (this.IsDisposedValue)
-            {
-                return;
-            }
-
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-            this.IsDisposedValue = true;
         }
 
         #endregion ▲▲▲ 標準イベント関係 ▲▲▲

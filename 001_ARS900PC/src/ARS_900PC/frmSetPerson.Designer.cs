@@ -2,11 +2,6 @@ namespace ARS_900PC
 {
     partial class frmSetPerson
     {
-        /// <summary>
-        /// 必要なデザイナー変数です。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows フォーム デザイナーで生成されたコード
 
         /// <summary>
@@ -85,8 +80,6 @@ namespace ARS_900PC
             this.btnGroupTab.TabIndex = 21;
             this.btnGroupTab.UseVisualStyleBackColor = true;
             this.btnGroupTab.Click += new System.EventHandler(this.btnGroupTab_Click);
-            this.btnGroupTab.MouseEnter += new System.EventHandler(this.btnGroupTab_MouseEnter);
-            this.btnGroupTab.MouseLeave += new System.EventHandler(this.btnGroupTab_MouseLeave);
             // 
             // dgvPerson
             // 

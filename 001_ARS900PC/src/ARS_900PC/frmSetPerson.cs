@@ -35,11 +35,6 @@ namespace ARS_900PC
         /// </summary>
         private List<TAB_PERSON> Persons = new List<TAB_PERSON>();
 
-        /// <summary>
-        /// dispose実行フラグ
-        /// </summary>
-        private bool IsDisposedValue { get; set; }
-
         #endregion ▲▲▲ プロパティ ▲▲▲
 
         #region ▼▼▼ 標準イベント関係 ▼▼▼
@@ -50,6 +45,7 @@ namespace ARS_900PC
         public frmSetPerson()
         {
             InitializeComponent();
+            SetHoverImage(btnGroupTab, Resources.ARS900_タブ_グループ設定02);
         }
 
         /// <summary>
@@ -58,25 +54,6 @@ namespace ARS_900PC
         private void frmSetPerson_Load(object sender, EventArgs e)
         {
             DispList(0);
-        }
-
-        /// <summary>
-        /// オブジェクスの破棄
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (this.IsDisposedValue)
-            {
-                return;
-            }
-
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-            this.IsDisposedValue = true;
         }
 
         #endregion ▲▲▲ 標準イベント関係 ▲▲▲
@@ -271,16 +248,6 @@ namespace ARS_900PC
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        private void btnGroupTab_MouseEnter(object sender, EventArgs e)
-        {
-            this.btnGroupTab.BackgroundImage = Resources.ARS900_タブ_グループ設定02;
-        }
-
-        private void btnGroupTab_MouseLeave(object sender, EventArgs e)
-        {
-            this.btnGroupTab.BackgroundImage = Resources.ARS900_タブ_グループ設定03;
         }
 
         /// <summary>

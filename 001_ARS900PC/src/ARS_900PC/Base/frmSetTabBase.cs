@@ -417,8 +417,7 @@ namespace ARS_900PC.Base
                     // 画面を閉じる
                     this.Close();
                 };
-                btn.MouseEnter += (sender, e) => btn.BackgroundImage = hover;
-                btn.MouseLeave += (sender, e) => btn.BackgroundImage = normal;
+                SetHoverImage(btn, hover);
             }
             this.Controls.Add(btn);
         }

@@ -170,6 +170,18 @@ namespace ARS_900PC.Base
         }
 
         /// <summary>
+        /// マウスが重なっている間、ボタンの背景画像を切り替える（離れると今の画像に戻す）<para></para>
+        /// </summary>
+        /// <param name="btn">ボタン</param>
+        /// <param name="hover">マウスが重なっているときの画像</param>
+        protected static void SetHoverImage(Button btn, Image hover)
+        {
+            Image normal = btn.BackgroundImage;
+            btn.MouseEnter += (sender, e) => btn.BackgroundImage = hover;
+            btn.MouseLeave += (sender, e) => btn.BackgroundImage = normal;
+        }
+
+        /// <summary>
         /// 明示的な Dispose メソッドの呼び出しまたは C# デストラクタの<para></para>
         /// 呼び出しによって、frmWinProcBase の Dispose メソッドを呼びます。<para></para>
         /// </summary>
