@@ -82,7 +82,9 @@ namespace ARS_900PC
             cbxInfoMessage.DataSource = new[] { noMessage }.Concat(Messages.Where(x => x.ChannelType == CHANNEL_TYPE_INFO).OrderBy(x => x.MessageNum)).ToList();
             cbxMail.DisplayMember = "MailName";
             cbxMail.ValueMember = "MailNum";
-            cbxMail.DataSource = new[] { new TAB_MAIL() { MailNum = 0, MailName = "なし" } }.Concat(Mails.OrderBy(x => x.MailNum)).ToList();
+            // メールは番号を付けて表示する（名前の無い空きのメールもあるため）
+            cbxMail.DataSource = new[] { new TAB_MAIL() { MailNum = 0, MailName = "なし" } }
+                .Concat(Mails.OrderBy(x => x.MailNum).Select(x => new TAB_MAIL() { MailNum = x.MailNum, MailName = $"{x.MailNum,2}：{x.MailName}" })).ToList();
 
             DispList(1);
         }

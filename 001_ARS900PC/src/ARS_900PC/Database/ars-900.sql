@@ -94,7 +94,7 @@ INSERT INTO t_Setting VALUES ('Share', 'Ans4MailAns', '', '');
 INSERT INTO t_Setting VALUES ('Share', 'LanLoginPaaword', 'ARS-900PC', 'ARS-900PC');
 INSERT INTO t_Setting VALUES ('Mail', 'SenderName', '', '');
 INSERT INTO t_Setting VALUES ('Mail', 'MailAdr', '', '');
-INSERT INTO t_Setting VALUES ('Mail', 'RcvServerKind', '0', '0');
+INSERT INTO t_Setting VALUES ('Mail', 'RcvServerKind', '1', '1');
 INSERT INTO t_Setting VALUES ('Mail', 'RcvServer', '', '');
 INSERT INTO t_Setting VALUES ('Mail', 'RcvServerPort', '110', '110');
 INSERT INTO t_Setting VALUES ('Mail', 'RcvServerSSL', '0', '0');
