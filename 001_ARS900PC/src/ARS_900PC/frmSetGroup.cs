@@ -293,15 +293,8 @@ namespace ARS_900PC
                 members[i].GroupNum = group.GroupNum;
             }
 
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.SetWriteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.SetWriteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_Group tblGrp = new CDbTable_Group(db))
                 using (CDbTable_GroupPerson tblGpe = new CDbTable_GroupPerson(db))
                 {
@@ -321,11 +314,9 @@ namespace ARS_900PC
                     {
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         /// <summary>
@@ -336,15 +327,8 @@ namespace ARS_900PC
         /// <returns>true:削除した</returns>
         public static bool DeleteGroup(int groupNum, CResult res)
         {
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.DeleteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_GroupPerson tblGpe = new CDbTable_GroupPerson(db))
                 using (CDbTable_Group tblGrp = new CDbTable_Group(db))
                 {
@@ -371,11 +355,9 @@ namespace ARS_900PC
                         res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.GRP_TBL, 0, tblGrp.ErrorMessage);
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         #endregion ▲▲▲ データ処理 ▲▲▲

@@ -298,15 +298,8 @@ namespace ARS_900PC
                 GroupNum = x
             }).ToList();
 
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.SetWriteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.SetWriteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_OneTouch tblOnt = new CDbTable_OneTouch(db))
                 using (CDbTable_OneTouchGroup tblOgr = new CDbTable_OneTouchGroup(db))
                 {
@@ -326,11 +319,9 @@ namespace ARS_900PC
                     {
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         /// <summary>
@@ -341,15 +332,8 @@ namespace ARS_900PC
         /// <returns>true:削除した</returns>
         public static bool DeleteOneTouch(int oneTouchNum, CResult res)
         {
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.DeleteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_OneTouchPerson tblOpe = new CDbTable_OneTouchPerson(db))
                 using (CDbTable_OneTouchGroup tblOgr = new CDbTable_OneTouchGroup(db))
                 using (CDbTable_OneTouch tblOnt = new CDbTable_OneTouch(db))
@@ -369,11 +353,9 @@ namespace ARS_900PC
                         res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.ONT_TBL, 0, tblOnt.ErrorMessage);
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         /// <summary>

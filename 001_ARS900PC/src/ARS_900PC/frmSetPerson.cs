@@ -433,15 +433,8 @@ namespace ARS_900PC
         /// <returns>true:削除した</returns>
         public static bool DeletePersons(List<TAB_PERSON> persons, CResult res)
         {
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.DeleteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_GroupPerson tblGpe = new CDbTable_GroupPerson(db))
                 using (CDbTable_OneTouchPerson tblOpe = new CDbTable_OneTouchPerson(db))
                 using (CDbTable_Person tblPer = new CDbTable_Person(db))
@@ -461,11 +454,9 @@ namespace ARS_900PC
                         res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.PER_TBL, 0, tblPer.ErrorMessage);
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         /// <summary>

@@ -6,6 +6,8 @@ namespace ARS_900PC.Base
     using System.Windows.Forms;
     using ARS_900PC.Properties;
     using Common;
+    using Common.Base;
+    using Common.Database;
     using Common.Database.Entities;
     using Common.Logic;
     using Common.Tcp;
@@ -184,6 +186,36 @@ namespace ARS_900PC.Base
         protected void ShowProcessingMessage(Action action)
         {
             ProgramBase.ShowProcessingMessage(action);
+        }
+
+        /// <summary>
+        /// データベースを開き、1つのトランザクションで書き込む（書き込み処理が成功したときだけ確定する）
+        /// </summary>
+        /// <param name="msgName">データベースを開けないときのメッセージ</param>
+        /// <param name="res">エラー時の表示メッセージ</param>
+        /// <param name="write">書き込み処理（失敗時は res を設定して false を返す）</param>
+        /// <returns>true:書き込んだ</returns>
+        protected static bool WriteDbInTransaction(CMessageDlg.MsgName msgName, CResult res, Func<CSqLite, bool> write)
+        {
+            using (CSqLite db = new CSqLite())
+            {
+                if (!db.Open(false, true))
+                {
+                    res.Set(msgName, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
+                    return false;
+                }
+
+                using (var tran = db.Conn.BeginTransaction())
+                {
+                    if (!write(db))
+                    {
+                        return false;
+                    }
+                    tran.Commit();
+                }
+            }
+
+            return true;
         }
     }
 }
