@@ -42,9 +42,6 @@ namespace ARS_900PC
         /// <summary>メンバー外の個人（個人一覧の行と同じ並び）</summary>
         private List<TAB_PERSON> NonMembers = new List<TAB_PERSON>();
 
-        /// <summary>dispose実行フラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         #endregion ▲▲▲ プロパティ ▲▲▲
 
         #region ▼▼▼ 標準イベント関係 ▼▼▼
@@ -55,6 +52,7 @@ namespace ARS_900PC
         public frmSetGroup()
         {
             InitializeComponent();
+            SetHoverImage(btnPersonTab, Resources.ARS900_タブ_個人情報設定02);
         }
 
         /// <summary>
@@ -63,25 +61,6 @@ namespace ARS_900PC
         private void frmSetGroup_Load(object sender, EventArgs e)
         {
             DispList(0);
-        }
-
-        /// <summary>
-        /// オブジェクスの破棄
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (this.IsDisposedValue)
-            {
-                return;
-            }
-
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-            this.IsDisposedValue = true;
         }
 
         #endregion ▲▲▲ 標準イベント関係 ▲▲▲
@@ -214,16 +193,6 @@ namespace ARS_900PC
             this.Close();
         }
 
-        private void btnPersonTab_MouseEnter(object sender, EventArgs e)
-        {
-            this.btnPersonTab.BackgroundImage = Resources.ARS900_タブ_個人情報設定02;
-        }
-
-        private void btnPersonTab_MouseLeave(object sender, EventArgs e)
-        {
-            this.btnPersonTab.BackgroundImage = Resources.ARS900_タブ_個人情報設定03;
-        }
-
         /// <summary>
         /// グループの一覧を表示する
         /// </summary>
@@ -324,15 +293,8 @@ namespace ARS_900PC
                 members[i].GroupNum = group.GroupNum;
             }
 
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.SetWriteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.SetWriteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_Group tblGrp = new CDbTable_Group(db))
                 using (CDbTable_GroupPerson tblGpe = new CDbTable_GroupPerson(db))
                 {
@@ -352,11 +314,9 @@ namespace ARS_900PC
                     {
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         /// <summary>
@@ -367,15 +327,8 @@ namespace ARS_900PC
         /// <returns>true:削除した</returns>
         public static bool DeleteGroup(int groupNum, CResult res)
         {
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.DeleteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_GroupPerson tblGpe = new CDbTable_GroupPerson(db))
                 using (CDbTable_Group tblGrp = new CDbTable_Group(db))
                 {
@@ -402,11 +355,9 @@ namespace ARS_900PC
                         res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.GRP_TBL, 0, tblGrp.ErrorMessage);
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         #endregion ▲▲▲ データ処理 ▲▲▲

@@ -46,9 +46,6 @@ namespace ARS_900PC
         /// <summary>編集中のワンタッチに選んだグループ（通知する順）</summary>
         private List<TAB_GROUP> SelGroups = new List<TAB_GROUP>();
 
-        /// <summary>dispose実行フラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         #endregion ▲▲▲ プロパティ ▲▲▲
 
         #region ▼▼▼ 標準イベント関係 ▼▼▼
@@ -85,28 +82,11 @@ namespace ARS_900PC
             cbxInfoMessage.DataSource = new[] { noMessage }.Concat(Messages.Where(x => x.ChannelType == CHANNEL_TYPE_INFO).OrderBy(x => x.MessageNum)).ToList();
             cbxMail.DisplayMember = "MailName";
             cbxMail.ValueMember = "MailNum";
-            cbxMail.DataSource = new[] { new TAB_MAIL() { MailNum = 0, MailName = "なし" } }.Concat(Mails.OrderBy(x => x.MailNum)).ToList();
+            // メールは番号を付けて表示する（名前の無い空きのメールもあるため）
+            cbxMail.DataSource = new[] { new TAB_MAIL() { MailNum = 0, MailName = "なし" } }
+                .Concat(Mails.OrderBy(x => x.MailNum).Select(x => new TAB_MAIL() { MailNum = x.MailNum, MailName = $"{x.MailNum,2}：{x.MailName}" })).ToList();
 
             DispList(1);
-        }
-
-        /// <summary>
-        /// オブジェクスの破棄
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (this.IsDisposedValue)
-            {
-                return;
-            }
-
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-            this.IsDisposedValue = true;
         }
 
         #endregion ▲▲▲ 標準イベント関係 ▲▲▲
@@ -318,15 +298,8 @@ namespace ARS_900PC
                 GroupNum = x
             }).ToList();
 
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.SetWriteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.SetWriteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_OneTouch tblOnt = new CDbTable_OneTouch(db))
                 using (CDbTable_OneTouchGroup tblOgr = new CDbTable_OneTouchGroup(db))
                 {
@@ -346,11 +319,9 @@ namespace ARS_900PC
                     {
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         /// <summary>
@@ -361,15 +332,8 @@ namespace ARS_900PC
         /// <returns>true:削除した</returns>
         public static bool DeleteOneTouch(int oneTouchNum, CResult res)
         {
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.DeleteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_OneTouchPerson tblOpe = new CDbTable_OneTouchPerson(db))
                 using (CDbTable_OneTouchGroup tblOgr = new CDbTable_OneTouchGroup(db))
                 using (CDbTable_OneTouch tblOnt = new CDbTable_OneTouch(db))
@@ -389,11 +353,9 @@ namespace ARS_900PC
                         res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.ONT_TBL, 0, tblOnt.ErrorMessage);
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         /// <summary>

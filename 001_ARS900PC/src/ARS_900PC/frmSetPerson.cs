@@ -35,11 +35,6 @@ namespace ARS_900PC
         /// </summary>
         private List<TAB_PERSON> Persons = new List<TAB_PERSON>();
 
-        /// <summary>
-        /// dispose実行フラグ
-        /// </summary>
-        private bool IsDisposedValue { get; set; }
-
         #endregion ▲▲▲ プロパティ ▲▲▲
 
         #region ▼▼▼ 標準イベント関係 ▼▼▼
@@ -50,6 +45,7 @@ namespace ARS_900PC
         public frmSetPerson()
         {
             InitializeComponent();
+            SetHoverImage(btnGroupTab, Resources.ARS900_タブ_グループ設定02);
         }
 
         /// <summary>
@@ -58,25 +54,6 @@ namespace ARS_900PC
         private void frmSetPerson_Load(object sender, EventArgs e)
         {
             DispList(0);
-        }
-
-        /// <summary>
-        /// オブジェクスの破棄
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (this.IsDisposedValue)
-            {
-                return;
-            }
-
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
-            this.IsDisposedValue = true;
         }
 
         #endregion ▲▲▲ 標準イベント関係 ▲▲▲
@@ -273,16 +250,6 @@ namespace ARS_900PC
             this.Close();
         }
 
-        private void btnGroupTab_MouseEnter(object sender, EventArgs e)
-        {
-            this.btnGroupTab.BackgroundImage = Resources.ARS900_タブ_グループ設定02;
-        }
-
-        private void btnGroupTab_MouseLeave(object sender, EventArgs e)
-        {
-            this.btnGroupTab.BackgroundImage = Resources.ARS900_タブ_グループ設定03;
-        }
-
         /// <summary>
         /// 個人情報の一覧を表示する
         /// </summary>
@@ -466,15 +433,8 @@ namespace ARS_900PC
         /// <returns>true:削除した</returns>
         public static bool DeletePersons(List<TAB_PERSON> persons, CResult res)
         {
-            using (CSqLite db = new CSqLite())
+            return WriteDbInTransaction(CMessageDlg.MsgName.DeleteErr, res, db =>
             {
-                if (!db.Open(false, true))
-                {
-                    res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.DB, 0, db.ErrorMessage);
-                    return false;
-                }
-
-                using (var tran = db.Conn.BeginTransaction())
                 using (CDbTable_GroupPerson tblGpe = new CDbTable_GroupPerson(db))
                 using (CDbTable_OneTouchPerson tblOpe = new CDbTable_OneTouchPerson(db))
                 using (CDbTable_Person tblPer = new CDbTable_Person(db))
@@ -494,11 +454,9 @@ namespace ARS_900PC
                         res.Set(CMessageDlg.MsgName.DeleteErr, CMessageDlg.MsgSubCode.PER_TBL, 0, tblPer.ErrorMessage);
                         return false;
                     }
-                    tran.Commit();
                 }
-            }
-
-            return true;
+                return true;
+            });
         }
 
         /// <summary>
