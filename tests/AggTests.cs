@@ -76,9 +76,9 @@ namespace ARS900PC.Tests
                 Assert.Contains("29人", text);
                 Assert.Equal("2024/04/01 09:00:00", Field<Label>(dashboard, "label30").Text);
                 var info = Field<RichTextBox>(dashboard, "rtxNoticeInfo").Text;
-                Assert.Contains("通知先：総務部、営業部", info);
-                Assert.Contains("本人確認メッセージ：安否確認", info);
-                Assert.Contains("メール：緊急連絡", info);
+                Assert.Contains("通知先グループ：1 総務部、2 営業部", info);
+                Assert.Contains("本人確認　　：No.1 安否確認", info);
+                Assert.Contains("メール　　　：No.1 緊急連絡", info);
             }
         }
 

@@ -67,7 +67,8 @@ namespace ARS900PC.Tests
                     tcp.WaitTcpRelease();
                     Assert.False(keep);
                     var rep = LocalData.NoticeLogic.AggDetailRcvRep;
-                    Assert.Equal((int)CTcpLogic.NOTI_TYPE.Manual, rep.AggRcvRepInfo.NoticeKind);
+                    Assert.Equal((int)LocalData.NOTICE_KIND.MANUAL_NOTICE, rep.AggRcvRepInfo.NoticeKind);
+                    Assert.Equal((int)LocalData.NOTICE_STATUS.COMPLETE, rep.AggRcvRepInfo.NoticeStatus);
                     Assert.Equal(3, rep.AggRcvRepInfo.AllNum);
                     Assert.Equal(3, rep.AggRcvRepInfo.AllFinNum);
                     Assert.Equal(2, rep.AggRcvRepInfo.MailSendNum);
@@ -76,6 +77,8 @@ namespace ARS900PC.Tests
                     Assert.Equal(1, rep.AggRcvRepInfo.Res2Num);
                     Assert.Equal(1, rep.AggRcvRepInfo.TelNonResNum);
                     Assert.Equal(new[] { 1, 2, 3 }, rep.PerRcvRepInfo.ConvertAll(x => x.IdNum).ToArray());
+                    Assert.Equal(new[] { LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT1, LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT2, LocalData.NOTICE_RESULT_SUMMARY.NOANS },
+                        rep.PerRcvRepInfo.ConvertAll(x => (LocalData.NOTICE_RESULT_SUMMARY)x.TelStatus).ToArray());
                 }
                 finally
                 {

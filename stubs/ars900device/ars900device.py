@@ -21,25 +21,28 @@ State: standby (1); PC operation (10) between SoftOperationStart/End; a notice (
 a moment when it ends) started by ManualNotiInfo + GrpNumManual(...,0), OntNotiInfo +
 OntNotiTgNum, or OntRecMailNotiInfoOnt + OntNumOntRecMailNotiOnt, until it has called everyone or
 EndCallAfterStop/ImmediateStop. Targets come from the settings files the PC uploads (set/NOTICE,
-set/MAIL in the formats CFileLogic writes); a fresh ROOT is seeded with 3 persons, groups 1-2,
-one-touch 1 and mail 1. The stand-in has no telephone line: it plays the called party by the
-number's last digit (1-4: answers and presses that digit, 0: answers without a choice, others:
-no answer, one call every --call-seconds). Mails are not sent anywhere, only written to
+set/MAIL in the formats CFileLogic writes); a fresh ROOT is seeded with the factory settings
+(set/SETTING), 3 persons, groups 1-2, one-touch 1 and mail 1 (set/NOTICE, set/MAIL), so that the
+PC's device read finds every file it lists; set/MESSAGE comes only from the PC. The stand-in has
+no telephone line: it plays the called party by the number's last digit (1-4: answers and presses
+that digit, 0: answers without a choice, 5: answers with a choice it can't tell, others: no
+answer, one call every --call-seconds). Mails are not sent anywhere, only written to
 tklog/log/ars900mal.log. The notice client gets the unrequested reports 40201 (one per finished
 person) and 40202 (tally) until NotiMoniEnd.
 
 Layouts the stand-in defines (big-endian like all TCP data):
-  tally header, 92 bytes: the CFileLogic.OFFSET_AGG_RES_* words: status (0 running, 1 completed,
-    2 stopped), start, end (seconds since 1970, device clock, 0 = none), kind (CTcpLogic.NOTI_TYPE),
-    format (1 voice, 2 mail, bit-or), all, all done, answered, not answered, tel, tel done,
-    tel answered, tel not answered, mail, mail sent, mail replies, limit, answers, answer 1-4,
-    answer unknown.
-  person result, 36 bytes: id (int32, -1 = unused), group or one-touch number (int16), tel state
-    (0 none, 1 waiting, 2 calling, 3 answered, 4 no answer, 5 stopped), mail state (0 none,
-    1 waiting, 2 sent, 5 stopped), answer (0 none, 1-4, 5 unknown), calls made, 2 reserved,
-    call time, mail time, answer time (seconds since 1970), 12 reserved (0xff).
+  tally header, 92 bytes: the CFileLogic.OFFSET_AGG_RES_* words: status (LocalData.NOTICE_STATUS:
+    1 notice, 2 complete), start, end (seconds since 1970, device clock, 0 = none), kind
+    (LocalData.NOTICE_KIND: 1 one-touch, 5 manual, 7 one-touch recording), format (1 voice, 2 mail,
+    bit-or), all, all done, answered, not answered, tel, tel done, tel answered, tel not answered,
+    mail, mail sent, mail replies, limit, answers (a choice 1-4 or unknown), answer 1-4, unknown.
+  person result, 36 bytes: id (int32, -1 = unused), group or one-touch number (int16), tel and
+    mail results (LocalData.NOTICE_RESULT_SUMMARY: 1 not a target, 255 not yet or not reached,
+    tel 0 no answer, 2 answered without a choice, 16 unknown choice, 17-20 choice 1-4, mail 3
+    sent), answer (0 none, 1-4, 5 unknown), calls made, 2 reserved, call time, mail time, answer
+    time (seconds since 1970), 12 reserved (0xff).
   40500 reply (3696) = result + header + 100 person results of block N (request body: N, int32).
-  40202 report (84) = result + header without start, end and format.
+  40202 report (84) = header without start and end (CNoticeLogic.AggDetailRcvRepInfo.ReadReport).
   40201 report (104) = result + person result + 64 reserved (0xff).
 Files (the share header of CFileLogic.HeaderInfo.MakeHeader, IdentFier.Aggregate, then):
   set/NOTICE/ars900aggset.bin (little-endian like the PC's files): answer use (1) + 3 reserved,
@@ -60,9 +63,9 @@ LOG_DIR = 'tklog/log'
 
 
 # ---------------------------------------------------------------- files in the PC's formats
-def share_header(body, now):
-    """The 64-byte header CFileLogic.HeaderInfo.MakeHeader puts before every data file."""
-    share = struct.pack('<I6BH4sH14x', 4, now.year % 100, now.month, now.day, now.hour, now.minute,
+def share_header(body, now, ident):
+    """The 64-byte header CFileLogic.HeaderInfo.MakeHeader puts before every data file (ident: IdentFier)."""
+    share = struct.pack('<I6BH4sH14x', ident, now.year % 100, now.month, now.day, now.hour, now.minute,
                         now.second, now.microsecond // 1000, bytes([1, 0, 100, 0]), sum(body) & 0xffff)
     return (b'RIFF' + struct.pack('<I', 8) + b'TKC1' + bytes(4) + b'fmt ' + struct.pack('<I', 32) + share
             + b'data' + struct.pack('<I', len(body)))
@@ -89,14 +92,19 @@ def records(path, size):
     return [data[i:i + size] for i in range(0, len(data) - size + 1, size)]
 
 
-def write_file(path, body, now):
+def write_file(path, body, now, ident=4):
     os.makedirs(os.path.dirname(path), exist_ok=True)
     with open(path, 'wb') as f:
-        f.write(share_header(body, now) + body)
+        f.write(share_header(body, now, ident) + body)
+
+
+# The 113 values of a fresh device's ars900set.bin (the PC's shipped defaults, in CFileLogic.WriteSetting's order)
+FACTORY_SET = ('1|2|1|0||2|1|1|1|1|1|3|5|0|0|0|0|0|0|0|0|0|0||0|0|80|10|0|1|9|0|0|1|2|3|0|0|1|回答1|75|0||0|2|回答2|76|0||'
+               '0|3|回答3|77|0||0|4|回答4|78|0||||0||110|0||||25|0|1|||0|10|1|3|0|1|0|0|||||||||||||1|0|0|1|||||||||||0||00:00|')
 
 
 def seed(root, now):
-    """A fresh device holds three persons, groups 1-2, one-touch 1 and mail 1."""
+    """A fresh device holds its factory settings, three persons, groups 1-2, one-touch 1 and mail 1."""
     people = [(1, 'テスト一郎', '0312345671', 'ichiro@example.invalid'), (2, 'テスト二郎', '0312345672', ''),
               (3, 'テスト三郎', '0312345678', 'saburo@example.invalid')]
     per = b''.join(struct.pack('<i', i) + text(str(i), 9) + b'\xff' * 3 + text(n, 90) + b'\xff' * 2 + text('', 60)
@@ -112,19 +120,32 @@ def seed(root, now):
         block = b''.join(struct.pack('<HHiHHBBH', s, o, i, i - 1, 1, 0, 0, 0xffff)
                          for s, i in enumerate(members[1] if o == 1 else [], 1))
         ope += block + b'\xff' * (16 * PERSON_MAX - len(block))
+    ogr = struct.pack('<3H', 1, 1, 1) + b'\xff' * (8 * GROUP_MAX * ONT_MAX - 6)
     files = {
+        'set/SETTING/ars900set.bin': ('[t_Setting]\n' + ''.join(f'{i:03}:{v}\n' for i, v in enumerate(FACTORY_SET.split('|'), 1))
+                                      + '[EOF]\n').encode('utf-8'),
+        'set/SETTING/ars900pcset.bin': f'[t_Setting]\n001:ARS-900\n002:{now:%Y/%m/%d %H:%M:%S}\n003:\n004:1\n005:0\n[EOF]\n'.encode(),
+        'set/SETTING/ars900lin.bin': ('[t_Line]\n' + ''.join(f'{n:02}{k:02}:{v}\n' for n in range(1, 25) for k, v in
+                                      enumerate([n, 1, 1, 0, 60, 10, 0, 0, 0, 0, '', 0, '', 0, 0, '', 0], 1)) + '[EOF]\n').encode(),
+        'set/SETTING/ars900cnf.bin': struct.pack('<11H10B', 400, 600, 0, 1000, 4000, 4000, 100, 700, 3000, 0, 0, 0, 0, 60, 60, 4,
+                                                 0, 0, 0, 0, 0),
         'set/NOTICE/ars900per.bin': per + b'\xff' * (496 * (PERSON_MAX - len(people))),
+        'set/NOTICE/ars900pcper.bin': b''.join(struct.pack('<i', i) + text(n, 90) + b'\xff' * 2 + text('', 828) for i, n, t, m in people),
+        'set/NOTICE/ars900grp.bin': struct.pack('<HHHH', 1, 0xffff, 2, 0xffff) + b'\xff' * 4 * (GROUP_MAX - 2),
         'set/NOTICE/ars900pcgrp.bin': b''.join(struct.pack('<H', g) + b'\xff\xff' + text(n, 90) + b'\xff\xff'
                                                for g, n in ((1, '第1グループ'), (2, '第2グループ'))),
         'set/NOTICE/ars900gpe.bin': gpe,
         'set/NOTICE/ars900ont.bin': struct.pack('<4H', 1, 1, 2, 1) + b'\xff' * 8 * (ONT_MAX - 1),
         'set/NOTICE/ars900pcont.bin': struct.pack('<H', 1) + b'\xff\xff' + text('ワンタッチ1', 90) + b'\xff\xff',
+        'set/NOTICE/ars900ogr.bin': ogr,
         'set/NOTICE/ars900ope.bin': ope,
+        'set/NOTICE/ars900opeall.bin': ope,
         'set/MAIL/ars900mal.bin': struct.pack('<HBB', 1, 0, 255) + text('緊急連絡', 60) + text('緊急連絡です', 90)
                                    + b'\xff\xff' + text('至急確認してください。', 1530) + b'\xff\xff',
     }
     for name, body in files.items():
-        write_file(os.path.join(root, name), body, now)
+        ident = 7 if name.endswith('cnf.bin') else {'SETTING': 0, 'NOTICE': 1, 'MAIL': 3}[name.split('/')[1]]
+        write_file(os.path.join(root, name), body, now, ident)
 
 
 # ---------------------------------------------------------------- the device
@@ -140,23 +161,24 @@ class Notice:
         p = self.people
         tel = [x for x in p if x[2]]
         mail = [x for x in p if x[3]]
-        done = [x for x in p if x[2] not in (1, 2) and x[3] != 1]
+        done = [x for x in p if x[2] in (0, 3, 4) and x[3] in (0, 2)]
         ans = [x for x in p if x[2] == 3]
         return [len(p), len(done), len(ans), len(done) - len(ans), len(tel),
-                len([x for x in tel if x[2] > 2]), len(ans), len([x for x in tel if x[2] > 3]),
-                len(mail), len([x for x in mail if x[3] == 2]), 0, self.limit, len(ans)] + \
+                len([x for x in tel if x[2] in (3, 4)]), len(ans), len([x for x in tel if x[2] == 4]),
+                len(mail), len([x for x in mail if x[3] == 2]), 0, self.limit, len([x for x in ans if x[4]])] + \
                [len([x for x in ans if x[4] == n]) for n in (1, 2, 3, 4, 5)]
 
     def header(self, short=False):
-        c = self.counts()
+        head = [2 if self.status else 1, self.start or 0, self.end or 0, {1: 1, 2: 7, 3: 5}[self.kind],
+                (1 if self.voice else 0) | (2 if self.mail else 0)] + self.counts()
         if short:
-            return struct.pack('>ii18i', self.status, self.kind, *c)
-        return struct.pack('>iIIii18i', self.status, self.start or 0, self.end or 0, self.kind,
-                           (1 if self.voice else 0) | (2 if self.mail else 0), *c)
+            del head[1:3]
+        return struct.pack(f'>{len(head)}i', *head)
 
     @staticmethod
     def person(x):
-        return struct.pack('>ih4BHIII', x[0], x[1], *x[2:6], 0xffff, *x[6:9]) + b'\xff' * 12
+        tel = {0: 1, 3: 16 + x[4] % 5 if x[4] else 2, 4: 0}.get(x[2], 255)
+        return struct.pack('>ih4BHIII', x[0], x[1], tel, {0: 1, 2: 3}.get(x[3], 255), x[4], x[5], 0xffff, *x[6:9]) + b'\xff' * 12
 
 
 class Device:
@@ -293,8 +315,8 @@ class Device:
                 if x[2] != 2:
                     continue
                 digit = x[9][-1:]
-                if digit in ('0', '1', '2', '3', '4'):
-                    x[2], x[4], x[8] = 3, int(digit) or 5, self.clock()
+                if digit in ('0', '1', '2', '3', '4', '5'):
+                    x[2], x[4], x[8] = 3, int(digit), self.clock()
                 else:
                     x[2] = 4
                 self.log(f'{x[9]},{"応答" if x[2] == 3 else "不応答"}', 'ars900tel.log')
@@ -330,7 +352,7 @@ class Device:
         for s in list(self.monitors):
             if person is not None:
                 s.send(40201, struct.pack('>i', 0) + Notice.person(person) + b'\xff' * 64)
-            s.send(40202, struct.pack('>i', 0) + n.header(short=True))
+            s.send(40202, n.header(short=True))
 
 
 # ---------------------------------------------------------------- TCP

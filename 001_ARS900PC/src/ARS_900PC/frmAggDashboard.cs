@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using AppCommon.Logic;
 using Common;
 using Common.Base;
 using Common.Logic;
@@ -112,11 +113,14 @@ namespace ARS_900PC
             }
             var sum = aggRes.AggRcvRepInfo;
 
-            label30.Text = frmAggSelect.TimeText(sum.NoticeStartTime);
-            label33.Text = frmAggSelect.TimeText(sum.NoticeFinTime);
+            label30.Text = CNoticeResultLogic.TimeText(sum.NoticeStartTime);
+            label33.Text = CNoticeResultLogic.TimeText(sum.NoticeFinTime);
             label35.Text = string.Format("{0}件", sum.AllFinNum);
             label28.Text = string.Format("{0}件", sum.AllNum);
-            rtxNoticeInfo.Text = CreateNoticeInfo(aggSet, aggCus, sum);
+            using (var logic = new CNoticeResultLogic { AggSetting = aggSet, AggCustom = aggCus, AggDetailRcvRep = aggRes, NoticeKind = sum.NoticeKind })
+            {
+                rtxNoticeInfo.Text = logic.CreateNoticeInfo();
+            }
 
             // 回答結果のグループ（全体と、結果のある人のグループ）
             cbxGroup.Items.Clear();
@@ -164,7 +168,7 @@ namespace ARS_900PC
                 return;
             }
             var sum = aggRes.AggRcvRepInfo;
-            string[] names = { aggSet.Ans1AnsName, aggSet.Ans2AnsName, aggSet.Ans3AnsName, aggSet.Ans4AnsName, "不明" };
+            string[] names = Enumerable.Range(1, 5).Select(ans => CNoticeResultLogic.AnswerName(ans, aggSet)).ToArray();
             int[] counts;
             if (cbxGroup.SelectedIndex == 0)
             {
@@ -377,29 +381,6 @@ namespace ARS_900PC
             {
                 series.Points.AddXY(names[i], counts[i]);
             }
-        }
-
-        /// <summary>
-        /// 通知情報（通知種別・日時・通知先・メッセージ・メール）の表示文字列を作成する
-        /// </summary>
-        private static string CreateNoticeInfo(CFileLogic.AggSetInfo aggSet, CFileLogic.AggCusInfo aggCus, AppCommon.Logic.CNoticeLogic.AggDetailRcvRepInfo.AggRcvRepInfoData sum)
-        {
-            var groups = aggCus.GroupList.Select(c => aggSet.GroupList.FirstOrDefault(g => g.GroupNo == c.ManualGroupNo)?.GroupName).Where(x => x != null);
-            var lines = new List<string>
-            {
-                "通知種別：" + Base.ProgramBase.GetNoticeKindName((LocalData.NOTICE_KIND)sum.NoticeKind),
-                "通知開始：" + frmAggSelect.TimeText(sum.NoticeStartTime),
-                "通知終了：" + frmAggSelect.TimeText(sum.NoticeFinTime),
-                "通知先：" + string.Join("、", groups),
-                "本人確認メッセージ：" + aggSet.ChannelList.FirstOrDefault(x => x.ChannelNo == aggCus.ManualChkMsg)?.ChannelName,
-                "情報メッセージ：" + aggSet.ChannelList.FirstOrDefault(x => x.ChannelNo == aggCus.ManualInfoMsg)?.ChannelName,
-                "メール：" + aggSet.MailList.FirstOrDefault(x => x.MailNo == aggCus.ManualMailNo)?.MailName,
-            };
-            if (sum.LimitNum > 0)
-            {
-                lines.Add(string.Format("人数制限：{0}人", sum.LimitNum));
-            }
-            return string.Join("\n", lines);
         }
 
         #endregion

@@ -1,7 +1,6 @@
 namespace ARS_900PC
 {
     using System;
-    using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
 
@@ -15,21 +14,6 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmAggPersonResult : frmWinProcBase
     {
-        #region ========== 定義 ==========
-
-        /// <summary>通知結果（回答あり以外）の表示名</summary>
-        private static readonly Dictionary<LocalData.NOTICE_RESULT_SUMMARY, string> RESULT_NAME = new Dictionary<LocalData.NOTICE_RESULT_SUMMARY, string>
-        {
-            { LocalData.NOTICE_RESULT_SUMMARY.NOANS, "応答なし" },
-            { LocalData.NOTICE_RESULT_SUMMARY.NOTSUBJECT, "通知対象なし" },
-            { LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT_NON, "応答あり" },
-            { LocalData.NOTICE_RESULT_SUMMARY.SEND_SUCCESS, "発信成功" },
-            { LocalData.NOTICE_RESULT_SUMMARY.SEND_FAIL, "発信失敗" },
-            { LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_UNKNOWN, "回答不明" },
-        };
-
-        #endregion ==========
-
         #region ========== プロパティ ==========
 
         /// <summary>表示する結果の種類</summary>
@@ -80,11 +64,8 @@ namespace ARS_900PC
                 return;
             }
 
-            // 回答（1～4:選択肢 5:不明）
-            string[] answers = { "－", aggSet.Ans1AnsName, aggSet.Ans2AnsName, aggSet.Ans3AnsName, aggSet.Ans4AnsName, "不明" };
-            string Result(int status) => RESULT_NAME.ContainsKey((LocalData.NOTICE_RESULT_SUMMARY)status) ? RESULT_NAME[(LocalData.NOTICE_RESULT_SUMMARY)status]
-                : status >= (int)LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT1 && status <= (int)LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT4 ? answers[status - (int)LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_UNKNOWN] : "－";
-            bool IsTarget(int status) => status != (int)LocalData.NOTICE_RESULT_SUMMARY.NOTSUBJECT && status != (int)LocalData.NOTICE_RESULT_SUMMARY.NOTUSED;
+            string Result(int status) => CNoticeResultLogic.ResultName(status, aggSet);
+            bool IsTarget(int status) => status != (int)LocalData.NOTICE_RESULT_SUMMARY.NOTSUBJECT;
 
             this.lvwPersonResult.BeginUpdate();
             foreach (var per in aggRes.PerRcvRepInfo)
@@ -111,7 +92,7 @@ namespace ARS_900PC
                 }
                 if (this.Mode != NoticeResultMode.MailResult)
                 {
-                    item.SubItems.Add(per.Answer < answers.Length ? answers[per.Answer] : "－");
+                    item.SubItems.Add(CNoticeResultLogic.AnswerName(per.Answer, aggSet));
                 }
                 item.BackColor = this.lvwPersonResult.Items.Count % 2 == 0 ? LocalData.LISTVIEW_EVENROW_COLOR : LocalData.LISTVIEW_ODDROW_COLOR;
                 this.lvwPersonResult.Items.Add(item);

@@ -224,8 +224,8 @@ namespace ARS_900PC
                 var row = new CCsvLogic.NoticeHistoryCsvInfo
                 {
                     NoticeNo = (this.Rows.Count + 1).ToString(),
-                    StartTime = TimeText(sum.NoticeStartTime),
-                    EndTime = TimeText(sum.NoticeFinTime),
+                    StartTime = CNoticeResultLogic.TimeText(sum.NoticeStartTime),
+                    EndTime = CNoticeResultLogic.TimeText(sum.NoticeFinTime),
                     NoticeType = ProgramBase.GetNoticeKindName((LocalData.NOTICE_KIND)sum.NoticeKind),
                     NoticeCount = sum.AllNum.ToString(),
                 };
@@ -272,14 +272,6 @@ namespace ARS_900PC
                 }
             }
             return true;
-        }
-
-        /// <summary>
-        /// 日時の表示文字列（未設定は「－」）
-        /// </summary>
-        internal static string TimeText(DateTime time)
-        {
-            return time == DateTime.MinValue ? "－" : time.ToString("yyyy/MM/dd HH:mm:ss");
         }
 
         #endregion ==========

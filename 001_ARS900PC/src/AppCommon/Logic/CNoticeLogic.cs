@@ -101,16 +101,62 @@ namespace AppCommon.Logic
                 public DateTime AnswerTime { get; set; }
             }
 
+            /// <summary>個別結果１件のサイズ</summary>
+            private const int PERSON_SIZE = 36;
+
+            /// <summary>
+            /// 集計と個別結果を読み込む（集計結果詳細 40500 の応答の処理結果の後、集計結果ファイルのデータ部）。
+            /// 集計(92：CFileLogic.OFFSET_AGG_RES_* の並び)の後に個別結果(36)が続き、IDが-1の個別結果は空き。
+            /// 個別結果：ID(4) グループ(2) 電話・メールの結果・回答・発信回数(各1) 予備(2) 電話・メール・回答の日時(各4) 予備(12)。
+            /// 数値はビッグエンディアン、日時は1970/01/01からの秒数（0は未設定）。
+            /// </summary>
+            /// <param name="data">読み込むデータ</param>
+            /// <param name="top">集計の位置</param>
+            /// <returns>このインスタンス（個別結果は既にあるものに追加する）</returns>
+            public AggDetailRcvRepInfo Read(byte[] data, int top)
+            {
+                AggRcvRepInfo.NoticeStatus = ToInt(data, top + CFileLogic.OFFSET_AGG_RES_NOTI_STATUS);
+                AggRcvRepInfo.NoticeStartTime = Time(data, top + CFileLogic.OFFSET_AGG_RES_NOTI_START_TIME);
+                AggRcvRepInfo.NoticeFinTime = Time(data, top + CFileLogic.OFFSET_AGG_RES_NOTI_FIN_TIME);
+                ReadCounts(data, top);
+                for (int i = top + CFileLogic.OFFSET_AGG_RES_NOTI_RES_PERSON; i + PERSON_SIZE <= data.Length; i += PERSON_SIZE)
+                {
+                    if (ToInt(data, i) != -1)
+                    {
+                        PerRcvRepInfo.Add(new PerRcvRepInfoData
+                        {
+                            IdNum = ToInt(data, i),
+                            GroupNum = (short)(ToInt(data, i + 4) >> 16),
+                            TelStatus = data[i + 6],
+                            MailStatus = data[i + 7],
+                            Answer = data[i + 8],
+                            CallCount = data[i + 9],
+                            TelTime = Time(data, i + 12),
+                            MailTime = Time(data, i + 16),
+                            AnswerTime = Time(data, i + 20),
+                        });
+                    }
+                }
+                return this;
+            }
+
             /// <summary>
             /// 集計通知Ｌ状態報告書（40202）の本体を読み込む
             /// 本体：通知状況(4) ＋ 集計のうち通知種別以降(80：OFFSET_AGG_RES_NOTI_TYPE～)
             /// </summary>
             public void ReadReport(byte[] body)
             {
-                int Get(int offset) => (body[offset] << 24) | (body[offset + 1] << 16) | (body[offset + 2] << 8) | body[offset + 3];
-                int top = 4 - CFileLogic.OFFSET_AGG_RES_NOTI_TYPE;
+                AggRcvRepInfo.NoticeStatus = ToInt(body, 0);
+                ReadCounts(body, 4 - CFileLogic.OFFSET_AGG_RES_NOTI_TYPE);
+            }
+
+            /// <summary>
+            /// 集計のうち通知種別以降を読み込む（top：集計の先頭にあたる位置）
+            /// </summary>
+            private void ReadCounts(byte[] body, int top)
+            {
+                int Get(int offset) => ToInt(body, offset);
                 var s = AggRcvRepInfo;
-                s.NoticeStatus = Get(0);
                 s.NoticeKind = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_TYPE);
                 s.NoticeFormat = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_FORMAT);
                 s.AllNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_ALL_NUM);
@@ -132,6 +178,12 @@ namespace AppCommon.Logic
                 s.Res4Num = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_RES4_NUM);
                 s.ResUnknownNum = Get(top + CFileLogic.OFFSET_AGG_RES_NOTI_RESUNKNOWN_NUM);
             }
+
+            /// <summary>ビッグエンディアンの4バイトの数値</summary>
+            private static int ToInt(byte[] data, int pos) => (data[pos] << 24) | (data[pos + 1] << 16) | (data[pos + 2] << 8) | data[pos + 3];
+
+            /// <summary>1970/01/01からの秒数（0は未設定）の日時</summary>
+            private static DateTime Time(byte[] data, int pos) => ToInt(data, pos) == 0 ? DateTime.MinValue : new DateTime(1970, 1, 1).AddSeconds((uint)ToInt(data, pos));
         }
 
         /// <summary>状態監視の間隔（ms）</summary>

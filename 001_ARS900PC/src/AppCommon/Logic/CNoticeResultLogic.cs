@@ -41,27 +41,11 @@ namespace AppCommon.Logic
         {
             var s = AggDetailRcvRep.AggRcvRepInfo;
             var sb = new StringBuilder();
-            string Time(DateTime t) => t == DateTime.MinValue ? "－" : t.ToString("yyyy/MM/dd HH:mm:ss");
-            string Channel(int num) => num == 0 ? "なし" : $"No.{num} {AggSetting.ChannelList?.FirstOrDefault(x => x.ChannelNo == num)?.ChannelName}";
-            string Mail(int num) => num == 0 ? "なし" : $"No.{num} {AggSetting.MailList?.FirstOrDefault(x => x.MailNo == num)?.MailName}";
-
             if (Mode == 0)
             {
-                sb.AppendLine($"集計日時　　：{Time(DateTime.Now)}");
+                sb.AppendLine($"集計日時　　：{TimeText(DateTime.Now)}");
             }
-            sb.AppendLine($"通知種別　　：{ProgramBase.GetNoticeKindName((LocalData.NOTICE_KIND)NoticeKind)}");
-            sb.AppendLine($"通知状態　　：{ProgramBase.GetNoticeStatus((LocalData.NOTICE_STATUS)s.NoticeStatus)}");
-            sb.AppendLine($"開始日時　　：{Time(s.NoticeStartTime)}");
-            sb.AppendLine($"終了日時　　：{Time(s.NoticeFinTime)}");
-            if (AggCustom != null)
-            {
-                sb.AppendLine($"本人確認　　：{Channel(AggCustom.ManualChkMsg)}");
-                sb.AppendLine($"情報メッセージ：{Channel(AggCustom.ManualInfoMsg)}");
-                sb.AppendLine($"メール　　　：{Mail(AggCustom.ManualMailNo)}");
-                var groups = (AggCustom.GroupList ?? new List<CFileLogic.AggCusGroupInfo>())
-                    .Select(g => $"{g.ManualGroupNo} {AggSetting.GroupList?.FirstOrDefault(x => x.GroupNo == g.ManualGroupNo)?.GroupName}");
-                sb.AppendLine($"通知先グループ：{string.Join("、", groups)}");
-            }
+            sb.Append(CreateNoticeInfo());
             sb.AppendLine(new string('─', 40));
             sb.AppendLine($"通知先　{s.AllNum,5}人（人数制限 {s.LimitNum}人）");
             sb.AppendLine($"完了　　{s.AllFinNum,5}人　応答あり {s.AllResNum,5}人　応答なし {s.NonResNum,5}人");
@@ -77,15 +61,49 @@ namespace AppCommon.Logic
             foreach (var p in AggDetailRcvRep.PerRcvRepInfo)
             {
                 var person = AggSetting.PersonList?.FirstOrDefault(x => x.PersonNo == p.IdNum);
-                sb.AppendLine($"{person?.IdNo ?? p.IdNum.ToString(),-10} {person?.Name,-20} 電話：{ResultName(p.TelStatus)}　メール：{ResultName(p.MailStatus)}　回答：{AnswerName(p.Answer)}");
+                sb.AppendLine($"{person?.IdNo ?? p.IdNum.ToString(),-10} {person?.Name,-20} 電話：{ResultName(p.TelStatus, AggSetting)}　メール：{ResultName(p.MailStatus, AggSetting)}　回答：{AnswerName(p.Answer, AggSetting)}");
             }
             return sb.ToString();
         }
 
         /// <summary>
-        /// 通知結果の表示名
+        /// 通知情報（通知種別・状態・日時・メッセージ・メール・通知先グループ）の表示文字列を作成する
         /// </summary>
-        private string ResultName(int result)
+        public string CreateNoticeInfo()
+        {
+            var s = AggDetailRcvRep.AggRcvRepInfo;
+            var sb = new StringBuilder();
+            string Channel(int num) => num == 0 ? "なし" : $"No.{num} {AggSetting.ChannelList?.FirstOrDefault(x => x.ChannelNo == num)?.ChannelName}";
+            string Mail(int num) => num == 0 ? "なし" : $"No.{num} {AggSetting.MailList?.FirstOrDefault(x => x.MailNo == num)?.MailName}";
+
+            sb.AppendLine($"通知種別　　：{ProgramBase.GetNoticeKindName((LocalData.NOTICE_KIND)NoticeKind)}");
+            sb.AppendLine($"通知状態　　：{ProgramBase.GetNoticeStatus((LocalData.NOTICE_STATUS)s.NoticeStatus)}");
+            sb.AppendLine($"開始日時　　：{TimeText(s.NoticeStartTime)}");
+            sb.AppendLine($"終了日時　　：{TimeText(s.NoticeFinTime)}");
+            if (AggCustom != null)
+            {
+                sb.AppendLine($"本人確認　　：{Channel(AggCustom.ManualChkMsg)}");
+                sb.AppendLine($"情報メッセージ：{Channel(AggCustom.ManualInfoMsg)}");
+                sb.AppendLine($"メール　　　：{Mail(AggCustom.ManualMailNo)}");
+                var groups = (AggCustom.GroupList ?? new List<CFileLogic.AggCusGroupInfo>())
+                    .Select(g => $"{g.ManualGroupNo} {AggSetting.GroupList?.FirstOrDefault(x => x.GroupNo == g.ManualGroupNo)?.GroupName}");
+                sb.AppendLine($"通知先グループ：{string.Join("、", groups)}");
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// 日時の表示文字列（未設定は「－」）
+        /// </summary>
+        public static string TimeText(DateTime time)
+        {
+            return time == DateTime.MinValue ? "－" : time.ToString("yyyy/MM/dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// 通知結果（電話・メール：LocalData.NOTICE_RESULT_SUMMARY）の表示名
+        /// </summary>
+        public static string ResultName(int result, CFileLogic.AggSetInfo aggSet)
         {
             switch ((LocalData.NOTICE_RESULT_SUMMARY)result)
             {
@@ -95,25 +113,26 @@ namespace AppCommon.Logic
                 case LocalData.NOTICE_RESULT_SUMMARY.SEND_SUCCESS: return "発信成功";
                 case LocalData.NOTICE_RESULT_SUMMARY.SEND_FAIL: return "発信失敗";
                 case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_UNKNOWN: return "回答不明";
-                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT1: return AnswerName(1);
-                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT2: return AnswerName(2);
-                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT3: return AnswerName(3);
-                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT4: return AnswerName(4);
+                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT1: return AnswerName(1, aggSet);
+                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT2: return AnswerName(2, aggSet);
+                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT3: return AnswerName(3, aggSet);
+                case LocalData.NOTICE_RESULT_SUMMARY.ANSWERD_RESULT4: return AnswerName(4, aggSet);
                 default: return "－";
             }
         }
 
         /// <summary>
-        /// 回答（1～4）の表示名
+        /// 回答（1～4:選択肢 5:不明）の表示名
         /// </summary>
-        private string AnswerName(int answer)
+        public static string AnswerName(int answer, CFileLogic.AggSetInfo aggSet)
         {
             switch (answer)
             {
-                case 1: return AggSetting.Ans1AnsName;
-                case 2: return AggSetting.Ans2AnsName;
-                case 3: return AggSetting.Ans3AnsName;
-                case 4: return AggSetting.Ans4AnsName;
+                case 1: return aggSet.Ans1AnsName;
+                case 2: return aggSet.Ans2AnsName;
+                case 3: return aggSet.Ans3AnsName;
+                case 4: return aggSet.Ans4AnsName;
+                case 5: return "不明";
                 default: return "－";
             }
         }

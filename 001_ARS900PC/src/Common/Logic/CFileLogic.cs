@@ -215,8 +215,6 @@ namespace Common.Logic
 		private const int SIZE_AGG_SET_CHANNEL = 60;
 		/// <summary>集計設定 ユーザ情報1件のサイズ（個人情報ファイルの先頭からID区分まで）</summary>
 		private const int SIZE_AGG_SET_PERSON = OFFSET_PER_NOTICE_STOP;
-		/// <summary>集計結果 個別結果1件のサイズ（ID4 + グループ2 + 電話・メール・回答・発信回数各1 + 予備2 + 電話・メール・回答日時各4 + 予備12）</summary>
-		private const int SIZE_AGG_RES_PERSON = 36;
 
 		/// <summary>
 		/// 通知履歴1件（集計設定・地区集約・集計結果の各ファイル）を読み込む。
@@ -236,7 +234,7 @@ namespace Common.Logic
 				{
 					return false;
 				}
-				history = new NoticeHistoryInfo { AggSet = ReadAggSet(set), AggCus = ReadAggCus(cus), AggRes = ReadAggRes(res) };
+				history = new NoticeHistoryInfo { AggSet = ReadAggSet(set), AggCus = ReadAggCus(cus), AggRes = new CNoticeLogic.AggDetailRcvRepInfo().Read(res, 0) };
 			}
 			catch (Exception ex)
 			{
@@ -391,61 +389,6 @@ namespace Common.Logic
 				}
 			}
 			return info;
-		}
-
-		/// <summary>
-		/// 集計結果を読み込む。集計結果詳細報告（40500）の応答から処理結果を除いたものと同じ並びで、
-		/// 数値はビッグエンディアン、日時は1970/01/01からの秒数（0は未設定）、IDが-1の個別結果は空き。
-		/// </summary>
-		private CNoticeLogic.AggDetailRcvRepInfo ReadAggRes(byte[] data)
-		{
-			int Get(int pos, int size) => size == 2 ? (short)((data[pos] << 8) | data[pos + 1]) : (data[pos] << 24) | (data[pos + 1] << 16) | (data[pos + 2] << 8) | data[pos + 3];
-			DateTime Time(int pos) => Get(pos, 4) == 0 ? DateTime.MinValue : new DateTime(1970, 1, 1).AddSeconds((uint)Get(pos, 4));
-
-			var res = new CNoticeLogic.AggDetailRcvRepInfo();
-			var sum = res.AggRcvRepInfo;
-			sum.NoticeStatus = Get(OFFSET_AGG_RES_NOTI_STATUS, 4);
-			sum.NoticeStartTime = Time(OFFSET_AGG_RES_NOTI_START_TIME);
-			sum.NoticeFinTime = Time(OFFSET_AGG_RES_NOTI_FIN_TIME);
-			sum.NoticeKind = Get(OFFSET_AGG_RES_NOTI_TYPE, 4);
-			sum.NoticeFormat = Get(OFFSET_AGG_RES_NOTI_FORMAT, 4);
-			sum.AllNum = Get(OFFSET_AGG_RES_NOTI_ALL_NUM, 4);
-			sum.AllFinNum = Get(OFFSET_AGG_RES_NOTI_ALLFIN_NUM, 4);
-			sum.AllResNum = Get(OFFSET_AGG_RES_NOTI_ALLRES_NUM, 4);
-			sum.NonResNum = Get(OFFSET_AGG_RES_NOTI_NONRES_NUM, 4);
-			sum.TelNum = Get(OFFSET_AGG_RES_NOTI_TELL_NUM, 4);
-			sum.TelFinNum = Get(OFFSET_AGG_RES_NOTI_TELFIN_NUM, 4);
-			sum.TelResNum = Get(OFFSET_AGG_RES_NOTI_TELRES_NUM, 4);
-			sum.TelNonResNum = Get(OFFSET_AGG_RES_NOTI_TELNONRES_NUM, 4);
-			sum.MailNum = Get(OFFSET_AGG_RES_NOTI_MAIL_NUM, 4);
-			sum.MailSendNum = Get(OFFSET_AGG_RES_NOTI_MAILSEND_NUM, 4);
-			sum.MailResvNum = Get(OFFSET_AGG_RES_NOTI_MAILRESV_NUM, 4);
-			sum.LimitNum = Get(OFFSET_AGG_RES_NOTI_LIMIT_NUM, 4);
-			sum.ResAllNum = Get(OFFSET_AGG_RES_NOTI_RESALL_NUM, 4);
-			sum.Res1Num = Get(OFFSET_AGG_RES_NOTI_RES1_NUM, 4);
-			sum.Res2Num = Get(OFFSET_AGG_RES_NOTI_RES2_NUM, 4);
-			sum.Res3Num = Get(OFFSET_AGG_RES_NOTI_RES3_NUM, 4);
-			sum.Res4Num = Get(OFFSET_AGG_RES_NOTI_RES4_NUM, 4);
-			sum.ResUnknownNum = Get(OFFSET_AGG_RES_NOTI_RESUNKNOWN_NUM, 4);
-			for (int idx = OFFSET_AGG_RES_NOTI_RES_PERSON; idx + SIZE_AGG_RES_PERSON <= data.Length; idx += SIZE_AGG_RES_PERSON)
-			{
-				if (Get(idx, 4) != -1)
-				{
-					res.PerRcvRepInfo.Add(new CNoticeLogic.AggDetailRcvRepInfo.PerRcvRepInfoData
-					{
-						IdNum = Get(idx, 4),
-						GroupNum = Get(idx + 4, 2),
-						TelStatus = data[idx + 6],
-						MailStatus = data[idx + 7],
-						Answer = data[idx + 8],
-						CallCount = data[idx + 9],
-						TelTime = Time(idx + 12),
-						MailTime = Time(idx + 16),
-						AnswerTime = Time(idx + 20),
-					});
-				}
-			}
-			return res;
 		}
 
 		#endregion
