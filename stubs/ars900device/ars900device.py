@@ -253,7 +253,14 @@ class Device:
 
     def aggset(self):
         per = records(self.path('set/NOTICE/ars900per.bin'), 496)
-        body = bytes([0, 255, 255, 255]) + (text('', 30) + b'\xff\xff') * 4
+        # answer use and names: lines 032 (AnsCheckUse) and 040, 046, 052, 058 (Ans1-4AnsName) of ars900set.bin
+        try:
+            with open(self.path('set/SETTING/ars900set.bin'), 'rb') as f:
+                conf = dict(line.split(':', 1) for line in f.read()[64:].decode('utf-8').split('\n') if line[:3].isdigit())
+        except OSError:
+            conf = {}
+        body = bytes([int(conf.get('032') or 0), 255, 255, 255]) + b''.join(text(conf.get(n, ''), 30) + b'\xff\xff'
+                                                                             for n in ('040', '046', '052', '058'))
         pcgrp = records(self.path('set/NOTICE/ars900pcgrp.bin'), 96)[:GROUP_MAX]
         count = self.members('set/NOTICE/ars900gpe.bin', 12, [struct.unpack_from('<H', r)[0] for r in pcgrp])
         grp = [struct.pack('<HH', g, len(count[g])) + r[4:92] for g, r in zip(count, pcgrp)]

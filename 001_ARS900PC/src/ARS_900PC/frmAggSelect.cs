@@ -4,7 +4,6 @@ namespace ARS_900PC
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Reflection;
     using System.Threading.Tasks;
     using System.Windows.Forms;
 
@@ -12,7 +11,6 @@ namespace ARS_900PC
     using Common.Base;
     using Common.Ftp;
     using Common.Logic;
-    using Common.Tcp;
     using AppCommon.Logic;
     using ARS_900PC.Base;
 
@@ -285,52 +283,21 @@ namespace ARS_900PC
         /// <param name="cRes">失敗時のメッセージ情報</param>
         private bool DownloadNoticeHistory(string workPath, out CResult cRes)
         {
-            cRes = new CResult();
-            bool ret = false;
-            try
+            var res = cRes = new CResult();
+            return frmFileWriteSelect.DeviceSession(CMessageDlg.MsgName.FileDownloadError, res, tcp =>
             {
-                using (var cTcp = new CTcpLogic(LocalData._stInitSelect.IpAdr, LocalData._stInitSelect.TcpPort, 10000, 0))
+                using (var ftp = new CFtpLogic(LocalData._stInitSelect.IpAdr, LocalData._stInitSelect.FtpMode, false))
                 {
-                    cTcp.ConnectDeley = Properties.Settings.Default.TcpConnectDeley;
-                    if (!cTcp.Connect())
+                    var mesCheck = new List<ExportMsg>();
+                    var historyDirList = new List<string>();
+                    if (ftp.FtpNotiHistDownload(workPath, mesCheck, ref historyDirList) && ftp.FtpAggSetDownload(workPath, mesCheck) && ftp.FtpSyuDownload(workPath))
                     {
-                        cRes.Set(CMessageDlg.MsgName.FileDownloadError, CMessageDlg.MsgSubCode.DEVICE, cTcp.ErrorCode == 0 ? 65535 : cTcp.ErrorCode, cTcp.ErrorMessage);
-                        return false;
+                        return true;
                     }
-
-                    // バージョン情報の先頭1Byteを送る
-                    byte[] reqVersion = Function.IpToBinary(Assembly.GetExecutingAssembly().GetName().Version.ToString());
-                    ret = cTcp.Login("ARS-900", 0, reqVersion[0]) && cTcp.SoftOperationStart(0);
-                    if (!ret)
-                    {
-                        cRes.Set(cTcp.ErrorCode == 1018 ? CMessageDlg.MsgName.SerialMode : CMessageDlg.MsgName.FileDownloadError, CMessageDlg.MsgSubCode.DEVICE, cTcp.ErrorCode == 0 ? 65535 : cTcp.ErrorCode, cTcp.ErrorMessage);
-                    }
-                    else
-                    {
-                        using (var ftp = new CFtpLogic(LocalData._stInitSelect.IpAdr, LocalData._stInitSelect.FtpMode, false))
-                        {
-                            var mesCheck = new List<ExportMsg>();
-                            var historyDirList = new List<string>();
-                            ret = ftp.FtpNotiHistDownload(workPath, mesCheck, ref historyDirList)
-                                && ftp.FtpAggSetDownload(workPath, mesCheck)
-                                && ftp.FtpSyuDownload(workPath);
-                            if (!ret)
-                            {
-                                cRes.Set(CMessageDlg.MsgName.FileDownloadError, CMessageDlg.MsgSubCode.DEVICE, ftp.ErrorCode, ftp.ErrorMessage);
-                            }
-                        }
-                        cTcp.SoftOperationEnd();
-                    }
-                    cTcp.Logout();
+                    res.Set(CMessageDlg.MsgName.FileDownloadError, CMessageDlg.MsgSubCode.DEVICE, ftp.ErrorCode, ftp.ErrorMessage);
+                    return false;
                 }
-            }
-            catch (Exception ex)
-            {
-                cRes.Set(CMessageDlg.MsgName.FileDownloadError, CMessageDlg.MsgSubCode.DEVICE, 0, ex.Message);
-                CLogFile.Error(this.GetType().Namespace + "->" + this.GetType().Name + "->" + MethodBase.GetCurrentMethod().Name + "():" + ex.Message);
-                ret = false;
-            }
-            return ret;
+            });
         }
 
         #endregion ==========

@@ -550,7 +550,7 @@ namespace ARS_900PC
         /// <param name="res">エラー時の表示メッセージ（jobの失敗はjobが設定する）</param>
         /// <param name="job">装置との処理</param>
         /// <returns>true:jobまで成功</returns>
-        private static bool DeviceSession(CMessageDlg.MsgName errName, CResult res, Func<CTcpLogic, bool> job)
+        internal static bool DeviceSession(CMessageDlg.MsgName errName, CResult res, Func<CTcpLogic, bool> job)
         {
             using (CTcpLogic tcp = new CTcpLogic(LocalData._stInitSelect.IpAdr, LocalData._stInitSelect.TcpPort, 10000, 0))
             {
