@@ -23,10 +23,10 @@ OntNotiTgNum, or OntRecMailNotiInfoOnt + OntNumOntRecMailNotiOnt, until it has c
 EndCallAfterStop/ImmediateStop. Targets come from the settings files the PC uploads (set/NOTICE,
 set/MAIL in the formats CFileLogic writes); a fresh ROOT is seeded with the factory settings
 (set/SETTING), 3 persons, groups 1-2, one-touch 1 and mail 1 (set/NOTICE, set/MAIL), so that the
-PC's device read finds every file it lists; set/MESSAGE comes only from the PC. The stand-in has
-no telephone line: it plays the called party by the number's last digit (1-4: answers and presses
-that digit, 0: answers without a choice, 5: answers with a choice it can't tell, others: no
-answer, one call every --call-seconds). Mails are not sent anywhere, only written to
+PC's device reads find every file they list (lst and SYUKEI start empty); set/MESSAGE comes only
+from the PC. The stand-in has no telephone line: it plays the called party by the number's last
+digit (1-4: answers and presses that digit, 0: answers without a choice, 5: answers with a choice
+it can't tell, others: no answer, one call every --call-seconds). Mails are not sent anywhere, only written to
 tklog/log/ars900mal.log. The notice client gets the unrequested reports 40201 (one per finished
 person) and 40202 (tally) until NotiMoniEnd.
 
@@ -75,6 +75,10 @@ def text(s, size):
     """UTF-8 text cut or padded with 0xff to size, as CFileLogic.BytesCopyPaddingff does."""
     b = s.encode('utf-8')[:size]
     return b + b'\xff' * (size - len(b))
+
+
+# ars900aggcustom.bin up to the manual messages: no one-touch recording customisation (CFileLogic.OFFSET_AGG_CUS_*)
+CUSTOM_HEAD = b'\0' * 4 + b'\xff' * 4 + bytes(2) + b'\0\0' + text('', 90) + b'\0\0' + text('', 1530)
 
 
 def untext(b):
@@ -196,6 +200,11 @@ class Device:
         os.makedirs(os.path.join(root, LOG_DIR), exist_ok=True)
         if not os.path.exists(os.path.join(root, 'set/NOTICE/ars900per.bin')):
             seed(root, self.now())
+            # no notice yet: empty histories, the aggregation settings of the seeded data
+            for name in ('lst', 'SYUKEI'):
+                os.makedirs(self.path(name))
+            write_file(self.path('set/NOTICE/ars900aggset.bin'), self.aggset(), self.now())
+            write_file(self.path('set/NOTICE/ars900aggcustom.bin'), CUSTOM_HEAD + b'\xff' * (10 + 2 * GROUP_MAX), self.now())
         for name in ('ars900act.log', 'ars900act.log.01', 'ars900tel.log', 'ars900mal.log'):
             open(os.path.join(root, LOG_DIR, name), 'a').close()
         with open(self.path(LOG_DIR, 'ars900act.log'), encoding='utf-8') as f:
@@ -509,8 +518,7 @@ class TcpSession(socketserver.BaseRequestHandler):
             p = dev.pending
             if not p['groups']:
                 return 1205
-            custom = (b'\0' * 4 + b'\xff' * 4 + bytes(2) + b'\0\0' + text('', 90) + b'\0\0' + text('', 1530)
-                      + b'\xff\xff' + struct.pack('<3H', *p['msgs']) + b'\xff\xff'
+            custom = (CUSTOM_HEAD + b'\xff\xff' + struct.pack('<3H', *p['msgs']) + b'\xff\xff'
                       + struct.pack(f'<{len(p["groups"])}H', *p['groups']) + b'\xff' * 2 * (GROUP_MAX - len(p['groups'])))
             pairs = dev.members('set/NOTICE/ars900gpe.bin', 12, p['groups']).items()
             return dev.start(self, 3, p['limit'], p['msgs'][0] or p['msgs'][1], p['msgs'][2], pairs, custom)
@@ -535,8 +543,7 @@ class TcpSession(socketserver.BaseRequestHandler):
             p = dev.pending
             if pid == 30102:
                 voice, mail = ont[1] or ont[2], ont[3]
-                custom = (b'\0' * 4 + b'\xff' * 4 + bytes(2) + b'\0\0' + text('', 90) + b'\0\0' + text('', 1530)
-                          + b'\xff' * 10 + b'\xff' * 2 * GROUP_MAX)
+                custom = CUSTOM_HEAD + b'\xff' * (10 + 2 * GROUP_MAX)
             else:
                 voice, mail = p['use'][0], p['use'][1]
                 content_len = len(p['content'].split(b'\0')[0])
