@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -8,21 +7,11 @@ namespace ARS_900PC
 	{
 		#region プロパティ
 
-		private IContainer components = null;
 		private Button btnLogViewer;
 		private Button btnSystemInfo;
 		private Button btnClose;
 
 		#endregion
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 
 		#region Windows フォーム デザイナーで必要です。
 

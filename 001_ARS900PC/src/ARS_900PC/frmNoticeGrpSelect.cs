@@ -13,9 +13,6 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmNoticeGrpSelect : frmWinProcBase
     {
-        /// <summary>破棄済みフラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         public frmNoticeGrpSelect()
         {
             InitializeComponent();
@@ -72,20 +69,6 @@ namespace ARS_900PC
         private void BtnCancel_Click(object sender, EventArgs e)
         {
             Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (IsDisposedValue)
-            {
-                return;
-            }
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-            IsDisposedValue = true;
         }
     }
 }

@@ -12,9 +12,6 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmNoticeStop : frmWinProcBase
     {
-        /// <summary>破棄済みフラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         public frmNoticeStop()
         {
             InitializeComponent();
@@ -52,20 +49,6 @@ namespace ARS_900PC
         private void BtnCancel_Click(object sender, EventArgs e)
         {
             Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (IsDisposedValue)
-            {
-                return;
-            }
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-            IsDisposedValue = true;
         }
     }
 }

@@ -16,9 +16,6 @@ namespace ARS_900PC
         /// <summary>メッセージ編集のウィザードが作成する情報メッセージの番号</summary>
         private const int ONETOUCH_REC_MESSAGE_NUM = 79;
 
-        /// <summary>破棄済みフラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         /// <summary>情報メッセージを作成した</summary>
         private bool VoiceCreated;
 
@@ -90,20 +87,6 @@ namespace ARS_900PC
             noti.ManualMail = mail;
             noti.UpdManualInfo = true;
             this.DialogResult = DialogResult.OK;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (IsDisposedValue)
-            {
-                return;
-            }
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-            IsDisposedValue = true;
         }
     }
 }

@@ -2,11 +2,6 @@ namespace ARS_900PC
 {
     partial class frmWizardNoticeInfoMail
     {
-        /// <summary>
-        /// 必要なデザイナー変数
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows フォーム デザイナーで生成されたコード
 
         /// <summary>

@@ -12,9 +12,6 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmWizardNoticeInfoMail : frmWinProcBase
     {
-        /// <summary>破棄済みフラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         public frmWizardNoticeInfoMail()
         {
             InitializeComponent();
@@ -43,20 +40,6 @@ namespace ARS_900PC
             noti.ManualMail = mail;
             noti.UpdManualInfo = true;
             this.DialogResult = DialogResult.OK;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (IsDisposedValue)
-            {
-                return;
-            }
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-            IsDisposedValue = true;
         }
     }
 }

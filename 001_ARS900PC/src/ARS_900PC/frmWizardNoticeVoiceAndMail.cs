@@ -14,9 +14,6 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmWizardNoticeVoiceAndMail : frmWinProcBase
     {
-        /// <summary>破棄済みフラグ</summary>
-        private bool IsDisposedValue { get; set; }
-
         public frmWizardNoticeVoiceAndMail()
         {
             InitializeComponent();
@@ -82,20 +79,6 @@ namespace ARS_900PC
         private void CbxMessage_DrawItem(object sender, DrawItemEventArgs e)
         {
             CbxTabMessage_DrawItem_Bace(sender, e);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (IsDisposedValue)
-            {
-                return;
-            }
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-            IsDisposedValue = true;
         }
     }
 }
