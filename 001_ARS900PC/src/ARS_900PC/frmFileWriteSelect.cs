@@ -521,7 +521,7 @@ namespace ARS_900PC
                 else
                 {
                     // シリアル通信中はログインできない
-                    DeviceError(tcp.ErrorCode == 1018 ? CMessageDlg.MsgName.SerialMode : errName, res, tcp);
+                    DeviceError(tcp.ErrorCode == CTcpLogic.SOC_LAN_ERR_SERIAL_IN_USE_LAN_UNAVAILABLE ? CMessageDlg.MsgName.SerialMode : errName, res, tcp);
                 }
                 tcp.Logout();
                 return ret;

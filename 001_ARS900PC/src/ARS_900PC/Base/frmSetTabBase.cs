@@ -428,8 +428,7 @@ namespace ARS_900PC.Base
         /// <param name="text">表示文字</param>
         /// <param name="x">表示位置</param>
         /// <param name="click">押下時の処理</param>
-        /// <returns>ボタン</returns>
-        private Button AddButton(string text, int x, EventHandler click)
+        private void AddButton(string text, int x, EventHandler click)
         {
             Button btn = new Button();
             btn.BackColor = Color.White;
@@ -439,7 +438,6 @@ namespace ARS_900PC.Base
             btn.UseVisualStyleBackColor = false;
             btn.Click += click;
             this.Controls.Add(btn);
-            return btn;
         }
 
         /// <summary>
