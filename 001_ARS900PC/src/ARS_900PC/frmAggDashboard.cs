@@ -130,8 +130,8 @@ namespace ARS_900PC
             if (IsChartEnabled)
             {
                 // 系列1:応答あり（メールは受信） 系列2:応答なし（メールは送信のみ） 系列3:未完了（メールは未送信）
-                SetPie(chaTelResult, new[] { "応答あり", "応答なし", "未完了" }, sum.TelResNum, sum.TelNonResNum, sum.TelNum - sum.TelFinNum);
-                SetPie(chaMailResult, new[] { "受信", "送信", "未送信" }, sum.MailResvNum, sum.MailSendNum - sum.MailResvNum, sum.MailNum - sum.MailSendNum);
+                SetPoints(chaTelResult, new[] { "応答あり", "応答なし", "未完了" }, sum.TelResNum, sum.TelNonResNum, sum.TelNum - sum.TelFinNum);
+                SetPoints(chaMailResult, new[] { "受信", "送信", "未送信" }, sum.MailResvNum, sum.MailSendNum - sum.MailResvNum, sum.MailNum - sum.MailSendNum);
                 int[][] values =
                 {
                     new[] { sum.AllResNum, sum.NonResNum, sum.AllNum - sum.AllFinNum },
@@ -180,13 +180,8 @@ namespace ARS_900PC
                 var groupNo = aggSet.GroupList.First(g => g.GroupName == (string)cbxGroup.SelectedItem).GroupNo;
                 counts = Enumerable.Range(1, 5).Select(ans => aggRes.PerRcvRepInfo.Count(p => p.GroupNum == groupNo && p.Answer == ans)).ToArray();
             }
-            var series = chaAnswerResult.Series[0];
-            series.LegendText = "回答数";
-            series.Points.Clear();
-            for (int i = 0; i < names.Length; i++)
-            {
-                series.Points.AddXY(names[i], counts[i]);
-            }
+            chaAnswerResult.Series[0].LegendText = "回答数";
+            SetPoints(chaAnswerResult, names, counts);
         }
 
         /// <summary>
@@ -371,9 +366,9 @@ namespace ARS_900PC
         #region << Private >>
 
         /// <summary>
-        /// 円グラフに項目ごとの件数を設定する
+        /// グラフの最初の系列に項目ごとの件数を設定する
         /// </summary>
-        private static void SetPie(Chart chart, string[] names, params int[] counts)
+        private static void SetPoints(Chart chart, string[] names, params int[] counts)
         {
             var series = chart.Series[0];
             series.Points.Clear();
