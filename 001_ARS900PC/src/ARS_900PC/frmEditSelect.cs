@@ -13,12 +13,18 @@ namespace ARS_900PC
     {
         #region フォームイベント
 
+        /// <summary>
+        /// データ作成画面
+        /// </summary>
         public frmEditSelect()
         {
             this.InitializeComponent();
             SetHoverImage(this.btnNew, Resources.ARS900新規アイコン_新規作成02);
         }
 
+        /// <summary>
+        /// 新規作成ボタンのクリックイベント
+        /// </summary>
         private void BtnNew_Click(object sender, EventArgs e)
         {
             // 編集メニューを開き、戻ったらメインメニューに戻る
@@ -27,6 +33,9 @@ namespace ARS_900PC
             this.Close();
         }
 
+        /// <summary>
+        /// 閉じるボタンのクリックイベント
+        /// </summary>
         private void BtnClose_Click(object sender, EventArgs e)
         {
             this.Close();

@@ -53,31 +53,49 @@ namespace ARS_900PC
 
         #region ▼▼▼ 画面操作 ▼▼▼
 
+        /// <summary>
+        /// 「ファイル書込み」ボタン押下時
+        /// </summary>
         private void btnFileWrite_Click(object sender, EventArgs e)
         {
             WriteData(FileOperatMode.FileWrite);
         }
 
+        /// <summary>
+        /// 「USB書込み」ボタン押下時
+        /// </summary>
         private void btnUsbWrite_Click(object sender, EventArgs e)
         {
             WriteData(FileOperatMode.UsbWrite);
         }
 
+        /// <summary>
+        /// 「装置書込み」ボタン押下時
+        /// </summary>
         private void btnMachineWrite_Click(object sender, EventArgs e)
         {
             WriteData(FileOperatMode.MachineWrite);
         }
 
+        /// <summary>
+        /// 「ファイル読込み」ボタン押下時
+        /// </summary>
         private void btnFileRead_Click(object sender, EventArgs e)
         {
             ReadData(FileOperatMode.FileRead);
         }
 
+        /// <summary>
+        /// 「USB読込み」ボタン押下時
+        /// </summary>
         private void btnUsbRead_Click(object sender, EventArgs e)
         {
             ReadData(FileOperatMode.UsbRead);
         }
 
+        /// <summary>
+        /// 「装置読込み」ボタン押下時
+        /// </summary>
         private void btnMachineRead_Click(object sender, EventArgs e)
         {
             ReadData(FileOperatMode.MachineRead);

@@ -12,6 +12,9 @@ namespace ARS_900PC
 	{
 		#region コンストラクタ
 
+		/// <summary>
+		/// ログイン画面
+		/// </summary>
 		public frmLogin()
 		{
 			// この呼び出しはデザイナーで必要です。

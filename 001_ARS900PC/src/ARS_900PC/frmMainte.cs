@@ -11,6 +11,9 @@ namespace ARS_900PC
 	{
 		#region コンストラクタ
 
+		/// <summary>
+		/// メンテナンス画面
+		/// </summary>
 		public frmMainte()
 		{
 			// この呼び出しはデザイナーで必要です。
@@ -20,6 +23,9 @@ namespace ARS_900PC
 
 		#region privateメソッド
 
+		/// <summary>
+		/// ログビューアボタン
+		/// </summary>
 		private void BtnLogViewer_Click(object sender, EventArgs e)
 		{
 			// 開く画面を指定してから ProgramBase に渡す（メニュー画面と同じ）
@@ -27,12 +33,18 @@ namespace ARS_900PC
 			ProgramBase.DispForm(this);
 		}
 
+		/// <summary>
+		/// システム情報ボタン
+		/// </summary>
 		private void BtnSystemInfo_Click(object sender, EventArgs e)
 		{
 			LocalData.NextChangeScreen = ScreenName.SystemInfo;
 			ProgramBase.DispForm(this);
 		}
 
+		/// <summary>
+		/// 閉じるボタン
+		/// </summary>
 		private void BtnClose_Click(object sender, EventArgs e)
 		{
 			this.Close();

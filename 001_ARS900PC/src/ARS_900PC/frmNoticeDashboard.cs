@@ -13,9 +13,18 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmNoticeDashboard : frmWinProcBase
     {
+        #region プロパティ
+
         /// <summary>破棄済みフラグ</summary>
         private bool IsDisposedValue { get; set; }
 
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// 通知状況画面
+        /// </summary>
         public frmNoticeDashboard()
         {
             InitializeComponent();
@@ -28,12 +37,22 @@ namespace ARS_900PC
             }
         }
 
+        #endregion
+
+        #region 画面イベント
+
+        /// <summary>
+        /// Formのロードイベント：本体状態を表示し、状態の周期処理を始める
+        /// </summary>
         private void FrmNoticeDashboard_Load(object sender, EventArgs e)
         {
             DisplayState();
             this.tmrState.Start();
         }
 
+        /// <summary>
+        /// Formのクローズイベント：状態の周期処理を止める
+        /// </summary>
         private void FrmNoticeDashboard_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.tmrState.Stop();
@@ -51,6 +70,10 @@ namespace ARS_900PC
             }
             DisplayState();
         }
+
+        #endregion
+
+        #region 表示
 
         /// <summary>
         /// 本体状態と集計を表示する
@@ -90,6 +113,10 @@ namespace ARS_900PC
             }
         }
 
+        #endregion
+
+        #region ボタン
+
         /// <summary>
         /// 通知タブ（ワンタッチ通知またはマニュアル通知）
         /// </summary>
@@ -108,11 +135,21 @@ namespace ARS_900PC
             Close();
         }
 
+        /// <summary>
+        /// 戻るボタンのクリックイベント
+        /// </summary>
         private void BtnBack_Click(object sender, EventArgs e)
         {
             Close();
         }
 
+        #endregion
+
+        #region Disposeメソッド
+
+        /// <summary>
+        /// オブジェクトの破棄
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (IsDisposedValue)
@@ -126,5 +163,7 @@ namespace ARS_900PC
             base.Dispose(disposing);
             IsDisposedValue = true;
         }
+
+        #endregion
     }
 }

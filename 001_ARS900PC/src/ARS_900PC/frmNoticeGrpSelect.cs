@@ -13,6 +13,9 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmNoticeGrpSelect : frmWinProcBase
     {
+        /// <summary>
+        /// 通知先登録画面
+        /// </summary>
         public frmNoticeGrpSelect()
         {
             InitializeComponent();

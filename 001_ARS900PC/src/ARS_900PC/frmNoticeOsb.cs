@@ -14,12 +14,21 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmNoticeOsb : frmWinProcBase
     {
+        #region プロパティ
+
         /// <summary>破棄済みフラグ</summary>
         private bool IsDisposedValue { get; set; }
 
         /// <summary>ウィザードで作成した通知情報を使う</summary>
         private bool UseWizardInfo;
 
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// ワンタッチ通知画面
+        /// </summary>
         public frmNoticeOsb()
         {
             InitializeComponent();
@@ -29,6 +38,13 @@ namespace ARS_900PC
             noti.NowNotiScreen = ScreenName.NoticeOsb;
         }
 
+        #endregion
+
+        #region 画面イベント
+
+        /// <summary>
+        /// Formのロードイベント：ワンタッチの一覧を表示し、本体状態の監視と周期処理を始める
+        /// </summary>
         private void FrmNoticeOsb_Load(object sender, EventArgs e)
         {
             var noti = LocalData.NoticeLogic;
@@ -43,6 +59,9 @@ namespace ARS_900PC
             this.tmrState.Start();
         }
 
+        /// <summary>
+        /// Formのクローズイベント：状態の周期処理を止める
+        /// </summary>
         private void FrmNoticeOsb_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.tmrState.Stop();
@@ -60,6 +79,10 @@ namespace ARS_900PC
             }
             SetControlState();
         }
+
+        #endregion
+
+        #region 表示
 
         /// <summary>
         /// 通知状態と選択に応じてボタンの状態を変える
@@ -82,15 +105,29 @@ namespace ARS_900PC
             SetTabButtonImage(this.btnNoticeMonitor, this.btnLineMonitor, noti.NotiFtpDLFlag);
         }
 
+        #endregion
+
+        #region ワンタッチ選択
+
+        /// <summary>
+        /// ワンタッチの選択
+        /// </summary>
         private void CbxOneTouch_SelectedIndexChanged(object sender, EventArgs e)
         {
             SetControlState();
         }
 
+        /// <summary>
+        /// ワンタッチ一覧の描画
+        /// </summary>
         private void CbxOneTouch_DrawItem(object sender, DrawItemEventArgs e)
         {
             CbxOneTouch_DrawItem_Bace(sender, e);
         }
+
+        #endregion
+
+        #region ボタン
 
         /// <summary>
         /// 「通知情報作成」ボタン：ワンタッチに登録した内容の代わりに使う通知情報を作成する
@@ -187,11 +224,21 @@ namespace ARS_900PC
             Close();
         }
 
+        /// <summary>
+        /// 戻るボタンのクリックイベント
+        /// </summary>
         private void BtnBack_Click(object sender, EventArgs e)
         {
             Close();
         }
 
+        #endregion
+
+        #region Disposeメソッド
+
+        /// <summary>
+        /// オブジェクトの破棄
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (IsDisposedValue)
@@ -205,5 +252,7 @@ namespace ARS_900PC
             base.Dispose(disposing);
             IsDisposedValue = true;
         }
+
+        #endregion
     }
 }

@@ -12,6 +12,9 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmNoticeStop : frmWinProcBase
     {
+        /// <summary>
+        /// 通知停止画面
+        /// </summary>
         public frmNoticeStop()
         {
             InitializeComponent();

@@ -19,11 +19,17 @@ namespace ARS_900PC
         /// <summary>情報メッセージを作成した</summary>
         private bool VoiceCreated;
 
+        /// <summary>
+        /// 通知情報作成ウィザード（ワンタッチ通知の音声情報）
+        /// </summary>
         public frmOtWizardNoticeVoiceAndMailPonCall()
         {
             InitializeComponent();
         }
 
+        /// <summary>
+        /// メールの一覧を表示し、登録済みのメールを選択する
+        /// </summary>
         private void FrmOtWizardNoticeVoiceAndMailPonCall_Load(object sender, EventArgs e)
         {
             var noti = LocalData.NoticeLogic;

@@ -10,6 +10,9 @@ namespace ARS_900PC
 	{
 		#region コンストラクタ
 
+		/// <summary>
+		/// 起動画面
+		/// </summary>
 		public frmSplash()
 		{
 			// この呼び出しはデザイナーで必要です。
@@ -32,6 +35,9 @@ namespace ARS_900PC
 
 		#region privateメソッド
 
+		/// <summary>
+		/// 中止ボタン
+		/// </summary>
 		private void BtnCancel_Click(object sender, EventArgs e)
 		{
 			this.DialogResult = DialogResult.Cancel;

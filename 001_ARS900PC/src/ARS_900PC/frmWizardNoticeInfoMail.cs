@@ -12,11 +12,17 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmWizardNoticeInfoMail : frmWinProcBase
     {
+        /// <summary>
+        /// 通知情報作成ウィザード（メール情報）
+        /// </summary>
         public frmWizardNoticeInfoMail()
         {
             InitializeComponent();
         }
 
+        /// <summary>
+        /// メールの一覧を表示し、登録済みのメールを選択する
+        /// </summary>
         private void FrmWizardNoticeInfoMail_Load(object sender, EventArgs e)
         {
             SetMailList(this.cbxMail, LocalData.NoticeLogic.ManualMail);

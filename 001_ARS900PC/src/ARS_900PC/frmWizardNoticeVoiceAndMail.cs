@@ -14,6 +14,9 @@ namespace ARS_900PC
     /// </summary>
     public partial class frmWizardNoticeVoiceAndMail : frmWinProcBase
     {
+        /// <summary>
+        /// 通知情報登録ウィザード（音声情報）
+        /// </summary>
         public frmWizardNoticeVoiceAndMail()
         {
             InitializeComponent();
@@ -76,6 +79,9 @@ namespace ARS_900PC
             this.DialogResult = DialogResult.OK;
         }
 
+        /// <summary>
+        /// メッセージ一覧の描画
+        /// </summary>
         private void CbxMessage_DrawItem(object sender, DrawItemEventArgs e)
         {
             CbxTabMessage_DrawItem_Bace(sender, e);
