@@ -87,7 +87,7 @@ namespace ARS_900PC
             this.lblOperatingState.ForeColor = CTcpLogic.ConvOperatingStateToColor(state.operatingState);
             this.lblNoticeType.Text = CTcpLogic.ConvNoticeTypeToStr(state.notiType);
             this.lblStatus.Text = StatusName(noti.StateChange);
-            this.lblFileMakeDateTime.Text = state.fileMakeDateTime == DateTime.MinValue ? "－" : state.fileMakeDateTime.ToString("yyyy/MM/dd HH:mm:ss");
+            this.lblFileMakeDateTime.Text = CNoticeResultLogic.TimeText(state.fileMakeDateTime);
 
             var agg = noti.AggDetailRcvRep?.AggRcvRepInfo;
             this.lblAllNum.Text = agg == null ? "－" : $"{agg.AllNum}人";
