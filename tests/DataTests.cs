@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using ARS_900PC;
 using Common;
 using Common.Base;
+using Common.Controls;
 using Common.Database;
 using Common.Database.Entities;
 using Common.Logic;
@@ -66,6 +69,24 @@ public class DataTests
         Assert.True(frmSetPerson.DeletePersons(Persons().Where(x => x.IdNum == 1).ToList(), cr), cr.DetailMsg);
         Assert.True(new CDbTable_GroupPerson().ReadGroupPersonTbl(ref gpe, 1));
         Assert.Equal(new[] { 2 }, gpe.Select(x => x.IdNum));
+    }
+
+    [Fact]
+    public void PersonScreenMailBoxesTakeTheAllowedCharacters()
+    {
+        TestDatabase.UseCopy();
+        LocalData.MailAddrInputLimit = "abcdefghijklmnopqrstuvwxyz.@";
+        using (var frm = new frmSetPerson())
+        {
+            frm.Show();
+            foreach (string name in new[] { "txtMail1", "txtMail2" })
+            {
+                var box = (CMailAddrTextBox)frm.Controls.Find(name, true).Single();
+                var typed = new[] { 'a', '@', '#' }.Select(x => new KeyPressEventArgs(x)).ToList();
+                typed.ForEach(x => typeof(CMailAddrTextBox).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { x }));
+                Assert.Equal(new[] { false, false, true }, typed.Select(x => x.Handled));
+            }
+        }
     }
 
     [Fact]

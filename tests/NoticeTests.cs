@@ -58,9 +58,20 @@ public class NoticeTests
     public void ManualNoticeStartsWithGroupsAndStops()
     {
         // 停止するまで通知が続くように、電話1件に2秒かける
+        TestDatabase.UseCopy();
         using (var device = DeviceStandIn.Start(2))
         using (var noti = Connect(device, false))
         {
+            // 通知情報登録ウィザード：本人確認・情報メッセージの一覧は「なし」の後にその種別だけ
+            using (var frm = new frmWizardNoticeVoiceAndMail())
+            {
+                frm.Show();
+                string[] Names(string name) => ((System.Windows.Forms.ComboBox)frm.Controls.Find(name, true).Single()).Items
+                    .Cast<Common.Database.Entities.TAB_MESSAGE>().Select(x => x.ChannelName).ToArray();
+                Assert.Equal(new[] { "なし", "本人確認1", "本人確認2", "本人確認3" }, Names("cbxPerMsg"));
+                Assert.Equal(new[] { "なし" }.Concat(Enumerable.Range(1, 60).Select(x => "情報" + x)), Names("cbxInfoMsg"));
+            }
+
             noti.ManualPerMsg = 0;
             noti.ManualInfoMsg = 1;
             noti.ManualMail = 0;
@@ -131,6 +142,55 @@ public class NoticeTests
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+    }
+
+    [Fact]
+    public void WizardMessageIsWrittenToTheDeviceAndItsOneTouchNoticeIsAggregated()
+    {
+        TestDatabase.UseCopy();
+        using (var device = DeviceStandIn.Start())
+        using (var noti = Connect(device, true))
+        {
+            LocalData._stInitSelect.IpAdr = device.Address;
+            LocalData._stInitSelect.TcpPort = DeviceStandIn.TcpPort;
+            LocalData.FileDownloadPathHistory = Path.Combine(LocalData.DataFolderPath, "Download");
+            noti.WizardTargetSound = true;
+            noti.WizardTargetMail = true;
+
+            // 通知情報作成ウィザードの「完了」：作成したメッセージを装置に書き込み、メール1と通知情報に登録する
+            using (var frm = new frmOtWizardNoticeVoiceAndMailPonCall())
+            {
+                frm.Show();
+                ((System.Windows.Forms.ComboBox)frm.Controls.Find("cbxMail", true).Single()).SelectedValue = 1;
+                frm.GetType().GetField("VoiceCreated", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, true);
+                CallPrivate(frm, "BtnEnd_Click", frm, EventArgs.Empty);
+            }
+            Assert.True(File.Exists(Path.Combine(device.Root, "set", "MESSAGE", CFileLogic.DEFAULT_FILE_NAME_MESSAGE)));
+            Assert.Equal(new int?[] { 0, 79, 1 }, new[] { noti.ManualPerMsg, noti.ManualInfoMsg, noti.ManualMail });
+
+            // 録音・メールのワンタッチ通知（メール内容はワンタッチ番号の前に送る）
+            var cr = new CResult();
+            Assert.True(noti.StartOneTouchNotice(1, true, cr), cr.DetailMsg);
+            for (int i = 0; i < 50 && noti.StateChange == NotificationStatus.Notice; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                noti.StateCheck();
+            }
+
+            // 結果集計：装置の通知履歴のマニュアル通知の情報は「なし」
+            using (var select = new frmAggSelect())
+            {
+                Assert.True(select.ShowNoticeHistory(device.Root));
+                select.SelectNotice(0);
+            }
+            using (var result = new CNoticeResultLogic { AggSetting = noti.AggSetting, AggCustom = noti.AggCustom, AggDetailRcvRep = noti.AggDetailRcvRep, NoticeKind = noti.AggDetailRcvRep.AggRcvRepInfo.NoticeKind })
+            {
+                string info = result.CreateNoticeInfo();
+                Assert.Contains("本人確認　　：なし", info);
+                Assert.Contains("情報メッセージ：なし", info);
+                Assert.Contains("メール　　　：なし", info);
             }
         }
     }

@@ -129,7 +129,7 @@ public class SettingsTabTests
             Find<TextBox>(frm, "txtAns2Dial").Text = "1";
             Find<TextBox>(frm, "txtAns2AnsName").Text = "欠勤";
             Ok(frm);
-            Assert.Contains(dialogs.Texts, x => x.Contains("重複"));
+            Assert.Contains(dialogs.Texts, x => x.StartsWith("回答ダイヤルに重複した値が入力されています。"));
             Assert.NotEqual("欠勤", Stored("Share", "Ans2AnsName"));
 
             Find<TextBox>(frm, "txtAns2Dial").Text = "2";

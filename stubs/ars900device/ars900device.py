@@ -19,8 +19,8 @@ It prints "ready" once both ports listen and runs until killed.
 
 State: standby (1); PC operation (10) between SoftOperationStart/End; a notice (5, then 17 for
 a moment when it ends) started by ManualNotiInfo + GrpNumManual(...,0), OntNotiInfo +
-OntNotiTgNum, or OntRecMailNotiInfoOnt + OntNumOntRecMailNotiOnt, until it has called everyone or
-EndCallAfterStop/ImmediateStop. Targets come from the settings files the PC uploads (set/NOTICE,
+OntNotiTgNum, or OntRecMailNotiInfoOnt (+ OntRecMailNotiContent) + OntNumOntRecMailNotiOnt,
+until it has called everyone or EndCallAfterStop/ImmediateStop. Targets come from the settings files the PC uploads (set/NOTICE,
 set/MAIL in the formats CFileLogic writes); a fresh ROOT is seeded with the factory settings
 (set/SETTING), 3 persons, groups 1-2, one-touch 1 and mail 1 (set/NOTICE, set/MAIL), so that the
 PC's device reads find every file they list (lst and SYUKEI start empty); set/MESSAGE comes only
@@ -79,6 +79,8 @@ def text(s, size):
 
 # ars900aggcustom.bin up to the manual messages: no one-touch recording customisation (CFileLogic.OFFSET_AGG_CUS_*)
 CUSTOM_HEAD = b'\0' * 4 + b'\xff' * 4 + bytes(2) + b'\0\0' + text('', 90) + b'\0\0' + text('', 1530)
+# the manual messages and mail of a notice that is not manual: 0 (none), between the reserved words
+NO_MANUAL = b'\xff\xff' + bytes(6) + b'\xff\xff'
 
 
 def untext(b):
@@ -204,7 +206,7 @@ class Device:
             for name in ('lst', 'SYUKEI'):
                 os.makedirs(self.path(name))
             write_file(self.path('set/NOTICE/ars900aggset.bin'), self.aggset(), self.now())
-            write_file(self.path('set/NOTICE/ars900aggcustom.bin'), CUSTOM_HEAD + b'\xff' * (10 + 2 * GROUP_MAX), self.now())
+            write_file(self.path('set/NOTICE/ars900aggcustom.bin'), CUSTOM_HEAD + NO_MANUAL + b'\xff' * 2 * GROUP_MAX, self.now())
         for name in ('ars900act.log', 'ars900act.log.01', 'ars900tel.log', 'ars900mal.log'):
             open(os.path.join(root, LOG_DIR, name), 'a').close()
         with open(self.path(LOG_DIR, 'ars900act.log'), encoding='utf-8') as f:
@@ -499,7 +501,7 @@ class TcpSession(socketserver.BaseRequestHandler):
             elif pid == 30101:
                 dev.pending = {'kind': 1, 'limit': short}
             else:
-                dev.pending = {'kind': 2, 'limit': short, 'use': body[2:4], 'subject': b'', 'content': b''}
+                dev.pending = {'kind': 2, 'limit': short, 'use': body[2:4], 'subject': bytes(90), 'content': bytes(1530)}
             return 0
         if pid == 30503:
             if not dev.pending or dev.pending['kind'] != 2:
@@ -543,14 +545,14 @@ class TcpSession(socketserver.BaseRequestHandler):
             p = dev.pending
             if pid == 30102:
                 voice, mail = ont[1] or ont[2], ont[3]
-                custom = CUSTOM_HEAD + b'\xff' * (10 + 2 * GROUP_MAX)
+                custom = CUSTOM_HEAD + NO_MANUAL + b'\xff' * 2 * GROUP_MAX
             else:
                 voice, mail = p['use'][0], p['use'][1]
                 content_len = len(p['content'].split(b'\0')[0])
                 custom = (struct.pack('<i', 1) + struct.pack('<HH', ont[1], ont[3]) + p['use']
                           + struct.pack('<H', p.get('notime', 0)) + p['subject'].replace(b'\0', b'\xff')
-                          + struct.pack('<H', content_len) + p['content'].replace(b'\0', b'\xff') + b'\xff\xff'
-                          + b'\xff' * 8 + b'\xff' * 2 * GROUP_MAX)
+                          + struct.pack('<H', content_len) + p['content'].replace(b'\0', b'\xff')
+                          + NO_MANUAL + b'\xff' * 2 * GROUP_MAX)
             return dev.start(self, want, p['limit'], voice, mail, pairs, custom)
         if pid == 30601:
             if not dev.running or dev.ending:

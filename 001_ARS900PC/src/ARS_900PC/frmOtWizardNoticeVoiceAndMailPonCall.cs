@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ARS_900PC.Base;
 using Common;
+using Common.Base;
 using Common.Logic;
 
 namespace ARS_900PC
@@ -70,7 +71,7 @@ namespace ARS_900PC
         }
 
         /// <summary>
-        /// 「完了」ボタン：作成したメッセージと選んだメールを通知情報に登録する
+        /// 「完了」ボタン：作成したメッセージを装置に書き込み、メッセージと選んだメールを通知情報に登録する
         /// </summary>
         private void BtnEnd_Click(object sender, EventArgs e)
         {
@@ -85,6 +86,17 @@ namespace ARS_900PC
             if (noti.WizardTargetMail && mail == 0)
             {
                 CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.ErrorPleaseEnter, CMessageDlg.MsgSubCode.NONE, string.Empty, "メール");
+                return;
+            }
+
+            // 通知で装置が再生できるように、作成したメッセージを装置に書き込む
+            CResult res = new CResult();
+            Cursor = Cursors.WaitCursor;
+            bool written = frmFileWriteSelect.MachineWrite(LocalData.FileDownloadPathHistory, false, false, true, false, res);
+            Cursor = Cursors.Default;
+            if (!written)
+            {
+                CMessageDlg.ShowMessageDialog(this, res.Name, res.SubCode, res.DetailMsg, res.ArgMsg);
                 return;
             }
 

@@ -84,7 +84,7 @@ namespace ARS_900PC
             List<string> answerDials = this.AnsDial.Concat(new[] { this.txtRepeatDial }).Select(x => x.Text).Where(x => x.Length > 0).ToList();
             if (answerDials.Count != answerDials.Distinct().Count())
             {
-                CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.DupInputError, CMessageDlg.MsgSubCode.CHECK_DATA, "", this.gbAnswer.Text + this.lblAnsDialHead.Text);
+                CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.DupInputError, CMessageDlg.MsgSubCode.CHECK_DATA, "", this.lblAnsDialHead.Text);
                 return false;
             }
             if (this.txtYesDial.Enabled && this.txtYesDial.Text.Length > 0 && this.txtYesDial.Text == this.txtNoDial.Text)

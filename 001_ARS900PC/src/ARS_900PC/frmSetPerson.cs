@@ -53,6 +53,9 @@ namespace ARS_900PC
         /// </summary>
         private void frmSetPerson_Load(object sender, EventArgs e)
         {
+            // メールアドレスの入力可能文字を設定
+            txtMail1.Init();
+            txtMail2.Init();
             DispList(0);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ARS_900PC.Base;
 using Common;
@@ -29,8 +30,8 @@ namespace ARS_900PC
         {
             var noti = LocalData.NoticeLogic;
 
-            SetMessageList(this.cbxPerMsg, noti.ManualPerMsg);
-            SetMessageList(this.cbxInfoMsg, noti.ManualInfoMsg);
+            SetMessageList(this.cbxPerMsg, LocalData.CHANNEL_TYPE_PRE, noti.ManualPerMsg);
+            SetMessageList(this.cbxInfoMsg, LocalData.CHANNEL_TYPE_INFO, noti.ManualInfoMsg);
 
             SetMailList(this.cbxMail, noti.ManualMail);
 
@@ -40,12 +41,12 @@ namespace ARS_900PC
         }
 
         /// <summary>
-        /// メッセージ一覧（先頭は「なし」）を設定する
+        /// 種別のメッセージ一覧（先頭は「なし」）を設定する
         /// </summary>
-        private void SetMessageList(ComboBox cbx, int? selected)
+        private void SetMessageList(ComboBox cbx, int channelType, int? selected)
         {
             var msgs = new List<TAB_MESSAGE> { new TAB_MESSAGE { MessageNum = 0, ChannelName = "なし" } };
-            msgs.AddRange(LocalData.NoticeLogic.TableMessage);
+            msgs.AddRange(LocalData.NoticeLogic.TableMessage.Where(x => x.ChannelType == channelType));
             cbx.DisplayMember = nameof(TAB_MESSAGE.ChannelName);
             cbx.ValueMember = nameof(TAB_MESSAGE.MessageNum);
             cbx.DataSource = msgs;

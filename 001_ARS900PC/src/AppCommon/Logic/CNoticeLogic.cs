@@ -695,9 +695,10 @@ namespace AppCommon.Logic
                     bool useMail = WizardTargetMail && mail != null;
                     if (useWizardInfo)
                     {
+                        // ワンタッチ番号で通知が始まるため、メール内容はその前に送る
                         result = Send(() => tcp.OntRecMailNotiInfoOnt(NoticeNumberLimitValue, (byte)(WizardTargetSound ? 1 : 0), (byte)(useMail ? 1 : 0)))
-                            && Send(() => tcp.OntNumOntRecMailNotiOnt(ontNum))
-                            && (!useMail || Send(() => tcp.OntRecMailNotiContent(mail.Subject, (byte)mail.NoticeTime, mail.MailContent)));
+                            && (!useMail || Send(() => tcp.OntRecMailNotiContent(mail.Subject, (byte)mail.NoticeTime, mail.MailContent)))
+                            && Send(() => tcp.OntNumOntRecMailNotiOnt(ontNum));
                     }
                     else
                     {
