@@ -244,7 +244,7 @@ namespace ARS_900PC.Logic
         /// <returns>文字列の左からバイト数分の文字列</returns>
         public static string LeftB(string target, int size)
         {
-            return MidB(target,1,size);
+            return MidB(target,1,Math.Min(size, LenB(target)));
         }
 
         /// <summary>

@@ -288,8 +288,8 @@ namespace ARS_900PC.Logic
         public static string LeftB(string target, int size)
         {
             // Positions are 1-based, so this takes the first size bytes. For example LeftB("abcd",
-            // 2) gives "ab".
-            return CInputCheckLogic.MidB(target, 1, size);
+            // 2) gives "ab", and a size past the end gives the whole text.
+            return CInputCheckLogic.MidB(target, 1, System.Math.Min(size, CInputCheckLogic.LenB(target)));
         }
 
         /// <summary>
