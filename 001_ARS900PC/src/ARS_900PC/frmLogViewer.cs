@@ -21,6 +21,8 @@ namespace ARS_900PC
 
         CLogViewLogic Logic;
 
+        Task DownloadTask;
+
         #endregion
 
         #region プロパティ
@@ -73,6 +75,13 @@ namespace ARS_900PC
         /// <param name="e"></param>
         private void btnReadMachine_Click(object sender, EventArgs e)
         {
+            if (DownloadTask != null && !DownloadTask.IsCompleted)
+            {
+                CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.FileDownloadError, CMessageDlg.MsgSubCode.NONE);
+                ListDisplay(string.Empty);
+                return;
+            }
+
             Logic.TcpIp = LocalData._stInitSelect.IpAdr;
             Logic.TcpPort = LocalData._stInitSelect.TcpPort;
 
@@ -100,15 +109,21 @@ namespace ARS_900PC
                     {
                         return res = Logic.FtpFileDownload(LocalData.FileDownloadPathHistory, out cRes);
                     });
-                    // Waits at most 60 seconds. After a timeout the code moves on, and the folder
-                    // check below reports the missing result.
+                    DownloadTask = task;
+                    // Waits at most 60 seconds. After a timeout an error is shown and the
+                    // unfinished folder is not displayed.
                     ShowProcessingMessage(() => { task.Wait(60000); });
+                    if (!task.IsCompleted)
+                    {
+                        CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.FileDownloadError, CMessageDlg.MsgSubCode.NONE);
+                        ListDisplay(string.Empty);
+                        return;
+                    }
                 }
 
                 if (!res)
                 {
-                    // cRes is only filled when the task completed; otherwise it still holds the
-                    // empty CResult created above.
+                    // The task has completed here, so cRes holds its result.
                     CMessageDlg.ShowMessageDialog(this, cRes.Name, cRes.SubCode, $"{cRes.DetailMsg}({cRes.Code})", cRes.ArgMsg);
                     ListDisplay(string.Empty);
                     return;
