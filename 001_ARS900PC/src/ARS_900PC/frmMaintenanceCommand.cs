@@ -815,8 +815,12 @@ namespace ARS_900PC
 
             if (disposing)
             {
-                // Closes the connection and every added window before the base form releases its
-                // controls.
+                // Stops both timers, then closes the connection and every added window before the
+                // base form releases its controls.
+                KeepTimer?.Stop();
+                KeepTimer?.Dispose();
+                RecvTimer?.Stop();
+                RecvTimer?.Dispose();
                 TcpTerminate();
                 foreach (var form in MaintenanceCommands)
                 {
