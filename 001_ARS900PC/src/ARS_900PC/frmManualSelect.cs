@@ -878,6 +878,7 @@ namespace ARS_900PC
                 catch (Exception ex)
                 {
                     CLogFile.Error($"{this.GetType().Namespace}->{this.GetType().Name}->{MethodBase.GetCurrentMethod().Name}():{ex.Message}");
+                    await Task.Delay(100);
                 }
             }
             while (ExitScreen == false);
