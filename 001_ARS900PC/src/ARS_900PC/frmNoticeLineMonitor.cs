@@ -477,6 +477,7 @@ namespace ARS_900PC
                 catch (Exception ex)
                 {
                     Common.Base.CLogFile.Error(this.GetType().Namespace + "->" + this.GetType().Name + "->" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.Message);
+                    await System.Threading.Tasks.Task.Delay(100);
                 }
             }
             while (!ExitScreen);
