@@ -336,8 +336,8 @@ namespace ARS_900PC
 
             try
             {
-                // Sorted by MailNum so that row index i holds mail number i + 1 when numbers start
-                // at 1 without gaps. UpdateListSelectItem relies on that layout.
+                // Sorted by MailNum. UpdateListSelectItem finds each row's entry by the number in
+                // its mail number cell, so gaps in the numbers do not matter.
                 foreach (var t in mailTbl.OrderBy(x => x.MailNum))
                 {
                     // Rows.Add appends and never clears existing rows. The cells are filled before the
@@ -398,14 +398,15 @@ namespace ARS_900PC
                     // comes before "10" in descending order.
                     foreach (DataGridViewRow row in dgvMailContent.SelectedRows.Cast<DataGridViewRow>().OrderByDescending(x => x.Cells[clmMailNum.Name].Value.ToString()))
                     {
-                        // Each row takes the entry whose MailNum equals row.Index + 1. For
-                        // example, the row at index 2 takes mail number 3. A row with no match
-                        // gets 0, null, or the off text from FirstOrDefault.
-                        row.Cells[clmMailNum.Name].Value = mailTbl.Where(x => x.MailNum == row.Index + 1).Select(x => x.MailNum).FirstOrDefault();
-                        row.Cells[clmMailName.Name].Value = mailTbl.Where(x => x.MailNum == row.Index + 1).Select(x => x.MailName).FirstOrDefault();
-                        row.Cells[clmSubject.Name].Value = mailTbl.Where(x => x.MailNum == row.Index + 1).Select(x => x.Subject).FirstOrDefault();
-                        row.Cells[clmMailContent.Name].Value = mailTbl.Where(x => x.MailNum == row.Index + 1).Select(x => x.MailContent).FirstOrDefault();
-                        row.Cells[clmNoticeTime.Name].Value = ProgramBase.ConvertOnOffStr(mailTbl.Where(x => x.MailNum == row.Index + 1).Select(x => x.NoticeTime).FirstOrDefault());
+                        // Each row takes the entry whose MailNum equals the number in its mail
+                        // number cell, read the same way as in UpdateMailDataList. A row with no
+                        // match gets 0, null, or the off text from FirstOrDefault.
+                        int RowMailNum = Common.Logic.Function.ToInt(row.Cells[clmMailNum.Name].Value.ToString(), 1);
+                        row.Cells[clmMailNum.Name].Value = mailTbl.Where(x => x.MailNum == RowMailNum).Select(x => x.MailNum).FirstOrDefault();
+                        row.Cells[clmMailName.Name].Value = mailTbl.Where(x => x.MailNum == RowMailNum).Select(x => x.MailName).FirstOrDefault();
+                        row.Cells[clmSubject.Name].Value = mailTbl.Where(x => x.MailNum == RowMailNum).Select(x => x.Subject).FirstOrDefault();
+                        row.Cells[clmMailContent.Name].Value = mailTbl.Where(x => x.MailNum == RowMailNum).Select(x => x.MailContent).FirstOrDefault();
+                        row.Cells[clmNoticeTime.Name].Value = ProgramBase.ConvertOnOffStr(mailTbl.Where(x => x.MailNum == RowMailNum).Select(x => x.NoticeTime).FirstOrDefault());
                     }
                 }
                 else
