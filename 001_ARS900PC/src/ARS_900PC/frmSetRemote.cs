@@ -132,7 +132,11 @@ namespace ARS_900PC
                     comboMessage.AddRange(messageList.Where(x => 0 == x.ChannelType).ToArray());
                     comboMessage.AddRange(messageList.Where(x => 2 == x.ChannelType).ToArray());
                     // 未使用
-                    comboMessage.FirstOrDefault(x => 0 == x.ChannelType).ChannelName = "未使用";
+                    var unusedMessage = comboMessage.FirstOrDefault(x => 0 == x.ChannelType);
+                    if (unusedMessage != null)
+                    {
+                        unusedMessage.ChannelName = "未使用";
+                    }
 
                     // 録音時間を 1 に設定する
                     comboMessage.AsEnumerable().Select(x => x.RecordLength = 1).ToList();
@@ -707,7 +711,7 @@ namespace ARS_900PC
                         SetListDispSetting(ref cur);
                         // Relies on TAB_REMOCON.Equals comparing field values. Reference equality
                         // would report every screen as edited.
-                        value = !old.FirstOrDefault().Equals(cur);
+                        value = !(old.FirstOrDefault() ?? new TAB_REMOCON()).Equals(cur);
                     }
                 }
                 return value;
