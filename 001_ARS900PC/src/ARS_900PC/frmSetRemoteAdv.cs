@@ -308,7 +308,7 @@ namespace ARS_900PC
             remocon.EchoCancelEnable = (int)this.rcbEchoCancelEnable.SelectedValue;
 
             // 相手切断検出ディレイ
-            remocon.OnHookDetectDelayMs = (int)this.cbxOnHookDetectDelayMs.SelectedValue;
+            remocon.OnHookDetectDelayMs = this.cbxOnHookDetectDelayMs.SelectedValue != null ? (int)this.cbxOnHookDetectDelayMs.SelectedValue : remocon.OnHookDetectDelayMs;
 
             // 電圧確定時間
             remocon.VoltageLevelFixMs = (int)this.nudVoltageLevelFixMs.Value;
