@@ -152,6 +152,11 @@ namespace Common.Logic
                 // The Excel process ID is read from the window handle before Quit, because the
                 // handle is no longer usable once Excel has exited.
                 this.ReleaseBook(null);
+                if (this.app == null)
+                {
+                    this.disposedValue = true;
+                    return;
+                }
                 int pid;
                 ARS_900PC.Base.ProgramBase.GetWindowThreadProcessId(this.app.Hwnd, out pid);
                 this.app?.Quit();
