@@ -162,10 +162,9 @@ namespace ARS_900PC.Base
                 // 外部アプリケーションの起動判定
                 Process[] p = Process.GetProcesses();
                 bool flag = false;
-                // Compared against Process.ProcessName below, so only a bare name with no folder
-                // or extension matches. A full path such as a folder with a dot in its name can
-                // leave a different prefix, and then the running-check never matches.
-                string arrSplitProcessName = appPath.Substring(0, appPath.IndexOf("."));
+                // Compared against Process.ProcessName below, so the folder and extension are
+                // removed first to leave the bare process name.
+                string arrSplitProcessName = Path.GetFileNameWithoutExtension(appPath);
                 foreach (Process clsProcess in p)
                 {
                     // Any running process with that name makes this return false with ExitCode 0,
