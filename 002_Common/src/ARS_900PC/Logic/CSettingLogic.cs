@@ -89,8 +89,7 @@ namespace ARS_900PC.Logic
         #region "-- 設定画面設定値 --"
         /// <summary>
         /// These indexes are positions in READ_LIST_SEQQURITY. That list holds fifteen Auth keys
-        /// per user, so User2 starts at 28 in the list but INDEX_USER2 is 24; the User2 indexes do
-        /// not line up with the User2 keys.
+        /// per user, so User2 starts at 28 in the list, which is where INDEX_USER2 points.
         /// </summary>
         private const int INDEX_PASSWORD_USE = 0;                             //「セキュリティ」全体のパスワード使用設定
         private const int INDEX_MASTER_PASSWORD = 1;                           // マスターパスワード
@@ -117,22 +116,22 @@ namespace ARS_900PC.Logic
         private const int INDEX_USER1_AUTH9 = 21;                              // ユーザー１権限許可
         private const int INDEX_USER1_AUTH10 = 22;                             // ユーザー１権限許可
         private const int INDEX_USER1_AUTH11 = 23;                             // ユーザー１権限許可
-        private const int INDEX_USER2 = 24;                                    // 「セキュリティ」ユーザー２使用設定
-        private const int INDEX_USER2_PASSWORD = 25;                           // ユーザー２パスワード
-        private const int INDEX_USER2_PASSWORD_CHECK = 26;                     // ユーザー２パスワードのエラーチェック
-        private const int INDEX_USER2_PASSWORD_PERIOD_START_TIME = 27;         // ユーザー２パスワードの有効期間開始時刻
-        private const int INDEX_USER2_PASSWORD_PERIOD_END_TIME = 28;           // ユーザー２パスワードの有効期間終了時刻
-        private const int INDEX_USER2_AUTH1 = 29;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH2 = 30;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH3 = 31;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH4 = 32;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH5 = 33;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH6 = 34;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH7 = 35;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH8 = 36;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH9 = 37;                              // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH10 = 38;                             // ユーザー２権限許可
-        private const int INDEX_USER2_AUTH11 = 39;                             // ユーザー２権限許可
+        private const int INDEX_USER2 = 28;                                    // 「セキュリティ」ユーザー２使用設定
+        private const int INDEX_USER2_PASSWORD = 29;                           // ユーザー２パスワード
+        private const int INDEX_USER2_PASSWORD_CHECK = 30;                     // ユーザー２パスワードのエラーチェック
+        private const int INDEX_USER2_PASSWORD_PERIOD_START_TIME = 31;         // ユーザー２パスワードの有効期間開始時刻
+        private const int INDEX_USER2_PASSWORD_PERIOD_END_TIME = 32;           // ユーザー２パスワードの有効期間終了時刻
+        private const int INDEX_USER2_AUTH1 = 33;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH2 = 34;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH3 = 35;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH4 = 36;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH5 = 37;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH6 = 38;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH7 = 39;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH8 = 40;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH9 = 41;                              // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH10 = 42;                             // ユーザー２権限許可
+        private const int INDEX_USER2_AUTH11 = 43;                             // ユーザー２権限許可
 
         /// <summary>
         /// These indexes restart at 0 and address the list WriteSetting copies from
@@ -352,8 +351,8 @@ namespace ARS_900PC.Logic
             stVal.PassPeriodStartTime = list[3].KeyValue;
             stVal.PassPeriodEndTime = list[4].KeyValue;
 
-            // The User2 indexes from 24 onward fall inside the User1 Auth keys in the list, so
-            // stUser[1] receives values from User1 entries.
+            // The User2 indexes from 28 onward address the User2 keys in the list, so
+            // stUser[1] receives values from User2 entries.
             stVal.stUser[0].UserUse = list[INDEX_USER1].KeyValue;
             stVal.stUser[0].Pass = list[INDEX_USER1_PASSWORD].KeyValue;
             stVal.stUser[0].PassCheck = list[INDEX_USER1_PASSWORD_CHECK].KeyValue;
