@@ -31,10 +31,9 @@ namespace AppCommon.Base
 
         private string TempExtension       = ".temp";    //  一時フォルダに作るテンポラリファイルの拡張子
         /// <summary>
-        /// Starts empty and is never assigned here, so MoveFileTempFolder builds DstFilePath from
-        /// an empty folder path and a leading backslash.
+        /// Set to the system temporary folder; MoveFileTempFolder builds DstFilePath inside it.
         /// </summary>
-        private string TempFolderPath      = string.Empty;                //  使った後に消す時用に、該当ファイルがある一時フォルダ
+        private string TempFolderPath      = Path.GetTempPath();          //  使った後に消す時用に、該当ファイルがある一時フォルダ
 
         /// <summary>
         /// ファイル削除
