@@ -507,6 +507,7 @@ namespace AppCommon.Logic
 
         public CSequrityLogic()
         {
+            LoginUser = LoginUserMode.Non;
         }
 
         /// <summary>
@@ -684,6 +685,18 @@ namespace AppCommon.Logic
                     case AuthType.AUTH11:
                         boolReturn = (User1Auth11 == "1");
                         break;
+                    case AuthType.AUTH12:
+                        boolReturn = (User1Auth12 == "1");
+                        break;
+                    case AuthType.AUTH13:
+                        boolReturn = (User1Auth13 == "1");
+                        break;
+                    case AuthType.AUTH14:
+                        boolReturn = (User1Auth14 == "1");
+                        break;
+                    case AuthType.AUTH15:
+                        boolReturn = (User1Auth15 == "1");
+                        break;
                     default:
                         boolReturn = false;
                         break;
@@ -725,6 +738,18 @@ namespace AppCommon.Logic
                         break;
                     case AuthType.AUTH11:
                         boolReturn = (User2Auth11 == "1");
+                        break;
+                    case AuthType.AUTH12:
+                        boolReturn = (User2Auth12 == "1");
+                        break;
+                    case AuthType.AUTH13:
+                        boolReturn = (User2Auth13 == "1");
+                        break;
+                    case AuthType.AUTH14:
+                        boolReturn = (User2Auth14 == "1");
+                        break;
+                    case AuthType.AUTH15:
+                        boolReturn = (User2Auth15 == "1");
                         break;
                     default:
                         boolReturn = false;
