@@ -235,11 +235,13 @@ namespace Common.Base
             // the same name, so only one of them writes or rotates at a time.
             using (System.Threading.Mutex oMutex = new System.Threading.Mutex(false, NUMBERDED_TICKET_NAME_LOG))
             {
+                bool bAcquired = false;
                 try
                 {
                     // If the mutex is not obtained within 2000 ms, the block that writes and
                     // rotates is skipped.
-                    if (oMutex.WaitOne(MAX_WAITTIME_LOG, false))
+                    bAcquired = oMutex.WaitOne(MAX_WAITTIME_LOG, false);
+                    if (bAcquired)
                     {
                         lock (this)
                         {
@@ -270,7 +272,10 @@ namespace Common.Base
                 }
                 finally
                 {
-                    oMutex.ReleaseMutex();
+                    if (bAcquired)
+                    {
+                        oMutex.ReleaseMutex();
+                    }
                     oMutex.Close();
                 }
             }
@@ -302,10 +307,12 @@ namespace Common.Base
             // セマフォ確保（並行処理には必須との事）
             using (System.Threading.Mutex oMutex = new System.Threading.Mutex(false, NUMBERDED_TICKET_NAME_LOG))
             {
+                bool bAcquired = false;
                 try
                 {
                     // 呼び出し順守
-                    if (oMutex.WaitOne(MAX_WAITTIME_LOG, false))
+                    bAcquired = oMutex.WaitOne(MAX_WAITTIME_LOG, false);
+                    if (bAcquired)
                     {
                         lock (this)
                         {
@@ -328,7 +335,10 @@ namespace Common.Base
                 }
                 finally
                 {
-                    oMutex.ReleaseMutex();
+                    if (bAcquired)
+                    {
+                        oMutex.ReleaseMutex();
+                    }
                     oMutex.Close();
                 }
             }
