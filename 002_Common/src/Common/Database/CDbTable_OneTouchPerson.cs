@@ -127,11 +127,9 @@ namespace Common.Database
         /// <returns>true:正常/false:エラー</returns>
         public bool WriteOneTouchPersonTbl(List<TAB_ONETOUCH_PERSON> tabOpe, int oneTouchNum, ref bool update)
         {
-            var update2 = true;
-
             // Passes groupNum 0, so this overload clears every row for the button (when
             // oneTouchNum is above zero) before inserting.
-            return WriteOneTouchPersonTbl(tabOpe, oneTouchNum, 0, ref update2);
+            return WriteOneTouchPersonTbl(tabOpe, oneTouchNum, 0, ref update);
         }
 
         /// <summary>
