@@ -644,11 +644,9 @@ namespace Common.Database
                 tabSet = [];
                 if (!string.IsNullOrEmpty(section) && !string.IsNullOrEmpty(keyName))
                 {
-                    // Contains matches substrings in both columns, so a short name can also pick
-                    // up longer ones. For example, keyName "Password" also returns
-                    // "PasswordCheck", "MainPassword" and "RcvServerPassword" rows, and section
-                    // "User" returns both User1 and User2.
-                    tabSet = [.. db.GetTable<TAB_SETTING>().Where(x => x.Section.Contains(section)).Where(x => x.KeyName.Contains(keyName))];
+                    // With both names given, the Section and KeyName must match exactly, so only
+                    // the requested setting is returned.
+                    tabSet = [.. db.GetTable<TAB_SETTING>().Where(x => x.Section.Equals(section)).Where(x => x.KeyName.Equals(keyName))];
                 }
                 else if (!string.IsNullOrEmpty(section) && string.IsNullOrEmpty(keyName))
                 {
