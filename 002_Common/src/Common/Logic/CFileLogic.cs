@@ -480,10 +480,13 @@ namespace Common.Logic
 					SubCode = CMessageDlg.MsgSubCode.DB;
 				}
 				// FirstOrDefault returns null when there is no Base/DataCreateTime row, and
-				// setting KeyValue then throws. These two assignments also run when ReadDb has
-				// failed, so TabPcSet must already hold both rows.
-				TabPcSet.FirstOrDefault((TAB_SETTING x) => x.Section == "Base" && x.KeyName == "DataCreateTime").KeyValue = DateTime.Now.ToString();
-				TabPcSet.FirstOrDefault((TAB_SETTING x) => x.Section == "Base" && x.KeyName == "DataName").KeyValue = dataName;
+				// setting KeyValue then throws. These two assignments run only when ReadDb has
+				// succeeded, so TabPcSet holds both rows as read.
+				if (flag)
+				{
+					TabPcSet.FirstOrDefault((TAB_SETTING x) => x.Section == "Base" && x.KeyName == "DataCreateTime").KeyValue = DateTime.Now.ToString();
+					TabPcSet.FirstOrDefault((TAB_SETTING x) => x.Section == "Base" && x.KeyName == "DataName").KeyValue = dataName;
+				}
 			}
 			if (flag)
 			{
