@@ -822,14 +822,14 @@ namespace Common.Logic
         {
             byte[] Out = new byte[Cnt];
 
-            if (In.Length > Cnt)
+            if (In.Length - pos > Cnt)
             {
 
                 Array.Copy(In, pos, Out, 0, Cnt);
             }
             else
             {
-                Array.Copy(In, pos, Out, 0, In.Length);
+                Array.Copy(In, pos, Out, 0, In.Length - pos);
             }
             return Out;
         }
