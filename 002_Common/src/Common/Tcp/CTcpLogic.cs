@@ -814,9 +814,10 @@ namespace Common.Tcp
                 // Waits at most 10 s for ConnectCallback. The callback fires on both success and
                 // failure, so a failed connect only shows up later, when the stream is used.
                 if (!Conn.WaitOne(DEFAULT_TIMEOUT_SHORT)) {
-                    // Closing the event makes later Reset/Set calls on it throw. Both of those
-                    // calls are wrapped in try/catch.
+                    // The closed event is replaced with a new one, so a later attempt can wait on
+                    // it again.
                     Conn.Close();
+                    Conn = new ManualResetEvent(false);
                     throw new SocketException();
                 }
 
@@ -1052,7 +1053,16 @@ namespace Common.Tcp
                     byte[] RcvBuff = (byte[])ar.AsyncState;
 
                     // 受信データを解析する
-                    RcvDataAnalyze(RcvBuff, RcvLen);
+                    try {
+                        RcvDataAnalyze(RcvBuff, RcvLen);
+                    } catch (Exception ex) {
+                        // A malformed frame is dropped with any partial data, and receiving goes on.
+                        RcvDtCmp = true;
+                        CResult cRes = new CResult();
+                        cRes.Set(Common.Logic.CMessageDlg.MsgSubCode.EXCEPT, ex.ToString());
+                        ErrNotice(cRes);
+                        CLogFile.Warning($"{GetType().Namespace}->{GetType().Name}->{MethodBase.GetCurrentMethod().Name}()" + ex.Message);
+                    }
 
                     // 受信開始
                     lock (SyncLock) {
@@ -1214,8 +1224,8 @@ namespace Common.Tcp
         /// <returns>受信したバイト数（エラー時は0）</returns>
         private int RecvLen(ref byte[] ReadBuf)
         {
-            // Reads up to the length of ReadBuf, but stops early once no more data is waiting. The
-            // count returned can therefore be below 12 if a header arrives split.
+            // Reads until ReadBuf is full, stopping early only if the peer closes. The count
+            // returned can therefore be below 12 only after a close.
             int ReadSize = 0;
             int TotalSize = 0;
             byte[] Tmp = new byte[ReadBuf.Length];
@@ -1226,8 +1236,8 @@ namespace Common.Tcp
                     ReadSize = Ns.Read(Tmp, 0, ReadBuf.Length - TotalSize);
                     Array.Copy(Tmp, 0, ReadBuf, TotalSize, ReadSize);
                     TotalSize += ReadSize;
-                    // 受信待ちのデータがなければ終了
-                    if (!Ns.DataAvailable) {
+                    // 切断された場合は終了
+                    if (ReadSize == 0) {
                         break;
                     }
                 }
@@ -2799,6 +2809,7 @@ namespace Common.Tcp
                 // which is caught below and reported as CODE_CONNECT_ERROR.
                 if (!Conn.WaitOne(DEFAULT_TIMEOUT_SHORT)) {
                     Conn.Close();
+                    Conn = new ManualResetEvent(false);
                     throw new SocketException();
                 }
 
@@ -2992,6 +3003,10 @@ namespace Common.Tcp
                         } else {
                             Ns.WriteTimeout = CommandTimeout;
                         }
+                        // Replies to this id left over from an earlier timed-out request are dropped.
+                        lock (CmdLock) {
+                            PacQue.RemoveAll(x => x.Id == pacId);
+                        }
                         rc = SendMsg(pacId, sendData);
                         if (rc) {
                             // 受信チェック           
@@ -3025,7 +3040,7 @@ namespace Common.Tcp
                         rc = SendMsg(pacId, sendData);
                         if (rc) {
                             // 受信
-                            Ns.ReadTimeout = CommandTimeout;
+                            Ns.ReadTimeout = TestPackets.Contains(pacId) ? TestPacketCommandTimeout : CommandTimeout;
                             // Fails if the next frame on the stream has a different packet id.
                             rc = RecvMsg(ref recvData, pacId);
                             if (!rc) {
