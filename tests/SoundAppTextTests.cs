@@ -86,6 +86,8 @@ public class SoundAppTextTests
         {
             dic.AddWord("東京", "トーキョー", "名詞");
             dic.AddWord("大阪", "オーサカ", "名詞");
+            // A double quote in a word is read back as it was typed.
+            dic.AddWord("\"京\"", "キョー", "名詞");
             Assert.True(dic.WriteDictionaryFile(CDefines.DictionaryFile));
         }
         using (var dic = new CDictionaryLogic())
@@ -95,7 +97,7 @@ public class SoundAppTextTests
             Assert.True(dic.DeleteWord(0));
             Assert.True(dic.WriteDictionaryFile(CDefines.DictionaryFile));
             Assert.True(dic.ReadDictionaryFile(CDefines.DictionaryFile));
-            Assert.Equal(new[] { "大阪/オーサカ/名詞" }, dic.WordList.Select(x => x.Word + "/" + x.Pronunciation + "/" + x.Part));
+            Assert.Equal(new[] { "大阪/オーサカ/名詞", "\"京\"/キョー/名詞" }, dic.WordList.Select(x => x.Word + "/" + x.Pronunciation + "/" + x.Part));
 
             while (dic.WordList.Count < CDefines.DictionaryWordNum)
             {

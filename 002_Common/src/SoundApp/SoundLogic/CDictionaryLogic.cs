@@ -196,9 +196,9 @@ namespace SoundApp.SoundLogic
                     if (WordList.Count != 0)
                     {
                         // Each field is wrapped in double quotes so commas inside a field survive
-                        // a reread by TextFieldParser; embedded quotes are written as they are.
+                        // a reread by TextFieldParser; embedded quotes are written doubled.
                         string str = WordList
-                            .Select(s => string.Format("\"{0}\",\"{1}\",\"{2}\"", s.Word, s.Pronunciation, s.Part))
+                            .Select(s => string.Format("\"{0}\",\"{1}\",\"{2}\"", (s.Word ?? "").Replace("\"", "\"\""), (s.Pronunciation ?? "").Replace("\"", "\"\""), (s.Part ?? "").Replace("\"", "\"\"")))
                             .Aggregate((a, b) => a + Environment.NewLine + b);
 
                         sw.WriteLine(str);
