@@ -378,6 +378,7 @@ namespace SoundApp.SoundLogic
         {
           if ((int)TimeStructur.cb - SoundBuffer[RecordingBufferID].Length * RecordCount > 0)
           {
+            Marshal.Copy(WaveStructur[RecordingBufferID].lpData, SoundBuffer[RecordingBufferID], 0, SoundBuffer[RecordingBufferID].Length);
             WaveTempWriter.Write(SoundBuffer[RecordingBufferID], 0, (int)TimeStructur.cb - SoundBuffer[RecordingBufferID].Length * RecordCount);
           }
           // Padding returned by NonSoundAlignment is appended, so RecordLength counts it along
@@ -402,6 +403,16 @@ namespace SoundApp.SoundLogic
         // Dispose uses this path.
         if (string.IsNullOrEmpty(file))
         {
+          for (int i = 0; i < RingBufferNum; i++)
+          {
+            waveInUnprepareHeader(this.WaveInHandler, WaveStructPtr[i], (uint)Marshal.SizeOf(typeof(WAVEHDR)));
+            if (WaveStructur[i].lpData != IntPtr.Zero)
+            {
+              Marshal.FreeCoTaskMem(WaveStructur[i].lpData);
+              WaveStructur[i].lpData = IntPtr.Zero;
+            }
+          }
+          waveInClose(this.WaveInHandler);
           return (true);
         }
 
