@@ -821,10 +821,10 @@ namespace SoundApp
                     {
                         //  後無音部を書き込む
                         byte[] PostSilence
-                            = CCommonLogic.NonSoundAlignment(this.ConvertFormat.SoundDataLength + this.PreviousSilenceBlockSize,
+                            = CCommonLogic.NonSoundAlignment(this.OriginFormat.SoundDataLength * 2 + this.PreviousSilenceBlockSize,
                                                             this.ConvertFormat.FormatId, false);
                         this.FileWriter.Write(PostSilence, 0, PostSilence.Length);
-                        OutputLength = (int)(this.ConvertFormat.SoundDataLength + PostSilence.Length);
+                        OutputLength = (int)(this.OriginFormat.SoundDataLength * 2 + PostSilence.Length);
                     }
                 }
 
