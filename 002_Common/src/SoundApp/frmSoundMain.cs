@@ -650,14 +650,15 @@ namespace SoundApp {
         /// <param name="e"></param>
         private void dgvChannel_Leave ( object sender, EventArgs e ) {
             try {
-                Task.Run(() => {
-                    // This runs off the UI thread. It clears a multi-selection when focus leaves,
-                    // unless focus went to Delete, which needs the selected rows.
+                BeginInvoke((MethodInvoker)(() => {
+                    // This runs on the UI thread after the focus change. It clears a
+                    // multi-selection when focus leaves, unless focus went to Delete, which needs
+                    // the selected rows.
                     if (dgvChannel.SelectedRows.Count > 1 && this.ActiveControl.Name != btnDelete.Name) {
                         dgvChannel.ClearSelection();
                         dgvChannel.Rows[SaveSelectedRowIndex].Selected = true;
                     }
-                });
+                }));
             } catch (Exception ex) {
                 CLogFile.Error(GetType().Namespace + "->" + GetType().Name + "->" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.Message);
             }
@@ -2632,10 +2633,9 @@ namespace SoundApp {
                             CMessageDlg.ShowMessageDialog(this, CMessageDlg.MsgName.SentDevideErr, CMessageDlg.MsgSubCode.FILE_OPEN, "", "");
                         }
                     }
-                    // Here MesTbl is indexed by SelectedMessageNum as a list position, while the
-                    // Any above matched on the MessageNum field. Both agree only while position
-                    // and number line up.
-                    switch ((CWaveHeader.Talker)ChLogic.MesTbl[SelectedMessageNum].HoyaFlag) {
+                    // The entry is looked up by its MessageNum field, the same match as the Any
+                    // above.
+                    switch ((CWaveHeader.Talker)ChLogic.MesTbl.First(a => a.MessageNum == SelectedMessageNum).HoyaFlag) {
                         case SoundApp.SoundLogic.CWaveHeader.Talker.Akira:
                             if ((CWaveHeader.Talker)cmbTalker.SelectedValue != CWaveHeader.Talker.Akira) {
                                 cmbTalker.SelectedValue = CWaveHeader.Talker.Akira;

@@ -1331,7 +1331,7 @@ namespace SoundApp
                     }
 
                     // 話者選択
-                    switch (ChLogic.MesTbl[SelectedMessageNum].HoyaFlag)
+                    switch (ChLogic.MesTbl.First(a => a.MessageNum == SelectedMessageNum).HoyaFlag)
                     {
                         case (int)SoundLogic.CWaveHeader.Talker.Risa:
                             cmbTalker.SelectedValue = SoundLogic.CWaveHeader.Talker.Risa;
