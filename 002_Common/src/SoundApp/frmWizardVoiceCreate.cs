@@ -1552,6 +1552,7 @@ namespace SoundApp
             catch (Exception exc)
             {
                 CLogFile.Error(this.GetType().Namespace + "->" + this.GetType().Name + "->" + System.Reflection.MethodInfo.GetCurrentMethod().Name + "():" + exc.Message);
+                status = false;
             }
             finally
             {
