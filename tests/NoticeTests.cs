@@ -14,7 +14,7 @@ using Common.Tcp;
 using Xunit;
 
 /// <summary>
-/// Notice jobs (issue 5) through CNoticeLogic against the device stand-in of stubs/.
+/// Notice jobs through CNoticeLogic against the device stand-in of stubs/.
 /// The shared helper DeviceStandIn.Start() starts the stand-in (in standby) on a loopback address of
 /// its own; Dispose stops it.
 /// </summary>

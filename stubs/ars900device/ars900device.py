@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""ARS-900 device stand-in (stub; issue 4).
+"""ARS-900 device stand-in (stub).
 
 The ARS-900 notification device can't be had here. This plain stand-in answers ARS_900PC as the
 device would, over the two links the program uses:
