@@ -739,10 +739,9 @@ namespace Common.Tcp
         private void RcvDataAnalyzeBinary(byte[] recvBuff, int size)
         {
 
-            byte[] RcvData = new byte[0];
             // Copies only the bytes actually read, because the shared buffer is about to be
             // reused.
-            RcvData = Common.Logic.Function.GetSubArray(recvBuff, 0, size);
+            byte[] RcvData = Common.Logic.Function.GetSubArray(recvBuff, 0, size);
 
             // Waits up to 30 s for the enqueue, so reads are queued in arrival order.
             Task.Run(() => {
@@ -991,7 +990,6 @@ namespace Common.Tcp
                 lock (CmdLock) {
                     var PacketID = PacQue.FirstOrDefault();
                     if (PacketID != null) {
-                        recvData = new byte[PacketID.OriginalData.Length];
                         // The queued array itself is handed out, not a copy.
                         recvData = PacketID.OriginalData;
                         PacQue.Remove(PacketID);
