@@ -17,19 +17,18 @@ Start (one command; root is needed for port 21):
           [--ftp-port 21] [--root /tmp/ars900device] [--call-seconds 2]
 It prints "ready" once both ports listen and runs until killed.
 
-State: standby (1); PC operation (10) between SoftOperationStart/End; a notice (5, then 17 for
-a moment when it ends) started by ManualNotiInfo + GrpNumManual(...,0), OntNotiInfo +
-OntNotiTgNum, or OntRecMailNotiInfoOnt (+ OntRecMailNotiContent) + OntNumOntRecMailNotiOnt,
-until it has called everyone or EndCallAfterStop/ImmediateStop. Targets come from the settings
-files the PC uploads (set/NOTICE, set/MAIL in the formats CFileLogic writes); a fresh ROOT is
-seeded with the factory settings (set/SETTING), 3 persons, groups 1-2, one-touch 1 and mail 1
-(set/NOTICE, set/MAIL), so that the
-PC's device reads find every file they list (lst and SYUKEI start empty); set/MESSAGE comes only
-from the PC. The stand-in has no telephone line: it plays the called party by the number's last
-digit (1-4: answers and presses that digit, 0: answers without a choice, 5: answers with a choice
-it can't tell, others: no answer, one call every --call-seconds). Mails are not sent anywhere, only written to
-tklog/log/ars900mal.log. The notice client gets the unrequested reports 40201 (one per finished
-person) and 40202 (tally) until NotiMoniEnd.
+State: standby (1); PC operation (10) between SoftOperationStart/End; a notice (5, then 17 for a
+moment when it ends) started by ManualNotiInfo + GrpNumManual(...,0), OntNotiInfo + OntNotiTgNum,
+or OntRecMailNotiInfoOnt (+ OntRecMailNotiContent) + OntNumOntRecMailNotiOnt, until it has called
+everyone or EndCallAfterStop/ImmediateStop. Targets come from the settings files the PC uploads
+(set/NOTICE, set/MAIL in the formats CFileLogic writes); a fresh ROOT is seeded with the factory
+settings (set/SETTING), 3 persons, groups 1-2, one-touch 1 and mail 1 (set/NOTICE, set/MAIL), so
+that the PC's device reads find every file they list (lst and SYUKEI start empty); set/MESSAGE
+comes only from the PC. The stand-in has no telephone line: it plays the called party by the
+number's last digit (1-4: answers and presses that digit, 0: answers without a choice, 5: answers
+with a choice it can't tell, others: no answer, one call every --call-seconds). Mails are not sent
+anywhere, only written to tklog/log/ars900mal.log. The notice client gets the unrequested reports
+40201 (one per finished person) and 40202 (tally) until NotiMoniEnd.
 
 Layouts the stand-in defines (big-endian like all TCP data):
   tally header, 92 bytes: the CFileLogic.OFFSET_AGG_RES_* words: status (LocalData.NOTICE_STATUS:
