@@ -39,12 +39,12 @@ public class DataTests
         return folder;
     }
 
-    /// <summary>二人とその二人のグループを登録する</summary>
+    /// <summary>二人（ID順でなく2、1の順）とその二人のグループを登録する</summary>
     private static void AddPersonsAndGroup()
     {
         var cr = new CResult();
-        Assert.True(frmSetPerson.SavePerson(Person(1, "山田", "0311112222", ""), true, cr), cr.DetailMsg);
         Assert.True(frmSetPerson.SavePerson(Person(2, "佐藤", "", "sato@example.com"), true, cr), cr.DetailMsg);
+        Assert.True(frmSetPerson.SavePerson(Person(1, "山田", "0311112222", ""), true, cr), cr.DetailMsg);
         var members = new List<TAB_GROUP_PERSON> { new TAB_GROUP_PERSON { IdNum = 1 }, new TAB_GROUP_PERSON { IdNum = 2, Priority = true } };
         Assert.True(frmSetGroup.SaveGroup(new TAB_GROUP { GroupNum = 1, GroupName = "総務" }, members, cr), cr.DetailMsg);
     }
@@ -147,6 +147,10 @@ public class DataTests
         string folder = TempFolder();
         var cr = new CResult();
         Assert.True(frmFileWriteSelect.FileExport(folder, true, true, false, true, cr), cr.DetailMsg);
+        // グループの先頭（優先のID 2）は、個人ファイルのID順の2番目（1）を指す
+        byte[] groupPerson = File.ReadAllBytes(Path.Combine(folder, CFileLogic.DIR_NAME_NOTICE, CFileLogic.DEFAULT_FILE_NAME_GROUP_PERSON));
+        Assert.Equal(2, BitConverter.ToInt32(groupPerson, 68));
+        Assert.Equal(1, BitConverter.ToUInt16(groupPerson, 72));
 
         // 書き出した後に個人・設定（最初と最後の行）・回線を変える
         var set = new List<TAB_SETTING> { CDbTable_Setting.MakeSettingItem("Notice", "IdCheckMsgUse"), CDbTable_Setting.MakeSettingItem("Share", "LanLoginPaaword") };
@@ -231,6 +235,7 @@ public class DataTests
         Assert.True(frmFileWriteSelect.ExportReports(folder, cr), cr.DetailMsg);
 
         Assert.Equal(12, Directory.GetFiles(folder, "*.csv").Length);
+        Assert.True(File.Exists(Path.Combine(folder, "ars-900set_line.csv")));
         string[] group = File.ReadAllLines(Path.Combine(folder, "ars-900set_group.csv"), Encoding.GetEncoding("Shift_JIS"));
         Assert.Equal(3, group.Length);
         Assert.Contains(group, x => x.Contains("\"総務\"") && x.Contains("\"佐藤\""));

@@ -454,11 +454,7 @@ namespace AppCommon.Logic
 
         public const string INITIAL_CSV_FILENAME_NOTICE_HISTORY = "ars-900set_notice_history.csv";
 
-        /// <summary>
-        /// This file name contains a space before ".csv", and the space becomes part of the
-        /// suggested name.
-        /// </summary>
-        public const string INITIAL_CSV_REPORTNAME_LINE = "ars-900set_line .csv";
+        public const string INITIAL_CSV_REPORTNAME_LINE = "ars-900set_line.csv";
 
         public const string INITIAL_CSV_REPORTNAME_SETNOTICE = "ars-900set_notice.csv";
 

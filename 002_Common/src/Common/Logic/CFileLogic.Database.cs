@@ -104,6 +104,7 @@ namespace Common.Logic
                                 this.ErrorMessage = "個人設定読み込み中にエラーが発生しました。" + db.ErrorMessage;
                                 return false;
                             }
+                            TabPer.Sort((x, y) => x.IdNum.CompareTo(y.IdNum));
                         }
                     }
 

@@ -173,8 +173,8 @@ namespace Common.Logic
                 {
                     // The priority flag is stored as a single byte, 1 for true and 0 for false.
                     int priority = li.Priority ? 1 : 0;
-                    // The UInt16 after IdNum is the person's position in tabPer as passed in.
-                    // Changing the order of that list changes these values.
+                    // The UInt16 after IdNum is the person's slot in ars900per.bin, which
+                    // WritePerson writes in IdNum order; tabPer comes in that order.
                     bw.Write(BitConverter.GetBytes((UInt16)li.SeqNum)
                             .Concat(BitConverter.GetBytes((UInt16)li.GroupNum))
                             .Concat(BitConverter.GetBytes(li.IdNum))

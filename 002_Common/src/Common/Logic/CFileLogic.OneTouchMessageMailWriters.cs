@@ -95,9 +95,9 @@ namespace Common.Logic
                     if (!readList.Contains(li.idNum))
                     {
                         // Layout: seq(2) onetouch(2) id(4) person index(2) group(2) priority(1)
-                        // noticeStop(1) filler(2) = 16 bytes. The person index is the position in
-                        // tabPer as passed in, so reordering that list changes the output. The
-                        // join guarantees a match, so it is never -1.
+                        // noticeStop(1) filler(2) = 16 bytes. The person index is the person's slot
+                        // in ars900per.bin, which WritePerson writes in IdNum order; tabPer comes in
+                        // that order. The join guarantees a match, so it is never -1.
                         bw.Write(BitConverter.GetBytes((short)li.seqNum).Concat(
                                  BitConverter.GetBytes((short)li.oneTouchNum)).Concat(
                                  BitConverter.GetBytes((Int32)li.idNum)).Concat(
@@ -126,8 +126,8 @@ namespace Common.Logic
         }
 
         /// <summary>
-        /// Same layout and padding as WriteOneTouchPerson, but without duplicate removal, so one
-        /// person may take several records under one one-touch number.
+        /// Same layout, person index and padding as WriteOneTouchPerson, but without duplicate
+        /// removal, so one person may take several records under one one-touch number.
         /// </summary>
         private bool WriteOneTouchPersonAll(BinaryWriter bw, List<TAB_PERSON> tabPer, List<TAB_GROUP> tabGrp, List<TAB_ONETOUCH> tabOnt, List<TAB_ONETOUCH_PERSON> tabOpe)
         {

@@ -393,6 +393,7 @@ namespace SoundApp.SoundLogic
           // bytes, and RecordLength is fixed at that size.
           if (SoundBuffer[RecordingBufferID].Length * RecordCount < 4800000)
           {
+            Marshal.Copy(WaveStructur[RecordingBufferID].lpData, SoundBuffer[RecordingBufferID], 0, SoundBuffer[RecordingBufferID].Length);
             WaveTempWriter.Write(SoundBuffer[RecordingBufferID], 0, 4800000 - SoundBuffer[RecordingBufferID].Length * RecordCount);
           }
           RecordLength = 4800000;
