@@ -58,6 +58,9 @@ public class DataTests
         // 登録済みの個人は更新（IDは同じ）
         var cr = new CResult();
         Assert.True(frmSetPerson.SavePerson(Person(1, "山田太郎", "0311112222", ""), false, cr), cr.DetailMsg);
+        // 更新のSQLが失敗（登録済みのIDへの付け替え）すれば失敗を返し、何も変えない
+        bool update = false;
+        Assert.False(new CDbTable_Person().WritePersonTbl(new List<TAB_PERSON> { Person(2, "山田", "", "") }, ref update, 1));
         Assert.Equal(new[] { "山田太郎", "佐藤" }, Persons().Select(x => x.Name));
 
         var gpe = new List<TAB_GROUP_PERSON>();

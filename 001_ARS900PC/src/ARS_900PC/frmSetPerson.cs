@@ -413,7 +413,6 @@ namespace ARS_900PC
                 }
 
                 // 登録済みの個人は行を更新する（削除して追加するとグループ等の登録が外れるため）。
-                // 更新モードはSQLの失敗を戻り値でなくupdateで知らせる
                 bool update = isNew;
                 bool ret = isNew
                     ? tblPer.WritePersonTbl(new List<TAB_PERSON>() { person })

@@ -336,6 +336,7 @@ namespace Common.Database
                                     {
                                         ErrorMessage = exUpd.Message;
                                         CLogFile.Error(GetType().Namespace + "->" + GetType().Name + "->" + MethodInfo.GetCurrentMethod().Name + "():" + exUpd.Message);
+                                        throw;
                                     }
                                 }
                             }

@@ -1313,6 +1313,8 @@ namespace Common.Tcp
                 timeout = CommandTimeout;
             }
 
+            // A timeout left by an earlier request must not end this wait.
+            ErrorCode = CODE_STATUS_OK;
             ManualResetEvent Deley = new ManualResetEvent(false);
             // Short 20 ms pause before the first look, so the reply usually has time to reach the
             // queue.
@@ -1338,8 +1340,8 @@ namespace Common.Tcp
                     timeout -= DEFAULT_TIMEOUT_SIXTY_MILLISEC;
                     if (timeout <= 0) {
                         ret = false;
-                        // A timed-out test packet leaves ErrorCode at CODE_TIMEOUT, and the next
-                        // check below reads that value.
+                        // ErrorCode was cleared when this wait began, so the check below ends a
+                        // test packet's wait only on a timeout that happened during it.
                         ErrorCode = CODE_TIMEOUT;
                         break;
                     }
